@@ -1,0 +1,296 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Excel=Microsoft.Office.Interop.Excel;
+
+
+namespace RateAnalysis
+{
+    public partial class LeadCalculator : Form
+    {
+        private System.ComponentModel.IContainer components = null;
+        private DataGridView dgvLead;
+        private Button btnCalc;
+        private TextBox txtRoadLength;
+        private Label lblDistance;
+        private DataGridViewTextBoxColumn Quarry;
+        private DataGridViewTextBoxColumn FixedLead;
+        private DataGridViewTextBoxColumn Chainage;
+        private Label lblMeterial;
+        private Button btnCancel;
+        private TextBox txtMaterial;
+        private GroupBox groupBox1;
+        private Label label1;
+        private HelpProvider helpProvider1;
+
+        Excel::Application xlObj = new Excel::Application();
+        Excel::Workbooks wbs;
+        Excel::Workbook wb;
+        Excel::Sheets s1;
+        Excel::Worksheet xlWS;
+        Excel::Worksheet ws1;
+        public LeadCalculator()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            DataGridViewCellStyle quarryStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle fixedLeadStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle chainageStyle = new DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LeadCalculator));
+            this.dgvLead = new DataGridView();
+            this.Quarry = new DataGridViewTextBoxColumn();
+            this.FixedLead = new DataGridViewTextBoxColumn();
+            this.Chainage = new DataGridViewTextBoxColumn();
+            this.btnCalc = new Button();
+            this.txtRoadLength = new TextBox();
+            this.lblDistance = new Label();
+            this.lblMeterial = new Label();
+            this.btnCancel = new Button();
+            this.txtMaterial = new TextBox();
+            this.groupBox1 = new GroupBox();
+            this.label1 = new Label();
+            this.helpProvider1 = new HelpProvider();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvLead)).BeginInit();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dgvLead
+            // 
+            this.dgvLead.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvLead.Columns.AddRange(new DataGridViewColumn[] {
+            this.Quarry,
+            this.FixedLead,
+            this.Chainage});
+            this.helpProvider1.SetHelpKeyword(this.dgvLead, "2019");
+            this.helpProvider1.SetHelpNavigator(this.dgvLead, HelpNavigator.TopicId);
+            this.dgvLead.Location = new Point(5, 57);
+            this.dgvLead.Name = "dgvLead";
+            this.dgvLead.RowHeadersWidth = 10;
+            this.helpProvider1.SetShowHelp(this.dgvLead, true);
+            this.dgvLead.Size = new Size(222, 296);
+            this.dgvLead.TabIndex = 3;
+            this.dgvLead.RowsAdded += new DataGridViewRowsAddedEventHandler(this.dgvLead_RowsAdded);
+            this.dgvLead.DataError += new DataGridViewDataErrorEventHandler(this.dgvLead_DataError);
+            this.dgvLead.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            // 
+            // Quarry
+            // 
+            quarryStyle.Format = "#0";
+            quarryStyle.NullValue = "1";
+            this.Quarry.DefaultCellStyle = quarryStyle;
+            this.Quarry.HeaderText = "Quarry";
+            this.Quarry.Name = "Quarry";
+            this.Quarry.ReadOnly = true;
+            this.Quarry.Width = 50;
+            // 
+            // FixedLead
+            // 
+            fixedLeadStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            fixedLeadStyle.Format = "#0.00";
+            this.FixedLead.DefaultCellStyle = fixedLeadStyle;
+            this.FixedLead.HeaderText = "Fixed Lead";
+            this.FixedLead.Name = "FixedLead";
+            this.FixedLead.Width = 90;
+            // 
+            // Chainage
+            // 
+            chainageStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            chainageStyle.Format = "#0.00";
+            this.Chainage.DefaultCellStyle = chainageStyle;
+            this.Chainage.HeaderText = "Chainage";
+            this.Chainage.Name = "Chainage";
+            this.Chainage.Width = 70;
+            // 
+            // btnCalc
+            // 
+            this.btnCalc.DialogResult = DialogResult.Cancel;
+            this.btnCalc.Location = new Point(87, 358);
+            this.btnCalc.Name = "btnCalc";
+            this.btnCalc.Size = new Size(67, 23);
+            this.btnCalc.TabIndex = 4;
+            this.btnCalc.Text = "&Go";
+            this.btnCalc.UseVisualStyleBackColor = true;
+            this.btnCalc.Click += new EventHandler(this.btnCalc_Click);
+            // 
+            // txtRoadLength
+            // 
+            this.helpProvider1.SetHelpKeyword(this.txtRoadLength, "LeadCalculator.html#TotalLength");
+            this.helpProvider1.SetHelpNavigator(this.txtRoadLength, HelpNavigator.Topic);
+            this.txtRoadLength.Location = new Point(76, 11);
+            this.txtRoadLength.Name = "txtRoadLength";
+            this.helpProvider1.SetShowHelp(this.txtRoadLength, true);
+            this.txtRoadLength.Size = new Size(40, 20);
+            this.txtRoadLength.TabIndex = 0;
+            this.txtRoadLength.Text = "20";
+            // 
+            // lblDistance
+            // 
+            this.lblDistance.AutoSize = true;
+            this.lblDistance.Location = new Point(6, 14);
+            this.lblDistance.Name = "lblDistance";
+            this.lblDistance.Size = new Size(67, 13);
+            this.lblDistance.TabIndex = 11;
+            this.lblDistance.Text = "Total Length";
+            // 
+            // lblMeterial
+            // 
+            this.lblMeterial.AutoSize = true;
+            this.lblMeterial.Location = new Point(6, 40);
+            this.lblMeterial.Name = "lblMeterial";
+            this.lblMeterial.Size = new Size(44, 13);
+            this.lblMeterial.TabIndex = 13;
+            this.lblMeterial.Text = "Material";
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = DialogResult.Cancel;
+            this.btnCancel.Location = new Point(156, 358);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(67, 23);
+            this.btnCancel.TabIndex = 5;
+            this.btnCancel.Text = "&Close";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            // 
+            // txtMaterial
+            // 
+            this.helpProvider1.SetHelpKeyword(this.txtMaterial, "LeadCalculator.html#Material");
+            this.helpProvider1.SetHelpNavigator(this.txtMaterial, HelpNavigator.Topic);
+            this.txtMaterial.Location = new Point(76, 34);
+            this.txtMaterial.Name = "txtMaterial";
+            this.helpProvider1.SetShowHelp(this.txtMaterial, true);
+            this.txtMaterial.Size = new Size(147, 20);
+            this.txtMaterial.TabIndex = 2;
+            this.txtMaterial.Text = "Aggregate";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.btnCancel);
+            this.groupBox1.Controls.Add(this.dgvLead);
+            this.groupBox1.Controls.Add(this.lblMeterial);
+            this.groupBox1.Controls.Add(this.txtRoadLength);
+            this.groupBox1.Controls.Add(this.txtMaterial);
+            this.groupBox1.Controls.Add(this.btnCalc);
+            this.groupBox1.Controls.Add(this.lblDistance);
+            this.helpProvider1.SetHelpKeyword(this.groupBox1, "2093");
+            this.helpProvider1.SetHelpNavigator(this.groupBox1, HelpNavigator.TopicId);
+            this.groupBox1.Location = new Point(-1, -4);
+            this.groupBox1.Name = "groupBox1";
+            this.helpProvider1.SetShowHelp(this.groupBox1, true);
+            this.groupBox1.Size = new Size(234, 387);
+            this.groupBox1.TabIndex = 15;
+            this.groupBox1.TabStop = false;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(119, 13);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(22, 13);
+            this.label1.TabIndex = 14;
+            this.label1.Text = "Km";
+            // 
+            // LeadCalculator
+            // 
+            this.AcceptButton = this.btnCalc;
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(232, 382);
+            this.Controls.Add(this.groupBox1);
+            this.helpProvider1.SetHelpKeyword(this, "2019");
+            this.helpProvider1.SetHelpNavigator(this, HelpNavigator.TopicId);
+            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "LeadCalculator";
+            this.helpProvider1.SetShowHelp(this, true);
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "LeadCalculator";
+            this.FormClosing += new FormClosingEventHandler(this.LeadCalculator_FormClosing);
+            this.Load += new EventHandler(this.LeadClaculator_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvLead)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+
+        }
+
+        private void dgvLead_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        {
+            // Column 0 is the read-only Quarry number, so each new row is numbered from its index
+            // plus one, giving 1, 2, 3 down the grid.
+            dgvLead.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
+        }
+
+        private void LeadClaculator_Load(object sender, EventArgs e)
+        {
+            // Typed columns make the grid reject non-numeric text and raise DataError, so bad
+            // entries in Fixed Lead or Chainage never reach the calculation as strings.
+            dgvLead.Columns[0].ValueType=typeof(int);
+            dgvLead.Columns[1].ValueType = typeof(double); 
+            dgvLead.Columns[2].ValueType = typeof(double); 
+
+            wbs = xlObj.Workbooks;
+            // The workbook sits in the same folder as the saved project: a save path of
+            // C:\Jobs\Road.rap gives C:\Jobs\Lead Statements.xls. The path must contain a
+            // backslash, or LastIndexOf returns -1 and Substring throws.
+            string xlPath = RAMenu.SavePath.Substring(0, RAMenu.SavePath.LastIndexOf("\\")) + "\\Lead Statements.xls";
+            System.IO.FileInfo f = new System.IO.FileInfo(xlPath);
+            wbs.Close();
+            System.Diagnostics.Process[] myP = System.Diagnostics.Process.GetProcessesByName("Excel");
+            foreach (System.Diagnostics.Process p in myP)
+            {
+                p.Close();
+            }
+            if (f.Exists)
+            {
+                // An existing lead-statements workbook is reopened so earlier entries are kept;
+                // otherwise a new blank workbook is created.
+                wb = wbs.Open(xlPath);
+            }
+            else
+            {
+                wb = wbs.Add(System.Reflection.Missing.Value);
+            }
+            // Sheets are taken from whichever workbook was opened or added, so later code works
+            // the same either way.
+            s1 = (Excel.Sheets)wb.Worksheets;
+        }
+
+        private void dgvLead_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            // Raised when a typed cell cannot accept the entered text; the message replaces the
+            // grid's default error dialog.
+            RAMenu.iMsgBox("Invalid input");
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void LeadCalculator_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Quitting here ends the Excel instance this form started in its field initializer,
+            // whether the form closes by Close or by the window button.
+            xlObj.Quit();
+        }
+    }
+}
