@@ -874,6 +874,8 @@ namespace calculator
         }
         private void timer1_Tick(object sender, EventArgs e)
         {
+            // One drawing per choice: Draw subscribes the boxes each time it runs.
+            timer1.Stop();
             Draw();
         }
     }

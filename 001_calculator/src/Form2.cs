@@ -5,6 +5,27 @@ namespace calculator
 {
     public partial class Form2 : Form
     {
+        public Form2()
+        {
+            InitializeComponent();
+        }
+
+        // Выбор фигуры в меню: категория берётся из родительского пункта, фигура из самого пункта.
+        // Diagram is drawn by timer1 once the panel has been cleared.
+        private void Shape_Click(object sender, System.EventArgs e)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            timer1.Stop();
+            Category = item.OwnerItem.Text;
+            shape = item.Text;
+            // Cube, Rectangular Prism, Cylinderwiththickness and the Rectangle perimeter read their
+            // boxes without the empty check, so with empty boxes the result waits for the input.
+            try { Calculate(); }
+            catch (System.FormatException) { }
+            panel2.Refresh();
+            timer1.Start();
+        }
+
      // Все возможные события в программе 
      private void Defaults() // Если пользователь выби ет нужную ему фигуру то все предыдущие события убриаются и программа снов начинается как с чистого листа
         {
