@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Diagnostics;
 using RateAnalysis;
-using BOQ;
 
 namespace RateAnalysis
 {

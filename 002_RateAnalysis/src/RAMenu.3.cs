@@ -11,7 +11,7 @@ using System.Security.AccessControl;
 using System.Net.Mail;
 using System.Media;
 using System.Security.Cryptography;
-using copyLock;
+using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 #endregion
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace RateAnalysis
 {

@@ -1,8 +1,9 @@
 using System;
-using Excel;
+using Excel = Microsoft.Office.Interop.Excel;
+using Microsoft.Office.Interop.Excel;
 using System.Data;
 using System.ComponentModel;
-using MSProject;
+using MSProject = Microsoft.Office.Interop.MSProject;
 
 namespace RateAnalysis
 {

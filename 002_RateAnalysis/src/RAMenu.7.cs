@@ -3,12 +3,11 @@ using System.IO;
 using System.Data;
 using System.Windows.Forms;
 
-using MSProject;
-using Excel;
+using MSProject = Microsoft.Office.Interop.MSProject;
+using Microsoft.Office.Interop.MSProject;
+using Excel = Microsoft.Office.Interop.Excel;
 using Infragistics.Win.UltraWinGrid;
 
-using BOQPlanning;
-using myDirectory;
 
 namespace RateAnalysis
 {

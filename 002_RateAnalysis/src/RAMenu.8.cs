@@ -13,7 +13,7 @@ namespace RateAnalysis
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     using MyDataSet;
-    using MyProject;
+    using MSProject = Microsoft.Office.Interop.MSProject;
     using RateAnalysis.Properties;
     using System.Reflection.Emit;
 

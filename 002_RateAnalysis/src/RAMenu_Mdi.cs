@@ -3,6 +3,8 @@ using System.Data;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Excel = Microsoft.Office.Interop.Excel;
+using MSProject = Microsoft.Office.Interop.MSProject;
 
 
 namespace RateAnalysis
