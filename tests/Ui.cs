@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -39,6 +41,86 @@ namespace Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        static System.Windows.Forms.Timer timer;
+        static Form handled;
+        static DateTime since = DateTime.MaxValue;
+
+        /// <summary>Messages and dialogs that opened with no answer queued; each was closed.</summary>
+        public static readonly List<string> Unexpected = new List<string>();
+
+        public static int Pending
+        {
+            get { return answers.Count; }
+        }
+
+        /// <summary>
+        /// Queues answers for the next modal windows (message boxes, dialogs), in order. A modal
+        /// window with no answer waiting is closed after a while and recorded in Unexpected.
+        /// </summary>
+        public static void Answer(params Action<Form>[] actions)
+        {
+            foreach (Action<Form> action in actions)
+                answers.Enqueue(action);
+            if (timer == null)
+            {
+                timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += Tick;
+                timer.Start();
+            }
+        }
+
+        static void Tick(object sender, EventArgs e)
+        {
+            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != handled);
+            if (modal == null)
+            {
+                since = DateTime.MaxValue;
+                return;
+            }
+            if (answers.Count > 0)
+            {
+                handled = modal;
+                answers.Dequeue()(modal);
+            }
+            else if (since == DateTime.MaxValue)
+                since = DateTime.Now;
+            else if (DateTime.Now - since > TimeSpan.FromSeconds(5))
+            {
+                Unexpected.Add(modal.Text + ": " + Message(modal));
+                handled = modal;
+                modal.Close();
+            }
+        }
+
+        /// <summary>The text of a message box.</summary>
+        public static string Message(Form box)
+        {
+            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null ? "" : (string)field.GetValue(box);
+        }
+
+        /// <summary>An answer that records a message box's text and presses the button.</summary>
+        public static Action<Form> Press(DialogResult result, List<string> texts = null)
+        {
+            return box =>
+            {
+                if (texts != null)
+                    texts.Add(Message(box));
+                box.DialogResult = result;
+            };
+        }
+
+        /// <summary>An answer that types a file name into an open or save dialog and accepts it.</summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            };
         }
 
         public static void Wait(int ms)

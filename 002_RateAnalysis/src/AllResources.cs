@@ -38,7 +38,7 @@ namespace RateAnalysis
             dgvResources.DataSource = dv;
         }
 
-        private static string EscapeLikeValue(string value)
+        internal static string EscapeLikeValue(string value)
         {
             // A null filter becomes empty, so the pattern '%%' matches every row.
             if (value == null)

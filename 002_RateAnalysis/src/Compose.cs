@@ -728,16 +728,13 @@ namespace RateAnalysis
                 }
                 int num = 0;
                 bool flag = false;
-                // The new BoqId is one above the highest BoqId among rows whose brief differs from
-                // the typed text. Example: ids 3, 7 and 12 give 13; an empty table gives 1.
+                // The new BoqId is one above the highest BoqId. Example: ids 3, 7 and 12 give 13;
+                // an empty table gives 1.
                 foreach (DataRow row in RAMenu.dsData.Tables[0].Rows)
                 {
-                    if (this.txtActivityBrief.Text.Trim() != row["ActivityBrief"].ToString().Trim())
+                    if (num <= Convert.ToInt32(row["BoqId"]))
                     {
-                        if (num <= Convert.ToInt32(row["BoqId"]))
-                        {
-                            num = Convert.ToInt32(row["BoqId"]);
-                        }
+                        num = Convert.ToInt32(row["BoqId"]);
                     }
                 }
                 DataRow row2 = RAMenu.dsData.Tables[0].NewRow();
@@ -794,7 +791,9 @@ namespace RateAnalysis
                 // Changes are accepted before writing, so the saved library has no pending row
                 // states.
                 RAMenu.dsData.AcceptChanges();
-                RAMenu.dsData.WriteXml(RAMenu.strProjectPath + "myData.xml");
+                BrameNexMasterFile master = new BrameNexMasterFile();
+                master.Data = RAMenu.dsData;
+                RAMenu.PMFSerialize(RAMenu.strProjectPath + "myData.pbd", master);
                 ListViewItem item = new ListViewItem();
                 ListViewItem item2 = new ListViewItem("", row2["BoqId"].ToString());
                 item2.SubItems.Add(row2["ActivityBrief"].ToString());
@@ -868,6 +867,62 @@ namespace RateAnalysis
             this.ReorderNumbers();
             FilterBoq.isFromFBOQ = false;
             this.lblItemsCount.Text = RAMenu.alItems.Count.ToString();
+        }
+
+        /// <summary>
+        /// Loads one project setting (a Misc row) into the rates RAMenu computes with.
+        /// </summary>
+        internal static void LoadMiscRate(DataRow row8)
+        {
+            // MiscId 1 to 3 are percentages and are turned into fractions (a Value of
+            // 15 becomes 0.15). MiscId 4 to 8 and the durations 26 to 28 (set in Options)
+            // are kept as entered. Other ids are only copied.
+            switch (Convert.ToInt32(row8["MiscId"]))
+            {
+                case 1:
+                    RAMenu.ContProfit = Convert.ToDouble(row8["Value"]) / 100.0;
+                    break;
+
+                case 2:
+                    RAMenu.AdminCharges = Convert.ToDouble(row8["Value"]) / 100.0;
+                    break;
+
+                case 3:
+                    RAMenu.Contingency = Convert.ToDouble(row8["Value"]) / 100.0;
+                    break;
+
+                case 4:
+                    RAMenu.Depriciation = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 5:
+                    RAMenu.Maintenance = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 6:
+                    RAMenu.InterestRate = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 7:
+                    RAMenu.EquipmentLife = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 8:
+                    RAMenu.Fuel = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 26:
+                    RAMenu.LagDays = Convert.ToInt32(row8["Value"]);
+                    break;
+
+                case 27:
+                    RAMenu.MobDuration = Convert.ToInt32(row8["Value"]);
+                    break;
+
+                case 28:
+                    RAMenu.AdminFixedDuration = Convert.ToInt32(row8["Value"]);
+                    break;
+            }
         }
 
         protected internal void GoToBuild()
@@ -999,43 +1054,7 @@ namespace RateAnalysis
                         object[] objArray3 = (object[]) row8.ItemArray.Clone();
                         row7.ItemArray.CopyTo(objArray3, 0);
                         row8.ItemArray = objArray3;
-                        // MiscId 1 to 3 are percentages and are turned into fractions (a Value of
-                        // 15 becomes 0.15). MiscId 4 to 8 are kept as entered. Other ids are only
-                        // copied.
-                        switch (Convert.ToInt32(row8["MiscId"]))
-                        {
-                            case 1:
-                                RAMenu.ContProfit = Convert.ToDouble(row8["Value"]) / 100.0;
-                                break;
-
-                            case 2:
-                                RAMenu.AdminCharges = Convert.ToDouble(row8["Value"]) / 100.0;
-                                break;
-
-                            case 3:
-                                RAMenu.Contingency = Convert.ToDouble(row8["Value"]) / 100.0;
-                                break;
-
-                            case 4:
-                                RAMenu.Depriciation = Convert.ToDouble(row8["Value"]);
-                                break;
-
-                            case 5:
-                                RAMenu.Maintenance = Convert.ToDouble(row8["Value"]);
-                                break;
-
-                            case 6:
-                                RAMenu.InterestRate = Convert.ToDouble(row8["Value"]);
-                                break;
-
-                            case 7:
-                                RAMenu.EquipmentLife = Convert.ToDouble(row8["Value"]);
-                                break;
-
-                            case 8:
-                                RAMenu.Fuel = Convert.ToDouble(row8["Value"]);
-                                break;
-                        }
+                        LoadMiscRate(row8);
                         FilterBoq.dsProj.Tables[3].Rows.Add(row8);
                     }
                     // GenInfo is not among the cleared tables, so its first row must already

@@ -2480,7 +2480,6 @@ namespace RateAnalysis
             // 
             this.bOQBindingSource.DataMember = "BOQ";
             this.bOQBindingSource.DataSource = typeof(dsProject.NewDataSet);
-            this.bOQBindingSource.Sort = "MySrNo";
             // 
             // bgwTreeView
             // 

@@ -274,6 +274,79 @@ namespace RateAnalysis
             s1 = (Excel.Sheets)wb.Worksheets;
         }
 
+        /// <summary>
+        /// Go: every point of the road takes its material from the quarry with the least lead
+        /// there (its fixed lead plus the distance along the road from its chainage). The road is
+        /// cut into stretches where one quarry serves; the statement lists each stretch with its
+        /// average lead, and the lead for the whole road is the length-weighted average. The
+        /// statement is added below the earlier ones in Lead Statements.xls.
+        /// </summary>
+        private void btnCalc_Click(object sender, EventArgs e)
+        {
+            double length;
+            List<double[]> quarries = new List<double[]>();
+            foreach (DataGridViewRow row in dgvLead.Rows)
+                if (!row.IsNewRow && row.Cells[1].Value != null && row.Cells[2].Value != null)
+                    quarries.Add(new double[] { Convert.ToDouble(row.Cells[0].Value), Convert.ToDouble(row.Cells[1].Value), Convert.ToDouble(row.Cells[2].Value) });
+            if (!double.TryParse(txtRoadLength.Text, out length) || length <= 0 || quarries.Count == 0)
+            {
+                RAMenu.iMsgBox("Enter the total length and at least one quarry's fixed lead and chainage.");
+                return;
+            }
+            // The least lead is linear between these points: the ends, the chainages and where a
+            // quarry's lead ahead of it meets another's lead behind it.
+            List<double> points = new List<double> { 0, length };
+            foreach (double[] q in quarries)
+            {
+                points.Add(q[2]);
+                foreach (double[] r in quarries)
+                    points.Add((r[1] + r[2] - q[1] + q[2]) / 2);
+            }
+            points = points.FindAll(x => x >= 0 && x <= length);
+            points.Sort();
+            ws1 = (Excel.Worksheet)s1.get_Item(1);
+            int n = 1;
+            while (ws1.get_Range("A" + n, Type.Missing).Value2 != null)
+                n++;
+            ws1.get_Range("A" + n, Type.Missing).Value2 = "Lead statement: " + txtMaterial.Text + ", road length " + length + " Km";
+            n++;
+            WriteRow(ref n, "From", "To", "Quarry", "Length", "Average Lead");
+            double total = 0, from = 0, stretch = 0, quarry = 0;
+            for (int i = 1; i < points.Count; i++)
+            {
+                double a = points[i - 1], b = points[i];
+                if (b - a < 1e-9)
+                    continue;
+                double[] best = quarries[0];
+                foreach (double[] q in quarries)
+                    if (q[1] + Math.Abs((a + b) / 2 - q[2]) < best[1] + Math.Abs((a + b) / 2 - best[2]))
+                        best = q;
+                if (best[0] != quarry && quarry != 0)
+                {
+                    WriteRow(ref n, from, a, quarry, a - from, Math.Round(stretch / (a - from), 3));
+                    from = a;
+                    stretch = 0;
+                }
+                quarry = best[0];
+                // The lead is linear on [a, b], so its mean is the mean of the ends.
+                double lead = (best[1] + Math.Abs(a - best[2]) + best[1] + Math.Abs(b - best[2])) / 2 * (b - a);
+                stretch += lead;
+                total += lead;
+            }
+            WriteRow(ref n, from, length, quarry, length - from, Math.Round(stretch / (length - from), 3));
+            ws1.get_Range("D" + n, Type.Missing).Value2 = "Lead :";
+            ws1.get_Range("E" + n, Type.Missing).Value2 = Math.Round(total / length, 3);
+            xlObj.ActiveWorkbook.SaveAs(RAMenu.SavePath.Substring(0, RAMenu.SavePath.LastIndexOf("\\")) + "\\Lead Statements.xls", Type.Missing, Type.Missing, Type.Missing, false, Type.Missing, Excel.XlSaveAsAccessMode.xlExclusive, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+            RAMenu.iMsgBox("Lead of " + txtMaterial.Text + " : " + Math.Round(total / length, 3) + " Km");
+        }
+
+        private void WriteRow(ref int n, params object[] values)
+        {
+            for (int c = 0; c < values.Length; c++)
+                ws1.get_Range(((char)('A' + c)).ToString() + n, Type.Missing).Value2 = values[c];
+            n++;
+        }
+
         private void dgvLead_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             // Raised when a typed cell cannot accept the entered text; the message replaces the

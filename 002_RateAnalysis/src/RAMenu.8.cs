@@ -557,10 +557,15 @@ namespace RateAnalysis
             worker.ReportProgress(50);
             objPBFile = PBFDeserialize(strProjectPath + "myProject.pbd");
 
-            FilterBoq.dsProj = new dsProject.NewDataSet();
+            FilterBoq.dsProj = objPBFile.Data;
             Resdt = dsData.Resources;
             worker.ReportProgress(75);
+            AddRelations();
+            worker.ReportProgress(100);
+        }
 
+        private static void AddRelations()
+        {
             // Tables 0, 1 and 2 are linked on BoqId and ResId. This is the same join that
             // InsertTasksInMSP performs by hand with Select.
             DataRelation BoqNormRln = new DataRelation("BOQNorm", FilterBoq.dsProj.Tables[0].Columns["BoqId"], FilterBoq.dsProj.Tables[1].Columns["BoqID"]);
@@ -572,7 +577,46 @@ namespace RateAnalysis
 
             if (!FilterBoq.dsProj.Relations.Contains("ResNorm"))
                 FilterBoq.dsProj.Relations.Add(ResNormRln);
+        }
 
+        /// <summary>
+        /// Opens the project at SavePath in a new analyser: bgwOpenProj reads it, then shows it.
+        /// </summary>
+        private void OpenProject()
+        {
+            // Folders are found with LastIndexOf("\\"), so a path given with '/' is turned round.
+            SavePath = SavePath.Replace('/', '\\');
+            objFilterBoq = new FilterBoq();
+            objFilterBoq.MdiParent = this;
+            tsProgress.Visible = true;
+            tsLabelStatus.Text = "Wait! Opening project....";
+            bgwOpenProj.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Reads the project file and sets what the analyser and the reports read: the project's
+        /// name and duration, its rates (as Compose loads them on Build) and its items in bill order.
+        /// </summary>
+        private void _OpenProject(string path, BackgroundWorker worker, DoWorkEventArgs e)
+        {
+            worker.ReportProgress(25);
+            FilterBoq.dsProj = PBFDeserialize(SavePath).Data;
+            AddRelations();
+            worker.ReportProgress(50);
+            DataRow drGen = FilterBoq.dsProj.Tables["GenInfo"].Rows[0];
+            ProjectId = drGen["GenId"].ToString();
+            strProjName = drGen["NameOfProjectShort"].ToString();
+            strFullName = drGen["NameOfProjectFull"].ToString();
+            Duration = Convert.ToInt32(drGen["DurationMonths"]);
+            foreach (DataRow drMisc in FilterBoq.dsProj.Tables[3].Rows)
+                Compose.LoadMiscRate(drMisc);
+            alItems = new System.Collections.ArrayList();
+            foreach (DataRow drBOQ in FilterBoq.dsProj.Tables[0].Select("", "MySrNo"))
+                alItems.Add(drBOQ["BoqId"].ToString());
+            BoqCnt = alItems.Count;
+            FilterBoq.curBoq = 0;
+            isNameset = true;
+            isComposed = true;
             worker.ReportProgress(100);
         }
 

@@ -39,7 +39,9 @@ namespace RateAnalysis
                 SavePath = "";
                 string[] args = Environment.GetCommandLineArgs();
 
-                if (args.Length > 1)
+                // Only a project file named on the command line is opened; a host's own
+                // arguments (a test runner's, say) are passed over.
+                if (args.Length > 1 && args[1].EndsWith(".pbd", StringComparison.OrdinalIgnoreCase))
                 {
                     SavePath = args[1];
                 }
@@ -64,7 +66,7 @@ namespace RateAnalysis
 
         }
 
-        private static void PBFSerialize(String path, BrameNexFile af)
+        internal static void PBFSerialize(String path, BrameNexFile af)
         {
             System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
@@ -82,7 +84,7 @@ namespace RateAnalysis
             return af;
         }
 
-        private static void PMFSerialize(String path, BrameNexMasterFile mf)
+        internal static void PMFSerialize(String path, BrameNexMasterFile mf)
         {
             System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();

@@ -68,7 +68,7 @@ namespace RateAnalysis
                     objFilterBoq = (FilterBoq)actForm;
                     if (leadConvverterToolStripMenuItem.Checked == false)
                     {
-                        Form1 frm1 = new Form1();
+                        LeadCalculator frm1 = new LeadCalculator();
                         frm1.Show(objFilterBoq);
                     }
                    
@@ -378,9 +378,7 @@ namespace RateAnalysis
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
                     tsLabelStatus.Text = "Wait! Report generating....";
-                    // Uses the machinery summary worker, so this report cannot run alongside the
-                    // machinery or detail report.
-                    bgwXlMechinerySummary.RunWorkerAsync();
+                    bgwXlResourceSummary.RunWorkerAsync();
                     break;
             }//switch End  
         }
@@ -401,8 +399,7 @@ namespace RateAnalysis
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
                     tsLabelStatus.Text = "Wait! Report generating....";
-                    // Shares bgwXlMechinerySummary with the machinery and resource summaries.
-                    bgwXlMechinerySummary.RunWorkerAsync();
+                    bgwXlDetailRA.RunWorkerAsync();
                     break;
             }//switch End  
         }
@@ -859,6 +856,116 @@ namespace RateAnalysis
             }//switch End
             objCompose = (Compose)actForm;
 
+        }
+
+        // The Reports menu and toolbar items for the Excel reports run their workers as the
+        // "Analyze with Excel" items do.
+        private void rptResSummary()
+        {
+            resourceSummeryToolStripMenuItem_Click(this, EventArgs.Empty);
+        }
+
+        private void rptMachSummary()
+        {
+            machinerySummeryToolStripMenuItem_Click(this, EventArgs.Empty);
+        }
+
+        private void rptDetailRA()
+        {
+            detailRAToolStripMenuItem1_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Saves the rate analysis and returns the open analyser, or null when another screen is
+        /// active.
+        /// </summary>
+        private FilterBoq SavedAnalyser()
+        {
+            if (ActiveMdiChild == null || ActiveMdiChild.Name != "FilterBoq")
+                return null;
+            objFilterBoq = (FilterBoq)ActiveMdiChild;
+            objFilterBoq.RASave();
+            return objFilterBoq;
+        }
+
+        /// <summary>
+        /// Writes NormsQuery.xml: each resource of the category (all when null) with the quantity
+        /// the project requires, the sum of NormsQty * Quantity / RAQty over its norms.
+        /// </summary>
+        private void WriteNormsQuery(string category)
+        {
+            NewDataSet dsQuery = new NewDataSet();
+            foreach (DataRow drRes in FilterBoq.dsProj.Tables[2].Select(category == null ? "" : "ResCat='" + category + "'", "ResItem"))
+            {
+                double reqd = 0;
+                foreach (DataRow drNorm in FilterBoq.dsProj.Tables[1].Select("ResId='" + drRes["ResId"] + "'"))
+                    foreach (DataRow drBOQ in FilterBoq.dsProj.Tables[0].Select("BoqId='" + drNorm["BoqId"] + "'"))
+                        reqd += Convert.ToDouble(drNorm["NormsQty"]) * Convert.ToDouble(drBOQ["Quantity"]) / Convert.ToDouble(drBOQ["RAQty"]);
+                dsQuery.Tables[0].Rows.Add(drRes["ResItem"], drRes["ResCat"], drRes["ResUnit"], drRes["ResRate"], Math.Round(reqd, 3));
+            }
+            dsQuery.WriteXml(strReportPath + "NormsQuery.xml");
+        }
+
+        private void rptMaterialSummary()
+        {
+            if (SavedAnalyser() == null)
+                return;
+            WriteNormsQuery("Material");
+            new frmMaterlResRqd().Show();
+        }
+
+        private void rptManpowerSummary()
+        {
+            if (SavedAnalyser() == null)
+                return;
+            WriteNormsQuery("Labour");
+            frmMaterlResRqd frmManpower = new frmMaterlResRqd();
+            frmManpower.Show();
+            frmManpower.Text = "Manpower Summery Report-" + strProjName;
+        }
+
+        private void rptMachMobilization()
+        {
+            if (SavedAnalyser() == null)
+                return;
+            WriteNormsQuery("Machinery");
+            MachineryMobilization();
+        }
+
+        private void rptMethodology()
+        {
+            if (SavedAnalyser() != null)
+                Methodology();
+        }
+
+        private void rptIndirectBudget()
+        {
+            if (SavedAnalyser() != null)
+                Budget();
+        }
+
+        private void rptRiskAnalysis()
+        {
+            if (SavedAnalyser() != null)
+                new frmRiskAnalysis().ShowDialog(this);
+        }
+
+        private void rptDCBudgetTaskBased()
+        {
+            if (SavedAnalyser() != null)
+                new frmDCBudget(true).Show();
+        }
+
+        private void rptDCBudgetResBased()
+        {
+            if (SavedAnalyser() != null)
+                new frmDCBudget(false).Show();
+        }
+
+        private void rptCashFlow()
+        {
+            if (SavedAnalyser() != null)
+                new CashFlow().Show(objFilterBoq);
         }
 
 	}

@@ -381,6 +381,68 @@ namespace RateAnalysis
             objSplash.ShowDialog();
         }
 
+        /// <summary>
+        /// Sets the data, report and image folders and the user's project folder, then loads the
+        /// master library and the last project in bgwRAMenuLoad.
+        /// </summary>
+        private void RAMenu_Load(object sender, EventArgs e)
+        {
+            // The data folder is the executable's folder with App_Data\ appended, as AllResources
+            // and NewResource build it.
+            strProjectPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\") + 1);
+            strProjectPath += @"App_Data\";
+            strReportPath = strProjectPath;
+            strSampleProjPath = strProjectPath;
+            // Images are read with Image.FromFile, which needs the system's own separator.
+            strImgResPath = strProjectPath.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            strImgBOQPath = strImgResPath;
+            DataSet dsPath = new DataSet();
+            dsPath.ReadXml(strProjectPath + "AppConfig.xml");
+            strUserFolderPath = dsPath.Tables["Settings"].Rows[0]["Path"].ToString();
+            this.Text = Properties.Settings.Default.App_Name;
+            tsProgress.Visible = true;
+            tsLabelStatus.Text = "Wait! Loading data....";
+            bgwRAMenuLoad.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Opens Compose for a new project.
+        /// </summary>
+        protected internal void CreateProject(Form parent)
+        {
+            ShowCompose(parent, true);
+        }
+
+        /// <summary>
+        /// Opens Compose with the menus set for composing: empty for a new project, otherwise with
+        /// the project's items.
+        /// </summary>
+        protected internal void ShowCompose(Form parent, bool newProject)
+        {
+            objCompose = new Compose();
+            objCompose.MdiParent = parent;
+            if (newProject)
+                objCompose.NewProject();
+            FormMode = "RaMenu";
+            eanbleCompose();
+            objCompose.Show();
+        }
+
+        /// <summary>
+        /// Asks for a saved project (.pbd) and opens it in the analyser.
+        /// </summary>
+        protected internal void OpenProj()
+        {
+            OpenFileDialog openFile = new OpenFileDialog();
+            openFile.Filter = "Rate Analysis Project(*.pbd)|*.pbd";
+            openFile.InitialDirectory = strUserFolderPath;
+            if (openFile.ShowDialog(this) == DialogResult.OK)
+            {
+                SavePath = openFile.FileName;
+                OpenProject();
+            }
+        }
+
         #region Menu Bar Actions.
 
 
@@ -446,6 +508,41 @@ namespace RateAnalysis
         private void tsbbtnLast_Click(object sender, EventArgs e)
         {
             MoveLast();
+        }
+
+        // First, Previous, Next and Last go through the Go box, so the buttons follow its rules.
+        protected internal void MoveFirst()
+        {
+            GoToRecord(1);
+        }
+
+        protected internal void MovePrevious()
+        {
+            GoToRecord(FilterBoq.curBoq);
+        }
+
+        protected internal void MoveNext()
+        {
+            GoToRecord(FilterBoq.curBoq + 2);
+        }
+
+        protected internal void MoveLast()
+        {
+            GoToRecord(BoqCnt);
+        }
+
+        /// <summary>
+        /// Shows record number go (counted from 1), with every navigator button on except those
+        /// that the Go button turns off at the first and last record.
+        /// </summary>
+        private void GoToRecord(int record)
+        {
+            if (record < 1 || record > BoqCnt)
+                return;
+            tsbtnFirst.Enabled = tsbtnPrevious.Enabled = tsbbtnNext.Enabled = tsbbtnLast.Enabled = true;
+            firstToolStripMenuItem.Enabled = previousToolStripMenuItem.Enabled = nextToolStripMenuItem.Enabled = lastToolStripMenuItem.Enabled = true;
+            tsGo.Text = record.ToString();
+            tsbtnGo_Click(tsbtnGo, EventArgs.Empty);
         }
 
         #endregion

@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using RateAnalysis;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Starts the rate analysis program as Program.Main does, on a fresh copy of its data folder,
+    /// and waits for the start page (or for a project opened by the load).
+    /// </summary>
+    public class RateAnalysisApp : IDisposable
+    {
+        public readonly RAMenu Menu;
+
+        public RateAnalysisApp()
+        {
+            string source = Path.GetFullPath("../../../../002_RateAnalysis/App_Data");
+            foreach (string file in Directory.GetFiles(source))
+                File.Copy(file, Path.Combine("App_Data", Path.GetFileName(file)), true);
+            if (Directory.Exists("Projects"))
+                Directory.Delete("Projects", true);
+            Ui.Unexpected.Clear();
+            Menu = new RAMenu();
+            Menu.Show();
+            Ui.Until(() => Menu.ActiveMdiChild != null);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form child in Menu.MdiChildren)
+                child.Close();
+            Menu.Close();
+            Menu.Dispose();
+            Assert.Empty(Ui.Unexpected);
+        }
+
+        public T Find<T>(string name) where T : Control
+        {
+            return Ui.Find<T>(Menu, name);
+        }
+
+        public ToolStripMenuItem MenuItem(params string[] path)
+        {
+            ToolStripItemCollection items = Menu.MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string text in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == text);
+                items = item.DropDownItems;
+            }
+            return item;
+        }
+    }
+
+    public class StartTests
+    {
+        [Fact]
+        public void StartsWithTheLibraryLoadedAndTheStartPage()
+        {
+            using (RateAnalysisApp app = new RateAnalysisApp())
+            {
+                Assert.Equal("StartUp", app.Menu.ActiveMdiChild.Name);
+                Assert.Equal("Ready", app.Menu.tsLabelStatus.Text);
+                Assert.Contains(RAMenu.dsData.Tables[2].Rows.Cast<System.Data.DataRow>(), r => r["ResItem"].ToString() == "Excavator");
+                Assert.Equal(9, RAMenu.dsData.Resources.Rows.Count);
+                Assert.True(app.MenuItem("&File", "New").Enabled);
+                Assert.True(app.MenuItem("&File", "Open").Enabled);
+            }
+        }
+    }
+}
