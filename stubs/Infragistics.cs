@@ -3,6 +3,7 @@
 // appearance objects hold what the designer sets (styling ignored); the grid events are raised from the
 // DataGridView's own events.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -103,6 +104,47 @@ namespace Infragistics.Win.UltraWinGrid
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public UltraGridLayout DisplayLayout { get; private set; }
+
+        // Columns shown through a value list, by column name.
+        internal readonly Dictionary<string, UltraDropDown> ValueLists = new Dictionary<string, UltraDropDown>();
+
+        // A value list's column shows the list's text for the cell's value, and takes a typed text
+        // as the value it stands for.
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            UltraDropDown list;
+            DataRowView item;
+            if (e.ColumnIndex >= 0 && ValueLists.TryGetValue(Columns[e.ColumnIndex].Name, out list)
+                && (item = list.Find(list.ValueMember, e.Value)) != null)
+            {
+                e.Value = item[list.DisplayMember];
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
+        }
+
+        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
+        {
+            object value = ListValue(e.ColumnIndex, e.Value);
+            if (value != null)
+            {
+                e.Value = value;
+                e.ParsingApplied = true;
+            }
+            base.OnCellParsing(e);
+        }
+
+        internal object ListValue(int column, object text)
+        {
+            UltraDropDown list;
+            DataRowView item;
+            if (column >= 0 && ValueLists.TryGetValue(Columns[column].Name, out list)
+                && (item = list.Find(list.DisplayMember, text)) != null)
+            {
+                return item[list.ValueMember];
+            }
+            return null;
+        }
     }
 
     // The hidden resource picker beside the norms grid: a read-only list, also a column's value list.
@@ -115,6 +157,18 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string ValueMember { get; set; }
         public string DisplayMember { get; set; }
+
+        internal DataRowView Find(string member, object value)
+        {
+            foreach (DataRowView item in ((IListSource)DataSource).GetList())
+            {
+                if (value != null && item[member].ToString() == value.ToString())
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
     }
 
     public class UltraGridBand
@@ -188,27 +242,10 @@ namespace Infragistics.Win.UltraWinGrid
             get { return new ColumnHeader(column); }
         }
 
-        // The column shows the list's DisplayMember for its value, and picks values from the list.
+        // The column shows the list's DisplayMember for its value, and takes the value of a typed text.
         public UltraDropDown ValueList
         {
-            set
-            {
-                if (column is DataGridViewComboBoxColumn)
-                {
-                    return;
-                }
-                DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
-                combo.Name = column.Name;
-                combo.DataPropertyName = column.DataPropertyName;
-                combo.HeaderText = column.HeaderText;
-                combo.DataSource = value.DataSource;
-                combo.ValueMember = value.ValueMember;
-                combo.DisplayMember = value.DisplayMember;
-                DataGridView grid = column.DataGridView;
-                int index = column.Index;
-                grid.Columns.Remove(column);
-                grid.Columns.Insert(index, combo);
-            }
+            set { ((UltraGridBase)column.DataGridView).ValueLists[column.Name] = value; }
         }
     }
 
@@ -395,16 +432,8 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
             if (BeforeCellUpdate != null && !e.Cancel && !Equals(e.FormattedValue, cell.FormattedValue))
             {
-                // NewValue is the value the typed text stands for (a value list's value for its text).
-                object newValue = e.FormattedValue;
-                try
-                {
-                    newValue = cell.ParseFormattedValue(e.FormattedValue, cell.InheritedStyle, null, null);
-                }
-                catch (FormatException)
-                {
-                }
-                BeforeCellUpdateEventArgs args = new BeforeCellUpdateEventArgs(cell, newValue);
+                // NewValue is the value the typed text stands for in a value list's column.
+                BeforeCellUpdateEventArgs args = new BeforeCellUpdateEventArgs(cell, ListValue(e.ColumnIndex, e.FormattedValue) ?? e.FormattedValue);
                 BeforeCellUpdate(this, args);
                 e.Cancel = args.Cancel;
             }

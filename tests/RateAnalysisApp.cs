@@ -26,6 +26,7 @@ namespace Tests
             Menu = new RAMenu();
             Menu.Show();
             Ui.Until(() => Menu.ActiveMdiChild != null);
+            Ui.Until(() => Menu.tsLabelStatus.Text == "Ready");
         }
 
         public void Dispose()
@@ -35,6 +36,21 @@ namespace Tests
             Menu.Close();
             Menu.Dispose();
             Assert.Empty(Ui.Unexpected);
+        }
+
+        /// <summary>
+        /// File > Open on a copy of the sample project (the data folder's myProject.pbd), and
+        /// waits for the analyser; returns the project file's path.
+        /// </summary>
+        public FilterBoq OpenSample()
+        {
+            Directory.CreateDirectory("Projects");
+            string path = Path.GetFullPath("Projects/Sample.pbd");
+            File.Copy("App_Data/myProject.pbd", path, true);
+            Ui.Answer(Ui.ChooseFile(path));
+            MenuItem("&File", "Open").PerformClick();
+            Ui.Until(() => Menu.ActiveMdiChild is FilterBoq && Menu.tsLabelStatus.Text == "Ready");
+            return (FilterBoq)Menu.ActiveMdiChild;
         }
 
         public T Find<T>(string name) where T : Control
@@ -57,6 +73,19 @@ namespace Tests
 
     public class StartTests
     {
+        [Fact]
+        public void OpensAProjectChosenInFileOpen()
+        {
+            using (RateAnalysisApp app = new RateAnalysisApp())
+            {
+                FilterBoq analyser = app.OpenSample();
+                Assert.Equal("Sample Project", RAMenu.strProjName);
+                Assert.Equal(2, RAMenu.BoqCnt);
+                Assert.Equal("Excavation in soil", app.Find<TextBox>("txtActivityBrief").Text);
+                Assert.Equal(0.1, RAMenu.ContProfit, 6);
+            }
+        }
+
         [Fact]
         public void StartsWithTheLibraryLoadedAndTheStartPage()
         {

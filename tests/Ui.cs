@@ -37,7 +37,7 @@ namespace Tests
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
             while (!done())
             {
-                Assert.True(DateTime.Now < end, "timed out waiting");
+                Assert.True(DateTime.Now < end, "timed out waiting; unexpected: " + string.Join(" | ", Unexpected));
                 Application.DoEvents();
                 Thread.Sleep(10);
             }

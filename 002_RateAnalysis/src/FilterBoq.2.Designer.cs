@@ -1642,7 +1642,7 @@ namespace RateAnalysis
             dataGridViewCellStyle8.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvResources.RowHeadersDefaultCellStyle = dataGridViewCellStyle8;
             this.dgvResources.RowHeadersWidth = 20;
-            this.dgvResources.RowTemplate.Height = 16;
+            this.dgvResources.RowTemplate.Height = 18;
             this.dgvResources.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.helpProvider1.SetShowHelp(this.dgvResources, true);
             this.dgvResources.Size = new System.Drawing.Size(789, 183);

@@ -747,7 +747,7 @@ namespace RateAnalysis
         /// </summary>
         private void dgvResources_SelectionChanged_1(object sender, EventArgs e)
         {
-            if (dgvResources.CurrentRow == null)
+            if (dgvResources.CurrentRow == null || dgvResources.CurrentRow.Cells["ResId"].Value == null)
                 return;
             DataRow[] drRes = dsProj.Tables[2].Select("ResId='" + dgvResources.CurrentRow.Cells["ResId"].Value + "'");
             byte[] img = drRes.Length > 0 ? drRes[0]["LeafLet"] as byte[] : null;
