@@ -178,6 +178,7 @@ namespace RateAnalysis
                 case "FilterBoq":
                     if (bgwMSExp.IsBusy) { wMsgBox("Wait! This process is already running..."); break; }
                     objFilterBoq = (FilterBoq)actForm;
+                    isPrjExported=false;
                     System.IO.FileInfo fMPP = new System.IO.FileInfo(strSavePath);
                     // The progress bar and status text are only set on the replace path. A new
                     // file starts the export without them.
@@ -201,9 +202,6 @@ namespace RateAnalysis
                     }
                     break;             
             }//switch End
-            // Runs after the worker has been started, so the flag is already false when the export
-            // finishes. toMSProject sets it true instead.
-            isPrjExported=false;
         }
         #endregion
 
