@@ -1765,7 +1765,7 @@ namespace RateAnalysis
 			// rates; 24 is the release month; 25 is the IT rate. CashFlow_Load reads the same IDs.
 			DataRow[] dr=FilterBoq.dsProj.Tables[3].Select("MiscId='9'");
 			DataRow drZero;
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1776,7 +1776,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddNoOfMobIns.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='10'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1787,7 +1787,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbIns1.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='11'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1798,7 +1798,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbIns2.Value);
 			
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='12'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1809,7 +1809,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbIns3.Value);
 			
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='13'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1820,7 +1820,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbIns4.Value);
 			
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='14'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1831,7 +1831,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbInsPerc1.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='15'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1842,7 +1842,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbInsPerc2.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='16'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1853,7 +1853,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbInsPerc3.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='17'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1864,7 +1864,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbInsPerc4.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='18'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1875,7 +1875,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddIMbAdv.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='19'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1886,7 +1886,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbRecSt.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='20'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1897,7 +1897,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbRecEnd.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='21'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1908,7 +1908,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMbRecovery.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='22'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1919,7 +1919,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddRateOfDeduction.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='23'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1930,7 +1930,7 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddMaxRateOfDeduction.Value);
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='24'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1941,7 +1941,7 @@ namespace RateAnalysis
 			drZero["Value"]=nddRelRM.Value;
 
 			dr=FilterBoq.dsProj.Tables[3].Select("MiscId='25'");
-			if(dr.Length>1)
+			if(dr.Length>0)
 				drZero=dr[0];
 			else
 			{
@@ -1970,102 +1970,103 @@ namespace RateAnalysis
 			{
 				DataRow[] dr=FilterBoq.dsProj.Tables[3].Select("MiscId='9'");
 				DataRow drZero;
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddNoOfMobIns.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='10'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbIns1.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='11'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbIns2.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='12'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbIns3.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='13'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbIns4.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='14'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbInsPerc1.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='15'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbInsPerc2.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='16'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbInsPerc3.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='17'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbInsPerc4.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='18'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddIMbAdv.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='19'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbRecSt.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='20'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbRecEnd.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='21'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMbRecovery.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='22'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddRateOfDeduction.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='23'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddMaxRateOfDeduction.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='24'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
+					nddRelRM.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 				dr=FilterBoq.dsProj.Tables[3].Select("MiscId='25'");
-				if(dr.Length>1)
+				if(dr.Length>0)
 				{
 					drZero=dr[0];
 					nddRateOfITDeduction.Value=System.Convert.ToDecimal(drZero["Value"]);
