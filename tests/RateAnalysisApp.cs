@@ -40,13 +40,17 @@ namespace Tests
 
         /// <summary>
         /// File > Open on a copy of the sample project (the data folder's myProject.pbd), and
-        /// waits for the analyser; returns the project file's path.
+        /// waits for the analyser.
         /// </summary>
         public FilterBoq OpenSample()
         {
             Directory.CreateDirectory("Projects");
-            string path = Path.GetFullPath("Projects/Sample.pbd");
-            File.Copy("App_Data/myProject.pbd", path, true);
+            File.Copy("App_Data/myProject.pbd", "Projects/Sample.pbd", true);
+            return Open(Path.GetFullPath("Projects/Sample.pbd"));
+        }
+
+        public FilterBoq Open(string path)
+        {
             Ui.Answer(Ui.ChooseFile(path));
             MenuItem("&File", "Open").PerformClick();
             Ui.Until(() => Menu.ActiveMdiChild is FilterBoq && Menu.tsLabelStatus.Text == "Ready");
@@ -73,6 +77,25 @@ namespace Tests
 
     public class StartTests
     {
+        [Fact]
+        public void OpensAProjectNamedOnTheCommandLine()
+        {
+            Directory.CreateDirectory("Projects");
+            string path = Path.GetFullPath("Projects/Cli.pbd");
+            File.Copy("../../../../002_RateAnalysis/App_Data/myProject.pbd", path, true);
+            System.Diagnostics.Process program = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "RateAnalysis.exe \"" + path + "\"") { UseShellExecute = false });
+            try
+            {
+                // The analyser's window is named after the project.
+                Ui.Until(() => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true })
+                    .StandardOutput.ReadToEnd().Contains("Rate Analysis-Sample Project"), 60000);
+            }
+            finally
+            {
+                program.Kill();
+            }
+        }
+
         [Fact]
         public void OpensAProjectChosenInFileOpen()
         {

@@ -82,8 +82,10 @@ namespace Tests
             }
             if (answers.Count > 0)
             {
+                // Posted, so a window the answer opens in turn is answered too.
                 handled = modal;
-                answers.Dequeue()(modal);
+                Action<Form> answer = answers.Dequeue();
+                modal.BeginInvoke((Action)(() => answer(modal)));
             }
             else if (since == DateTime.MaxValue)
                 since = DateTime.Now;
@@ -91,7 +93,7 @@ namespace Tests
             {
                 Unexpected.Add(modal.Text + ": " + Message(modal));
                 handled = modal;
-                modal.Close();
+                modal.BeginInvoke((Action)modal.Close);
             }
         }
 

@@ -252,7 +252,7 @@ namespace RateAnalysis
             // C:\Jobs\Road.rap gives C:\Jobs\Lead Statements.xls. The path must contain a
             // backslash, or LastIndexOf returns -1 and Substring throws.
             string xlPath = RAMenu.SavePath.Substring(0, RAMenu.SavePath.LastIndexOf("\\")) + "\\Lead Statements.xls";
-            System.IO.FileInfo f = new System.IO.FileInfo(xlPath);
+            System.IO.FileInfo f = new System.IO.FileInfo(xlPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             wbs.Close();
             System.Diagnostics.Process[] myP = System.Diagnostics.Process.GetProcessesByName("Excel");
             foreach (System.Diagnostics.Process p in myP)

@@ -88,7 +88,9 @@ namespace RateAnalysis
                 // The project folder is created and AppConfig.xml is rewritten before the date and
                 // name checks below. A save that is then rejected still leaves both changes in
                 // place. An empty name makes the folder path the user folder itself.
-                Fd = new DirectoryInfo(RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text);
+                // The folder is made with the system's own separator (Mono maps backslashes only
+                // when a file is opened).
+                Fd = new DirectoryInfo((RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text).Replace('\\', Path.DirectorySeparatorChar));
                 if (Fd.Exists == false)
                     Fd.Create();
                 RAMenu.SavePath = RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text + "\\"+ txtNameofProject.Text +".pbd";

@@ -11,6 +11,7 @@ namespace RateAnalysis
     {
         private Label lblName;
         private Label lblWait;
+        private Timer tmClose;
 
         public WelcomePage()
         {
@@ -21,6 +22,7 @@ namespace RateAnalysis
         {
             this.lblName = new Label();
             this.lblWait = new Label();
+            this.tmClose = new Timer();
             this.SuspendLayout();
             // 
             // lblName
@@ -38,6 +40,12 @@ namespace RateAnalysis
             this.lblWait.Text = "Loading...";
             this.lblWait.TextAlign = ContentAlignment.MiddleCenter;
             // 
+            // tmClose: the splash closes itself before RAMenu's constructor gives up on it.
+            // 
+            this.tmClose.Enabled = true;
+            this.tmClose.Interval = 1800;
+            this.tmClose.Tick += new EventHandler(this.tmClose_Tick);
+            // 
             // WelcomePage
             // 
             this.BackColor = Color.White;
@@ -49,6 +57,12 @@ namespace RateAnalysis
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
+        }
+
+        private void tmClose_Tick(object sender, EventArgs e)
+        {
+            tmClose.Stop();
+            this.Close();
         }
     }
 }

@@ -1,0 +1,125 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using RateAnalysis;
+using Xunit;
+
+namespace Tests
+{
+    public class AnalyserTests
+    {
+        static string Rate(RateAnalysisApp app)
+        {
+            return app.Find<TextBox>("txtRARate").Text;
+        }
+
+        [Fact]
+        public void NewProjectIsComposedBuiltAndAnalysed()
+        {
+            using (RateAnalysisApp app = new RateAnalysisApp())
+            {
+                app.MenuItem("&File", "New").PerformClick();
+                Ui.Until(() => app.Menu.ActiveMdiChild is Compose);
+                ListView library = app.Find<ListView>("lstBOQ");
+                foreach (string brief in new[] { "Backfilling", "RCC M20" })
+                    library.Items.Cast<ListViewItem>().First(i => i.Text == brief).Selected = true;
+                app.Find<Button>("btnAdd").PerformClick();
+                Ui.Answer(info =>
+                {
+                    Ui.Find<TextBox>(info, "txtNameofProject").Text = "Bridge";
+                    Ui.Find<Button>(info, "btnNext").PerformClick();
+                });
+                app.Find<Button>("btnCompose").PerformClick();
+                Ui.Until(() => app.Menu.ActiveMdiChild is FilterBoq);
+                Assert.Equal(new[] { "Backfilling", "RCC M20" }, FilterBoq.dsProj.Tables[0].Select("", "MySrNo").Select(r => r["ActivityBrief"].ToString()));
+                Assert.True(File.Exists("Projects/Bridge/Bridge.pbd"));
+                Assert.Equal("Backfilling", app.Find<TextBox>("txtActivityBrief").Text);
+                // Labourer 10 days at 10 per 100 Cum.: 1.00, with 18 % markups 1.18.
+                Assert.Equal("1.18", Rate(app));
+            }
+        }
+
+        [Fact]
+        public void ClosingAFreshComposeGivesTheMenusBack()
+        {
+            using (RateAnalysisApp app = new RateAnalysisApp())
+            {
+                app.MenuItem("&File", "New").PerformClick();
+                Ui.Until(() => app.Menu.ActiveMdiChild is Compose);
+                Assert.False(app.MenuItem("&File", "Open").Enabled);
+                app.Menu.ActiveMdiChild.Close();
+                Assert.True(app.MenuItem("&File", "Open").Enabled);
+            }
+        }
+
+        [Fact]
+        public void NavigatesThroughTheItems()
+        {
+            using (RateAnalysisApp app = new RateAnalysisApp())
+            {
+                app.OpenSample();
+                ToolStripButton next = app.Menu.tsbbtnNext;
+                next.PerformClick();
+                Assert.Equal("PCC 1:4:8", app.Find<TextBox>("txtActivityBrief").Text);
+                Assert.False(next.Enabled);
+                app.Menu.tsbtnPrevious.PerformClick();
+                Assert.Equal("Excavation in soil", app.Find<TextBox>("txtActivityBrief").Text);
+                Assert.True(next.Enabled);
+                app.Menu.tsGo.Text = "2";
+                app.MenuItem("Re&cords", "La&st").PerformClick();
+                Assert.Equal("2", app.Find<TextBox>("txtSrNo").Text);
+            }
+        }
+
+        [Fact]
+        public void NormsAndResourcesChangeTheRateAndContractAmount()
+        {
+            using (RateAnalysisApp app = new RateAnalysisApp())
+            {
+                app.OpenSample();
+                Assert.Equal("1.82", Rate(app));
+                Assert.Equal("6,055.00", app.Find<TextBox>("txtCA").Text);
+                // Labourer 4 -> 6 days: (89.1 + 60 + 25) / 100 = 1.74, * 1.18 = 2.05.
+                UltraGrid norms = app.Find<UltraGrid>("dgNorms");
+                DataGridViewRow labourer = norms.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ResId"].FormattedValue.ToString() == "Labourer");
+                norms.CurrentCell = labourer.Cells["NormsQty"];
+                labourer.Cells["NormsQty"].Value = 6.0;
+                norms.CurrentCell = norms.Rows[(labourer.Index + 1) % norms.Rows.Count].Cells["NormsQty"];
+                Assert.Equal("2.05", Rate(app));
+                Assert.Equal("6,170.00", app.Find<TextBox>("txtCA").Text);
+                // Attaching a Mason (15 a day, quantity 1): 1.89 * 1.18 = 2.23.
+                app.Find<TextBox>("txtResitem").Text = "Mason";
+                app.Find<Button>("btnAddRes").PerformClick();
+                Assert.Equal("2.23", Rate(app));
+                // The Excavator's rate 45 -> 50 adds 7.5: 1.97 * 1.18 = 2.32.
+                DataGridView resources = app.Find<DataGridView>("dgvResources");
+                DataGridViewRow excavator = resources.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Resource"].Value.ToString() == "Excavator");
+                resources.CurrentCell = excavator.Cells["Rate"];
+                excavator.Cells["Rate"].Value = "50";
+                resources.CurrentCell = excavator.Cells["Unit"];
+                Assert.Equal("2.32", Rate(app));
+            }
+        }
+
+        [Fact]
+        public void SavedQuantityIsThereWhenReopened()
+        {
+            using (RateAnalysisApp app = new RateAnalysisApp())
+            {
+                app.OpenSample();
+                TextBox quantity = app.Find<TextBox>("txtQuantity");
+                quantity.Text = "600";
+                app.Find<TextBox>("txtRAQty").Focus();
+                app.MenuItem("&File", "Save").PerformClick();
+                Ui.Until(() => app.Menu.tsLabelStatus.Text == "Project saved");
+                app.Menu.ActiveMdiChild.Close();
+                app.Open(Path.GetFullPath("Projects/Sample.pbd"));
+                Assert.Equal("600", app.Find<TextBox>("txtQuantity").Text);
+                Assert.Equal("1,092.00", app.Find<TextBox>("txtAmount").Text);
+            }
+        }
+    }
+}
