@@ -528,7 +528,7 @@ namespace RateAnalysis
 
         private void pBDToSqlRefGanaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection("Password=<password>;Persist Security Info=True;User ID=sa;Initial Catalog=PBM;Data Source=dbserver.example");
+            System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Properties.Settings.Default.PBM_Connection);
             
             int i=conn.ConnectionTimeout;
             conn.Open();
@@ -555,7 +555,7 @@ namespace RateAnalysis
                         prmSqlParameter[0] = new System.Data.SqlClient.SqlParameter("@ResId", Resid);
                         prmSqlParameter[1] = new System.Data.SqlClient.SqlParameter("@Image", bTest);
 
-                        PBMBusinessLayer.ExecuteNonQuery("Password=<password>;Persist Security Info=True;User ID=sa;Initial Catalog=PBM;Data Source=dbserver.example", "spUpDateImage", prmSqlParameter);
+                        PBMBusinessLayer.ExecuteNonQuery(Properties.Settings.Default.PBM_Connection, "spUpDateImage", prmSqlParameter);
                         
                     }
                 }

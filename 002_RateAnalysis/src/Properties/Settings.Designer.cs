@@ -19,5 +19,13 @@ namespace RateAnalysis.Properties {
                 return ((string)(this["App_Name"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Password=<password>;Persist Security Info=True;User ID=sa;Initial Catalog=PBM;Data Source=127.0.0.1,14330")]
+        public string PBM_Connection {
+            get {
+                return ((string)(this["PBM_Connection"]));
+            }
+        }
     }
 }
