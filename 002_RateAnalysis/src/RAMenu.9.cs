@@ -531,7 +531,17 @@ namespace RateAnalysis
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Properties.Settings.Default.PBM_Connection);
             
             int i=conn.ConnectionTimeout;
-            conn.Open();
+            // Open throws when the server cannot be reached; uncaught, Mono ends the program, so
+            // the message is shown as the upload's own errors are below.
+            try
+            {
+                conn.Open();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
             foreach (DataRow row in Resdt.Rows)
             {
 
