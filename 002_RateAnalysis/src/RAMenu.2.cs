@@ -418,7 +418,7 @@ namespace RateAnalysis
             //---------------------------------------------------------            
 
             this.UseWaitCursor = false;            
-            ExcelApp.Quit();
+            ExcelApp.Visible = true;
 
             ExcelApp = null;
             worker.ReportProgress(100);

@@ -373,7 +373,7 @@ namespace RateAnalysis
             switch (actForm.Name)
             {
                 case "FilterBoq":
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlResourceSummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
@@ -394,7 +394,7 @@ namespace RateAnalysis
             switch (actForm.Name)
             {
                 case "FilterBoq":
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlDetailRA.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
