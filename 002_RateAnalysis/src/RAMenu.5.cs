@@ -503,9 +503,7 @@ namespace RateAnalysis
         }
         /// <summary>
         /// Builds the "Indirect Costs" sheet, with headers A–H and the contract amount and duration
-        /// in row 3. WriteReport then fills it, starting after cntRow. Finally this method saves
-        /// and quits the Project application held in objMSP and clears dsData, so it must be called
-        /// last, after everything that still needs them.
+        /// in row 3. WriteReport then fills it, starting after cntRow, and Excel is shown.
         /// </summary>
         protected internal void Budget()
         {
@@ -617,9 +615,9 @@ namespace RateAnalysis
             rg.Value2 = "Contract Amount :";
             rg = objSheet.get_Range("D3");
             rg.Value2 = ContractAmount;
-            rg = objSheet.get_Range("G3");
+            rg = objSheet.get_Range("I3");
             rg.Value2 = "Duration :";
-            rg = objSheet.get_Range("H3");
+            rg = objSheet.get_Range("J3");
             rg.Value2 = Duration;
             // This is the header row, and WriteReport is expected to advance cntRow before it
             // writes, so data begins at row 5.
@@ -630,11 +628,7 @@ namespace RateAnalysis
             objSheet.PageSetup.CenterHorizontally = true;
             objSheet.PageSetup.LeftMargin = 30;
             objSheet.PageSetup.RightMargin = 10;
-            // pjSave saves any pending changes to the Project file without prompting and then
-            // quits. After this, objMSP can no longer be used.
-            objMSP.Quit(MSProject.PjSaveType.pjSave);
-            // This drops the dataset reference so that it is rebuilt on the next load.
-            dsData = null;
+            objExcelApp.Visible = true;
         }
     }
 }

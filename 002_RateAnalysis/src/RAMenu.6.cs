@@ -319,8 +319,8 @@ namespace RateAnalysis
             rg.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
             rg.NumberFormat = "#,#0.00";
             // Scales the per-ten-million figure by the contract amount. With C=5 and
-            // $D$3=2,000,000,000, D shows 10.
-            rg.Value2 = "=(C" + cntRow.ToString() + "*$D$3)/1000000000";
+            // $D$3=2,000,000,000, D shows 1,000.
+            rg.Value2 = "=(C" + cntRow.ToString() + "*$D$3)/10000000";
             rg = rxlWs.get_Range("E" + cntRow, Type.Missing);
             rg.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
             rg.NumberFormat = "#,#0.00";

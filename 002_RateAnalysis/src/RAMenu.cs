@@ -940,8 +940,10 @@ namespace RateAnalysis
 
         private void rptIndirectBudget()
         {
-            if (SavedAnalyser() != null)
-                Budget();
+            if (SavedAnalyser() == null)
+                return;
+            FilterBoq.dsProj.Tables["Data"].WriteXml(strReportPath + "Budget.xml");
+            Budget();
         }
 
         private void rptRiskAnalysis()
