@@ -876,7 +876,8 @@ namespace RateAnalysis
         {
             // MiscId 1 to 3 are percentages and are turned into fractions (a Value of
             // 15 becomes 0.15). MiscId 4 to 8 and the durations 26 to 28 (set in Options)
-            // are kept as entered. Other ids are only copied.
+            // and the risk figures 29 to 33 (set in Risk Analysis) are kept as entered. Other
+            // ids are only copied.
             switch (Convert.ToInt32(row8["MiscId"]))
             {
                 case 1:
@@ -921,6 +922,26 @@ namespace RateAnalysis
 
                 case 28:
                     RAMenu.AdminFixedDuration = Convert.ToInt32(row8["Value"]);
+                    break;
+
+                case 29:
+                    RAMenu.ExtraAmt4Risk = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 30:
+                    RAMenu.BestVChance = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 31:
+                    RAMenu.NormalVChance = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 32:
+                    RAMenu.PoorVChance = Convert.ToDouble(row8["Value"]);
+                    break;
+
+                case 33:
+                    RAMenu.RiskFactor = Convert.ToDouble(row8["Value"]);
                     break;
             }
         }
