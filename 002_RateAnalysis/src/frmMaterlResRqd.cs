@@ -42,6 +42,11 @@ namespace RateAnalysis
 			crvMaterialResReq.Zoom(75);
 			crvMaterialResReq.RefreshReport();
 		}
+
+		private void btnClose_Click(object sender, System.EventArgs e)
+		{
+			this.Close();
+		}
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
@@ -96,6 +101,7 @@ namespace RateAnalysis
 			this.btnClose.TabIndex = 2;
 			this.btnClose.Text = "Close";
 			this.btnClose.UseVisualStyleBackColor = true;
+			this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
 			// 
 			// frmMaterlResRqd
 			// 
@@ -103,8 +109,8 @@ namespace RateAnalysis
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnClose;
 			this.ClientSize = new System.Drawing.Size(792, 566);
-			this.Controls.Add(this.crvMaterialResReq);
 			this.Controls.Add(this.btnClose);
+			this.Controls.Add(this.crvMaterialResReq);
 			this.helpProvider1.SetHelpKeyword(this, "2035");
 			this.helpProvider1.SetHelpNavigator(this, System.Windows.Forms.HelpNavigator.TopicId);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
