@@ -74,7 +74,8 @@ namespace Tests
 
         static void Tick(object sender, EventArgs e)
         {
-            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != handled);
+            // Only this thread's windows: the start splash, shown on a thread of its own, stays listed after it ends.
+            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != handled && !f.InvokeRequired);
             if (modal == null)
             {
                 since = DateTime.MaxValue;

@@ -1,0 +1,150 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using RateAnalysis;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Each report run from the Reports menu on the open sample project (Excavation in soil:
+    /// 500 Cum. at 1.82 = 910; PCC 1:4:8: 50 Cum. at 102.90 = 5,145; markups 18 %).
+    /// </summary>
+    public class ReportTests : IDisposable
+    {
+        readonly RateAnalysisApp app = new RateAnalysisApp();
+
+        public ReportTests()
+        {
+            app.OpenSample();
+        }
+
+        public void Dispose()
+        {
+            app.Dispose();
+        }
+
+        // Runs an Excel report and reads back the workbook the Excel stand-in saved.
+        IXLWorksheet Sheet(string sheet, params string[] menu)
+        {
+            File.Delete(sheet + ".xlsx");
+            app.MenuItem(menu).PerformClick();
+            Ui.Until(() => File.Exists(sheet + ".xlsx") && app.Menu.tsLabelStatus.Text == "Ready");
+            return new XLWorkbook(sheet + ".xlsx").Worksheet(sheet);
+        }
+
+        // Runs a viewer report and returns the rows its viewer shows; closes the viewer.
+        DataTable Viewer<T>(params string[] menu) where T : Form
+        {
+            app.MenuItem(menu).PerformClick();
+            Ui.Until(() => Application.OpenForms.OfType<T>().Any());
+            T form = Application.OpenForms.OfType<T>().Last();
+            DataTable rows = (DataTable)Ui.Find<DataGridView>(form, "grdReportTable0").DataSource;
+            form.Close();
+            return rows;
+        }
+
+        static DataRow Row(DataTable rows, string column, string value)
+        {
+            return rows.Select(column + "='" + value + "'").Single();
+        }
+
+        [Fact]
+        public void ExcelCostSummary()
+        {
+            IXLWorksheet ws = Sheet("Summery Cost", "Re&ports", "Analyze with Excel", "Cost Summary");
+            Assert.Equal(1.82, ws.Cell("G5").GetDouble());
+            Assert.Equal(6055, ws.Cell("H10").GetDouble());
+        }
+
+        [Fact]
+        public void ExcelResourcesSummary()
+        {
+            IXLWorksheet ws = Sheet("ReqOfResources", "Re&ports", "Resources Summary");
+            Assert.Equal("Labourer", ws.Cell("A5").GetString());
+            Assert.Equal(95, ws.Cell("G5").GetDouble());
+        }
+
+        [Fact]
+        public void ExcelMachinerySummary()
+        {
+            IXLWorksheet ws = Sheet("ReqOfMachinery", "Re&ports", "Machinery Summary");
+            Assert.Equal(95, ws.Cell("I6").GetDouble(), 6);
+        }
+
+        [Fact]
+        public void ExcelDetailRA()
+        {
+            IXLWorksheet ws = Sheet("DetailedRA", "Re&ports", "Analyze with Excel", "Detail RA");
+            Assert.Equal(new[] { 1.82, 102.90 }, ws.Column("H").CellsUsed(c => c.GetString().StartsWith("Rate (")).Select(c => c.CellRight().GetDouble()));
+        }
+
+        // Per 10 Mil 10,000 of a contract amount of 6,055 is 6.055 units, at 100 each, for 12
+        // months under "Admin Running".
+        [Fact]
+        public void BudgetIndirectCost()
+        {
+            FilterBoq.dsProj.Tables["Data"].Rows.Add(1, "Budget", "Staff", "Admin Running", "", "", "Site engineer", "Nos", 10000, 100, 1);
+            IXLWorksheet ws = Sheet("Indirect Costs", "Re&ports", "Budget Indirect Cost");
+            IXLCell item = ws.Column("A").CellsUsed(c => c.GetString() == "Site engineer").Single();
+            Assert.Equal(6.055 * 100 * 12, item.CellRight(6).GetDouble(), 6);
+            Assert.NotNull(RAMenu.dsData);
+        }
+
+        [Fact]
+        public void CostSummary()
+        {
+            DataTable rows = Viewer<frmSummeryCost>("Re&ports", "Cost Summary");
+            Assert.Equal(102.90, (double)Row(rows, "ActivityBrief", "PCC 1:4:8")["RARate"]);
+            Assert.Equal(6055, rows.Rows.Cast<DataRow>().Sum(r => (double)r["Amount"]));
+        }
+
+        // Labourer: 4 per 100 Cum. of excavation (500) and 1.5 per Cum. of PCC (50) = 95 days.
+        [Fact]
+        public void MaterialAndManpowerSummaries()
+        {
+            DataTable materials = Viewer<frmMaterlResRqd>("Re&ports", "Material Summary");
+            Assert.Equal(new[] { "Aggregate 20mm", "Cement", "Sand" }, materials.Rows.Cast<DataRow>().Select(r => r["ResItem"]));
+            Assert.Equal(170, (double)Row(materials, "ResItem", "Cement")["ResReqd"]);
+            DataTable labour = Viewer<frmMaterlResRqd>("Re&ports", "Manpower Summary");
+            Assert.Equal(95, (double)Row(labour, "ResItem", "Labourer")["ResReqd"]);
+            Assert.Equal(2, labour.Rows.Count);
+        }
+
+        // Direct cost = amount / 1.18; cement: 170 bags at 8 + 10 km * 0.05 = 1,445.
+        [Fact]
+        public void BudgetDirectCost()
+        {
+            DataTable tasks = Viewer<frmDCBudget>("Re&ports", "Budget Direct Cost", "Task Based");
+            Assert.Equal(Math.Round(910 / 1.18, 2), (double)Row(tasks, "ActivityBrief", "Excavation in soil")["DirectCost"]);
+            DataTable resources = Viewer<frmDCBudget>("Re&ports", "Budget Direct Cost", "Resource Based");
+            Assert.Equal(1445, (double)Row(resources, "ResItem", "Cement")["DirectCost"]);
+        }
+
+        // A risk factor of 5 % of 6,055 is 302.75, which the tender price recommendation shows
+        // beside the direct cost 6,055 / 1.18.
+        [Fact]
+        public void RiskAnalysisAndTenderPrice()
+        {
+            string shown = null;
+            Ui.Answer(form =>
+            {
+                DataGridView grid = Ui.Find<DataGridView>(form, "dgvRisk");
+                grid.Rows[0].Cells[1].Value = "5";
+                grid.Rows[1].Cells[1].Value = "60";
+                shown = Ui.Find<Label>(form, "lblRiskAmount").Text;
+                Ui.Find<Button>(form, "btnOK").PerformClick();
+            });
+            app.MenuItem("Re&ports", "Risk Analysis").PerformClick();
+            Assert.Equal("Risk amount 302.75 against the contract amount 6,055.00 USD", shown);
+            Assert.Equal(302.75, (double)FilterBoq.dsProj.Tables[3].Select("MiscId=29")[0]["Value"]);
+            DataRow tpr = Viewer<frmTPR>("Re&ports", "Tender Price Recommendation").Rows[0];
+            Assert.Equal(6055 / 1.18, (double)tpr["DirectCost"], 6);
+            Assert.Equal(302.75, (double)tpr["RiskAmt"]);
+            Assert.Equal(60, (double)tpr["BestWinChance"]);
+        }
+    }
+}
