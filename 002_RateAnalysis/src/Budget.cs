@@ -1226,6 +1226,7 @@ namespace RateAnalysis
                     else
                         dr["Depreciation"] = 1;
                     FilterBoq.dsProj.Tables["Data"].Rows.Add(dr);
+                    r.Cells[8].Value = dr["ID"];
                 }
             }
 #endregion

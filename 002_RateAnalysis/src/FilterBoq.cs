@@ -969,9 +969,14 @@ namespace RateAnalysis
             dt.WriteXml(RAMenu.strReportPath + "Methodology.xml");
         }
 
+        /// <summary>
+        /// Project > Budget: the indirect cost budget, with the contract amount worked out; its
+        /// Excel report reads the project from myProject.xml.
+        /// </summary>
         protected internal void FilterBudget()
         {
             CalcPercent();
+            dsProj.WriteXml(RAMenu.strProjectPath + "myProject.xml");
             new Budget().ShowDialog(this);
         }
 

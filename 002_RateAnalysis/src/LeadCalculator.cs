@@ -287,7 +287,7 @@ namespace RateAnalysis
             List<double[]> quarries = new List<double[]>();
             foreach (DataGridViewRow row in dgvLead.Rows)
                 if (!row.IsNewRow && row.Cells[1].Value != null && row.Cells[2].Value != null)
-                    quarries.Add(new double[] { Convert.ToDouble(row.Cells[0].Value), Convert.ToDouble(row.Cells[1].Value), Convert.ToDouble(row.Cells[2].Value) });
+                    quarries.Add(new double[] { row.Index + 1, Convert.ToDouble(row.Cells[1].Value), Convert.ToDouble(row.Cells[2].Value) });
             if (!double.TryParse(txtRoadLength.Text, out length) || length <= 0 || quarries.Count == 0)
             {
                 RAMenu.iMsgBox("Enter the total length and at least one quarry's fixed lead and chainage.");

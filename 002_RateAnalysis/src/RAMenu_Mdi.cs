@@ -399,6 +399,9 @@ namespace RateAnalysis
             DataSet dsPath = new DataSet();
             dsPath.ReadXml(strProjectPath + "AppConfig.xml");
             strUserFolderPath = dsPath.Tables["Settings"].Rows[0]["Path"].ToString();
+            // The indirect cost budget's norms are per 10 million of the contract amount.
+            BudgetNormPerBaseCost = 10000000;
+            BudgetNormperMillion = "Per 10 Mil";
             this.Text = Properties.Settings.Default.App_Name;
             tsProgress.Visible = true;
             tsLabelStatus.Text = "Wait! Loading data....";

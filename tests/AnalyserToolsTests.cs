@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using Infragistics.Win.UltraWinGrid;
+using RateAnalysis;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The analyser's tools on the open sample project (item 1: Excavation in soil, norms
+    /// Excavator, Labourer, Dewatering; item 2: PCC 1:4:8 with six norms).
+    /// </summary>
+    public class AnalyserToolsTests : IDisposable
+    {
+        readonly RateAnalysisApp app = new RateAnalysisApp();
+        readonly FilterBoq analyser;
+
+        public AnalyserToolsTests()
+        {
+            analyser = app.OpenSample();
+        }
+
+        public void Dispose()
+        {
+            app.Dispose();
+        }
+
+        DataRow[] Norms(int boqId)
+        {
+            return FilterBoq.dsProj.Tables[1].Select("BoqId=" + boqId);
+        }
+
+        [Fact]
+        public void CopiesNormsSkippingResourcesTheItemHas()
+        {
+            // From the library: Backfilling has only a Labourer, which item 1 has already.
+            app.Find<TextBox>("txtBOQSearch").Text = "Backfill";
+            Assert.Single(app.Find<ComboBox>("cmbActivityBrief").Items);
+            app.Find<Button>("btnCopy").PerformClick();
+            Assert.Equal(3, Norms(1).Length);
+            // From the project: PCC's six norms, less its Labourer.
+            app.Find<RadioButton>("rbcurProject").Checked = true;
+            app.Find<TextBox>("txtBOQSearch").Text = "PCC";
+            app.Find<Button>("btnCopy").PerformClick();
+            Assert.Equal(8, Norms(1).Length);
+            Assert.Equal(4.0, Norms(1).Single(n => (int)n["ResId"] == 2)["NormsQty"]);
+            Assert.Equal(8, app.Find<UltraGrid>("dgNorms").Rows.Count);
+        }
+
+        [Fact]
+        public void LinkedItemShowsLinkedUntilAllLinksAreCleared()
+        {
+            app.Find<CheckBox>("chkLink").Checked = true;
+            app.Find<ComboBox>("ndlLinkBOQ").Text = "2";
+            app.Find<Button>("btnCopy").PerformClick();
+            DataRow item = FilterBoq.dsProj.Tables[0].Select("BoqId=1")[0];
+            Assert.Equal(2, item["LinkTO"]);
+            app.Menu.tsbbtnNext.PerformClick();
+            app.Menu.tsbtnFirst.PerformClick();
+            Assert.True(app.Find<CheckBox>("chkLink").Checked);
+            Ui.Answer(Ui.Press(DialogResult.Yes));
+            app.MenuItem("Pro&ject", "&Clear All Links").PerformClick();
+            Ui.Until(() => !app.Find<CheckBox>("chkLink").Checked);
+            Assert.Equal("N", item["LinkStatus"]);
+        }
+
+        [Fact]
+        public void FormulaSetsTheQuantityFromOtherItems()
+        {
+            app.Find<TextBox>("txtFormula").Text = "[2]*0.5+[1]*0.2";
+            app.Find<Button>("btnFormula").PerformClick();
+            Assert.Equal(125.0, FilterBoq.dsProj.Tables[0].Select("BoqId=1")[0]["Quantity"]);
+        }
+
+        [Fact]
+        public void LeadCalculatorGivesTheAverageLeadOfTwoQuarries()
+        {
+            app.MenuItem("T&ools", "&Lead Calculator").PerformClick();
+            LeadCalculator lead = Application.OpenForms.OfType<LeadCalculator>().Single();
+            Ui.Find<TextBox>(lead, "txtRoadLength").Text = "20";
+            DataGridView quarries = Ui.Find<DataGridView>(lead, "dgvLead");
+            quarries.Rows.Add(null, 2.0, 0.0);
+            quarries.Rows.Add(null, 3.0, 20.0);
+            // The leads 2 + x and 23 - x meet at 10.5: (76.125 + 73.625) / 20 = 7.4875.
+            List<string> messages = new List<string>();
+            Ui.Answer(Ui.Press(DialogResult.OK, messages));
+            Ui.Find<Button>(lead, "btnCalc").PerformClick();
+            Ui.Until(() => messages.Count == 1);
+            Assert.Equal("Lead of Aggregate : 7.488 Km", messages[0]);
+            lead.Close();
+            using (FileStream file = File.OpenRead("Projects/Lead Statements.xls"))
+            {
+                IXLWorksheet ws = new XLWorkbook(file).Worksheet(1);
+                Assert.Equal(new[] { 7.25, 7.75 }, new[] { ws.Cell("E3").GetDouble(), ws.Cell("E4").GetDouble() });
+                Assert.Equal(7.488, ws.Cell("E5").GetDouble());
+            }
+        }
+
+        [Fact]
+        public void NewResourceIsAttachedToTheItem()
+        {
+            Ui.Answer(form =>
+            {
+                Ui.Find<TextBox>(form, "txtResItem").Text = "Foreman";
+                Ui.Find<ComboBox>(form, "cmbResCategory").Text = "Labour";
+                Ui.Find<TextBox>(form, "txtResUnit").Text = "Day";
+                Ui.Find<TextBox>(form, "txtResRate").Text = "25";
+                Ui.Find<Button>(form, "btnAdd").PerformClick();
+            });
+            app.MenuItem("&Insert", "New Resource").PerformClick();
+            Ui.Until(() => Ui.Pending == 0 && app.Menu.ActiveMdiChild is FilterBoq && Application.OpenForms.OfType<NewResource>().Count() == 0);
+            Assert.Equal(4, Norms(1).Length);
+            Assert.Contains(RAMenu.dsData.Tables[2].Rows.Cast<DataRow>(), r => r["ResItem"].ToString() == "Foreman");
+            Assert.Equal(4, app.Find<DataGridView>("dgvResources").Rows.Count);
+        }
+
+        [Fact]
+        public void ResourcePictureIsStoredFromAChosenFile()
+        {
+            DataGridView resources = app.Find<DataGridView>("dgvResources");
+            resources.CurrentCell = resources.Rows[1].Cells["Resource"];
+            string picture = Path.GetFullPath("App_Data/NoImage.jpg");
+            Ui.Answer(Ui.ChooseFile(picture));
+            Ui.Find<PictureBox>(app.Menu, "pbResource").GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(app.Find<PictureBox>("pbResource"), new object[] { EventArgs.Empty });
+            byte[] stored = (byte[])FilterBoq.dsProj.Tables[2].Select("ResId=" + resources.Rows[1].Cells["ResId"].Value)[0]["LeafLet"];
+            Assert.NotEqual(File.ReadAllBytes(picture), stored);
+            Assert.NotNull(app.Find<PictureBox>("pbResource").Image);
+        }
+
+        [Fact]
+        public void GridViewEditsAreWrittenBack()
+        {
+            app.MenuItem("&View", "View", "Grid View").PerformClick();
+            DataGridView grid = app.Find<DataGridView>("dgvBOQ");
+            Assert.True(grid.Visible);
+            grid.CurrentCell = grid.Rows[1].Cells["quantityDataGridViewTextBoxColumn"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "60";
+            grid.EndEdit();
+            app.MenuItem("&View", "View", "Form View").PerformClick();
+            Assert.Equal(60.0, FilterBoq.dsProj.Tables[0].Select("BoqId=3")[0]["Quantity"]);
+        }
+
+        [Fact]
+        public void AddRemoveGoesBackToComposeWithTheProjectsItems()
+        {
+            app.MenuItem("&Insert", "Add/Remove Task/BOQ").PerformClick();
+            Compose compose = (Compose)app.Menu.ActiveMdiChild;
+            ListView chosen = app.Find<ListView>("lstFilteredItems");
+            Assert.Equal(new[] { "Excavation in soil", "PCC 1:4:8" }, chosen.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            chosen.Items[1].Selected = true;
+            app.Find<Button>("btnRemove").PerformClick();
+            app.Find<Button>("btnCompose").PerformClick();
+            Ui.Until(() => app.Menu.ActiveMdiChild is FilterBoq);
+            Assert.Equal(1, RAMenu.BoqCnt);
+        }
+    }
+}
