@@ -74,7 +74,8 @@ namespace Tests
 
         static void Tick(object sender, EventArgs e)
         {
-            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != handled);
+            // Only this thread's windows: the start splash, shown on a thread of its own, stays listed after it ends.
+            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != handled && !f.InvokeRequired);
             if (modal == null)
             {
                 since = DateTime.MaxValue;
@@ -82,8 +83,10 @@ namespace Tests
             }
             if (answers.Count > 0)
             {
+                // Posted, so a window the answer opens in turn is answered too.
                 handled = modal;
-                answers.Dequeue()(modal);
+                Action<Form> answer = answers.Dequeue();
+                modal.BeginInvoke((Action)(() => answer(modal)));
             }
             else if (since == DateTime.MaxValue)
                 since = DateTime.Now;
@@ -91,7 +94,7 @@ namespace Tests
             {
                 Unexpected.Add(modal.Text + ": " + Message(modal));
                 handled = modal;
-                modal.Close();
+                modal.BeginInvoke((Action)modal.Close);
             }
         }
 

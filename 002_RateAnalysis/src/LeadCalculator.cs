@@ -252,7 +252,7 @@ namespace RateAnalysis
             // C:\Jobs\Road.rap gives C:\Jobs\Lead Statements.xls. The path must contain a
             // backslash, or LastIndexOf returns -1 and Substring throws.
             string xlPath = RAMenu.SavePath.Substring(0, RAMenu.SavePath.LastIndexOf("\\")) + "\\Lead Statements.xls";
-            System.IO.FileInfo f = new System.IO.FileInfo(xlPath);
+            System.IO.FileInfo f = new System.IO.FileInfo(xlPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             wbs.Close();
             System.Diagnostics.Process[] myP = System.Diagnostics.Process.GetProcessesByName("Excel");
             foreach (System.Diagnostics.Process p in myP)
@@ -287,7 +287,7 @@ namespace RateAnalysis
             List<double[]> quarries = new List<double[]>();
             foreach (DataGridViewRow row in dgvLead.Rows)
                 if (!row.IsNewRow && row.Cells[1].Value != null && row.Cells[2].Value != null)
-                    quarries.Add(new double[] { Convert.ToDouble(row.Cells[0].Value), Convert.ToDouble(row.Cells[1].Value), Convert.ToDouble(row.Cells[2].Value) });
+                    quarries.Add(new double[] { row.Index + 1, Convert.ToDouble(row.Cells[1].Value), Convert.ToDouble(row.Cells[2].Value) });
             if (!double.TryParse(txtRoadLength.Text, out length) || length <= 0 || quarries.Count == 0)
             {
                 RAMenu.iMsgBox("Enter the total length and at least one quarry's fixed lead and chainage.");

@@ -371,7 +371,7 @@ namespace RateAnalysis
             switch (actForm.Name)
             {
                 case "FilterBoq":
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlResourceSummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
@@ -392,7 +392,7 @@ namespace RateAnalysis
             switch (actForm.Name)
             {
                 case "FilterBoq":
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlDetailRA.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
@@ -938,8 +938,10 @@ namespace RateAnalysis
 
         private void rptIndirectBudget()
         {
-            if (SavedAnalyser() != null)
-                Budget();
+            if (SavedAnalyser() == null)
+                return;
+            FilterBoq.dsProj.Tables["Data"].WriteXml(strReportPath + "Budget.xml");
+            Budget();
         }
 
         private void rptRiskAnalysis()
