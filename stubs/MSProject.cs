@@ -2,9 +2,9 @@
 // replacement, not the real program. A project is a list of task rows and a list of resource rows, each a
 // field name -> text map; FileSaveAs/FileClose write it as a tab-separated text file and FileOpen reads it
 // back. There is no scheduling engine: a task starts at its Start field, else after its predecessors
-// ("3", "3FS+2", "3SS+5"...), else at the project start, and finishes Duration days later unless Finish
-// is set. Views, tables, timescales, options and calendars are accepted and have no effect. The file
-// format is described at Project.Save.
+// ("3", "3FS+2", "3SS+5"...), else at the project start, and finishes Duration days later (plus the days
+// a split stops it, Task.Split) unless Finish is set. Views, tables, timescales, options and calendars are
+// accepted and have no effect. The file format is described at Project.Save.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -30,6 +30,7 @@ namespace Microsoft.Office.Interop.MSProject
 
         public Project ActiveProject { get { return proj; } }
         public Cell ActiveCell { get { return new Cell(P.Text(onResource, row, field)); } }
+        public Selection ActiveSelection { get { return new Selection(P, onResource ? 0 : row); } }
         public PjDateOrder DateOrder { get { return PjDateOrder.pjMonthDayYear; } }
         public string DateSeparator { get { return "/"; } }
 
@@ -185,6 +186,58 @@ namespace Microsoft.Office.Interop.MSProject
         public string Text { get; private set; }
     }
 
+    // The selected task: Tasks[1].
+    public class Selection
+    {
+        internal Selection(Project p, int row)
+        {
+            Tasks = new Tasks(p, row);
+        }
+
+        public Tasks Tasks { get; private set; }
+    }
+
+    public class Tasks
+    {
+        readonly Project p;
+        readonly int row;
+
+        internal Tasks(Project p, int row)
+        {
+            this.p = p;
+            this.row = row;
+        }
+
+        public Task this[object Index]
+        {
+            get
+            {
+                if (row < 1 || Convert.ToInt32(Index) != 1)
+                    throw new ArgumentOutOfRangeException("Index");
+                return new Task(p, row);
+            }
+        }
+    }
+
+    public class Task
+    {
+        readonly Project p;
+        readonly int row;
+
+        internal Task(Project p, int row)
+        {
+            this.p = p;
+            this.row = row;
+        }
+
+        // The work stops at the end of StartSplitOn and resumes on EndSplitOn (one split a task).
+        public void Split(object StartSplitOn, object EndSplitOn)
+        {
+            p.Set(false, row, "Split Stop", Project.Fmt(Project.Input(StartSplitOn.ToString()).Value));
+            p.Set(false, row, "Split Resume", Project.Fmt(Project.Input(EndSplitOn.ToString()).Value));
+        }
+    }
+
     public class Project
     {
         const string Header = "MS Project stand-in file";
@@ -308,6 +361,9 @@ namespace Microsoft.Office.Interop.MSProject
                 if (c > s)
                     s = c;
             }
+            DateTime? stop = Stored(Get(t, "Split Stop")), resume = Stored(Get(t, "Split Resume"));
+            if (stop >= s && stop < s.AddDays(days) && resume > stop)
+                days += (resume.Value - stop.Value).TotalDays - 1;
             return spans[i] = new[] { s, finish != null && finish >= s ? finish.Value.AddDays(1) : s.AddDays(days) };
         }
 
