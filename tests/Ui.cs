@@ -74,8 +74,8 @@ namespace Tests
 
         static void Tick(object sender, EventArgs e)
         {
-            // Only this thread's windows: the start splash, shown on a thread of its own, stays listed after it ends.
-            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != handled && !f.InvokeRequired);
+            // Not the start splash: shown on a thread of its own, it stays listed after it ends. A worker's message box counts.
+            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != handled && !(f is RateAnalysis.WelcomePage));
             if (modal == null)
             {
                 since = DateTime.MaxValue;
