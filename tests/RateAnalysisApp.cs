@@ -22,7 +22,7 @@ namespace Tests
                 File.Copy(file, Path.Combine("App_Data", Path.GetFileName(file)), true);
             if (Directory.Exists("Projects"))
                 Directory.Delete("Projects", true);
-            Ui.Unexpected.Clear();
+            Ui.Reset();
             Menu = new RAMenu();
             Menu.Show();
             Ui.Until(() => Menu.ActiveMdiChild != null);
@@ -87,8 +87,7 @@ namespace Tests
             try
             {
                 // The analyser's window is named after the project.
-                Ui.Until(() => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true })
-                    .StandardOutput.ReadToEnd().Contains("Rate Analysis-Sample Project"), 60000);
+                Ui.Until(() => Ui.WindowShown("Rate Analysis-Sample Project"), 60000);
             }
             finally
             {

@@ -51,6 +51,13 @@ namespace Tests
         /// <summary>Messages and dialogs that opened with no answer queued; each was closed.</summary>
         public static readonly List<string> Unexpected = new List<string>();
 
+        /// <summary>Drops answers and records left by an earlier test.</summary>
+        public static void Reset()
+        {
+            answers.Clear();
+            Unexpected.Clear();
+        }
+
         public static int Pending
         {
             get { return answers.Count; }
@@ -94,7 +101,7 @@ namespace Tests
             {
                 Unexpected.Add(modal.Text + ": " + Message(modal));
                 handled = modal;
-                modal.BeginInvoke((Action)modal.Close);
+                modal.BeginInvoke((Action)(() => modal.DialogResult = DialogResult.Cancel));
             }
         }
 
@@ -124,6 +131,13 @@ namespace Tests
                 dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             };
+        }
+
+        /// <summary>True once a window with this title is on the X display (another program's too).</summary>
+        public static bool WindowShown(string title)
+        {
+            System.Diagnostics.ProcessStartInfo xwininfo = new System.Diagnostics.ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+            return System.Diagnostics.Process.Start(xwininfo).StandardOutput.ReadToEnd().Contains("\"" + title + "\"");
         }
 
         public static void Wait(int ms)

@@ -599,9 +599,9 @@ namespace RateAnalysis
         private void txtBOQSearch_TextChanged(object sender, EventArgs e)
         {
             DataTable dt = rbcurProject.Checked ? dsProj.Tables[0] : RAMenu.dsData.Tables[0];
-            cmbActivityBrief.DataSource = new DataView(dt, "ActivityBrief LIKE '%" + AllResources.EscapeLikeValue(txtBOQSearch.Text) + "%'", "ActivityBrief", DataViewRowState.CurrentRows);
             cmbActivityBrief.DisplayMember = "ActivityBrief";
             cmbActivityBrief.ValueMember = "BoqId";
+            cmbActivityBrief.DataSource = new DataView(dt, "ActivityBrief LIKE '%" + AllResources.EscapeLikeValue(txtBOQSearch.Text) + "%'", "ActivityBrief", DataViewRowState.CurrentRows);
             ndlLinkBOQ.Items.Clear();
             foreach (DataRow dr in dsProj.Tables[0].Select("", "MySrNo"))
                 ndlLinkBOQ.Items.Add(dr["MySrNo"].ToString());

@@ -119,6 +119,7 @@ namespace RateAnalysis
                 drMisc["Value"] = value;
                 Compose.LoadMiscRate(drMisc);
             }
+            RAMenu.objFilterBoq.BindData(FilterBoq.curBoq);
             this.DialogResult = DialogResult.OK;
         }
     }

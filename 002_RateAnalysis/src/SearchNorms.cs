@@ -83,9 +83,9 @@ namespace RateAnalysis
         private void txtSearch_TextChanged(object sender, EventArgs e)
         {
             string text = AllResources.EscapeLikeValue(txtSearch.Text);
-            lstItems.DataSource = new DataView(RAMenu.dsData.Tables[0], "ActivityBrief LIKE '%" + text + "%' OR PriceDescription LIKE '%" + text + "%'", "ActivityBrief", DataViewRowState.CurrentRows);
             lstItems.DisplayMember = "ActivityBrief";
             lstItems.ValueMember = "BoqId";
+            lstItems.DataSource = new DataView(RAMenu.dsData.Tables[0], "ActivityBrief LIKE '%" + text + "%' OR PriceDescription LIKE '%" + text + "%'", "ActivityBrief", DataViewRowState.CurrentRows);
         }
 
         /// <summary>

@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using RateAnalysis;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The Project, Tools, File > Map Excel, Help, View and Window items on the open sample
+    /// project.
+    /// </summary>
+    public class MenuToolsTests : IDisposable
+    {
+        readonly RateAnalysisApp app = new RateAnalysisApp();
+
+        public MenuToolsTests()
+        {
+            app.OpenSample();
+        }
+
+        public void Dispose()
+        {
+            app.Dispose();
+        }
+
+        [Fact]
+        public void OptionsAreKeptWithTheProject()
+        {
+            Ui.Answer(options =>
+            {
+                DataGridView settings = Ui.Find<DataGridView>(options, "dgvOptions");
+                settings.Rows[7].Cells[1].Value = "2";
+                settings.Rows[8].Cells[1].Value = "3";
+                Ui.Find<Button>(options, "btnOK").PerformClick();
+            });
+            app.MenuItem("Pro&ject", "Options...").PerformClick();
+            Assert.Equal(2.0, RAMenu.Fuel);
+            Assert.Equal(3, RAMenu.LagDays);
+            Assert.Equal(3.0, FilterBoq.dsProj.Tables[3].Select("MiscId=26")[0]["Value"]);
+            // The Excavator burns 1.5 * 12 litres at 2 now: (103.5 + 40 + 25) / 100 = 1.685,
+            // rounded 1.68, with markups 1.98.
+            Assert.Equal("1.98", app.Find<TextBox>("txtRARate").Text);
+        }
+
+        // Types into a grid cell as a user does: the cell takes the text when it is left.
+        static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void BudgetRowKeepsItsIdSoLaterEditsAreStored()
+        {
+            Ui.Answer(budget =>
+            {
+                DataGridView grid = Ui.Find<DataGridView>(budget, "dgvBudget");
+                TreeView heads = Ui.Find<TreeView>(budget, "tvBudget");
+                heads.SelectedNode = heads.Nodes[0];
+                Ui.Find<CheckBox>(budget, "chkAllowNewRow").Checked = true;
+                Type(grid, 0, "Description", "Site engineer");
+                Type(grid, 0, "Unit", "Nr.");
+                Type(grid, 0, "Per10Mil", "2");
+                Type(grid, 0, "RatePerCost", "1000");
+                grid.CurrentCell = grid.Rows[1].Cells["Description"];
+                Type(grid, 0, "Per10Mil", "4");
+                budget.DialogResult = DialogResult.Cancel;
+            });
+            app.MenuItem("Pro&ject", "Budget").PerformClick();
+            DataRow item = FilterBoq.dsProj.Tables["Data"].Select("Description='Site engineer'").Single();
+            Assert.Equal(4.0, item["Per10Mil"]);
+        }
+
+        [Fact]
+        public void MapExcelFormatsTheBoqAndImportsItBack()
+        {
+            List<string> messages = new List<string>();
+            Ui.Answer(map => Ui.Find<Button>(map, "btnFormat").PerformClick(), Ui.Press(DialogResult.OK, messages));
+            app.MenuItem("&File", "Map Excel", "Format BOQ").PerformClick();
+            Ui.Until(() => messages.Count == 1);
+            string path = Path.GetFullPath("Projects/Sample BOQ.xls");
+            using (XLWorkbook book = new XLWorkbook(new MemoryStream(File.ReadAllBytes(path))))
+            {
+                IXLWorksheet ws = book.Worksheet("Formatted BOQ Data");
+                Assert.Equal("Excavation in soil", ws.Cell("C2").GetString());
+                ws.Cell("E2").Value = 750;
+                using (FileStream file = File.Create(path))
+                    book.SaveAs(file);
+            }
+            Ui.Answer(Ui.ChooseFile(path));
+            app.MenuItem("&File", "Map Excel", "Import Data ").PerformClick();
+            Assert.Equal(750.0, FilterBoq.dsProj.Tables[0].Select("BoqId=1")[0]["Quantity"]);
+        }
+
+        [Fact]
+        public void AreaCalculatorAndSteelTableOpen()
+        {
+            File.Delete("Steel Manual Book.xlsx");
+            app.MenuItem("T&ools", "Steel Table").PerformClick();
+            Assert.True(File.Exists("Steel Manual Book.xlsx"));
+            app.MenuItem("T&ools", "Area Calculator").PerformClick();
+            try
+            {
+                Ui.Until(() => Ui.WindowShown("Calculator"), 60000);
+            }
+            finally
+            {
+                System.Diagnostics.Process.Start("pkill", "-f calculator.exe").WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void NormsSearchShowsALibraryItemsNorms()
+        {
+            int norms = 0;
+            Ui.Answer(search =>
+            {
+                Ui.Find<TextBox>(search, "txtSearch").Text = "brick";
+                norms = Ui.Find<DataGridView>(search, "dgvNorms").Rows.Count;
+                search.DialogResult = DialogResult.Cancel;
+            });
+            app.MenuItem("H&elp", "&Norms Search").PerformClick();
+            Assert.Equal(4, norms);
+        }
+
+        [Fact]
+        public void AboutToolbarsAndStartPage()
+        {
+            app.MenuItem("H&elp").DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text.StartsWith("&About")).PerformClick();
+            Form about = Application.OpenForms.OfType<About>().Single();
+            Assert.Equal("Rate Analysis", Ui.Find<Label>(about, "lblName").Text);
+            about.Close();
+            ToolStripMenuItem standard = app.MenuItem("&View", "Tool Bars...", "Standard");
+            bool shown = standard.Checked;
+            standard.PerformClick();
+            Assert.NotEqual(shown, standard.Checked);
+            app.MenuItem("&View", "Lock Toolbars").PerformClick();
+            Assert.True(app.MenuItem("&View", "Lock Toolbars").Checked);
+        }
+
+        [Fact]
+        public void ProjectInfoIsEditedFromTheAnalyser()
+        {
+            Ui.Answer(info =>
+            {
+                Ui.Find<TextBox>(info, "txtClientorEmployer").Text = "Roads Board";
+                Ui.Find<Button>(info, "btnNext").PerformClick();
+            });
+            app.MenuItem("Pro&ject", "Project &Info").PerformClick();
+            Assert.Equal("Roads Board", FilterBoq.dsProj.Tables["GenInfo"].Rows[0]["ClientName"]);
+        }
+    }
+}
