@@ -110,8 +110,8 @@ namespace Tests
             Export();
             Ui.Answer(split =>
             {
-                Assert.Equal(new[] { "6  Excavation in soil", "8  PCC 1:4:8" }, Ui.Find<ComboBox>(split, "cmbTask").Items.Cast<string>());
-                Assert.Equal("Start 1/15/2027   Finish 1/24/2027", Ui.Find<Label>(split, "lblSchedule").Text);
+                texts.AddRange(Ui.Find<ComboBox>(split, "cmbTask").Items.Cast<string>());
+                texts.Add(Ui.Find<Label>(split, "lblSchedule").Text);
                 Ui.Find<DateTimePicker>(split, "dtpSplitOn").Value = new DateTime(2027, 1, 16);
                 Ui.Find<DateTimePicker>(split, "dtpResumeOn").Value = new DateTime(2027, 1, 19);
                 Ui.Find<Button>(split, "btnSplit").PerformClick();
@@ -119,8 +119,8 @@ namespace Tests
                 Ui.Find<Button>(split, "btnClose").PerformClick();
             });
             app.MenuItem("Pro&ject", "S&plit MSP Tasks").PerformClick();
-            // Idle on the 17th and 18th: two more days.
-            Assert.Equal("Start 1/15/2027   Finish 1/26/2027", texts[1]);
+            // The items' tasks; idle on the 17th and 18th: two more days.
+            Assert.Equal(new[] { "6  Excavation in soil", "8  PCC 1:4:8", "Start 1/15/2027   Finish 1/24/2027", "Start 1/15/2027   Finish 1/26/2027" }, texts.Skip(1));
             SynchroniseFrom();
             DataRow excavation = FilterBoq.dsProj.Tables[0].Rows[0];
             Assert.Equal(new object[] { 10, "1/26/2027" }, new[] { excavation["Duration"], excavation["FinishDate"] });
