@@ -957,7 +957,7 @@ namespace RateAnalysis
 
         /// <summary>
         /// Writes Methodology.xml for frmMethod: each item's method with its duration and dates,
-        /// grouped by section in bill order.
+        /// grouped by section, the items of a section in bill order.
         /// </summary>
         protected internal void CreateMethodology()
         {

@@ -608,8 +608,11 @@ namespace RateAnalysis
             strProjName = drGen["NameOfProjectShort"].ToString();
             strFullName = drGen["NameOfProjectFull"].ToString();
             Duration = Convert.ToInt32(drGen["DurationMonths"]);
-            // A project without its own schedule durations (Misc 26 to 28) does not keep the last one's.
+            // A project without its own schedule durations and risk figures (Misc 26 to 33) does
+            // not keep the last one's.
             LagDays = MobDuration = AdminFixedDuration = 0;
+            ExtraAmt4Risk = BestVChance = NormalVChance = PoorVChance = RiskFactor = 0;
+            isPrjSynchronized = false;
             foreach (DataRow drMisc in FilterBoq.dsProj.Tables[3].Rows)
                 Compose.LoadMiscRate(drMisc);
             alItems = new System.Collections.ArrayList();
