@@ -308,6 +308,10 @@ namespace Infragistics.Win.UltraWinGrid
                     item[cell.OwningColumn.DataPropertyName] = value;
                 else
                     cell.Value = value;
+                // A changed row is updated (BeforeRowUpdate, AfterRowUpdate) when it is left.
+                UltraGrid grid = cell.DataGridView as UltraGrid;
+                if (grid != null)
+                    grid.MarkChanged(cell.RowIndex);
             }
         }
     }
@@ -388,6 +392,11 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow ActiveRow
         {
             get { return CurrentRow == null ? null : new UltraGridRow(CurrentRow); }
+        }
+
+        internal void MarkChanged(int row)
+        {
+            changedRow = row;
         }
 
         // Commits the pending edit of the current row, as leaving it does.

@@ -11,6 +11,15 @@ namespace Tests
 {
     public class AnalyserTests
     {
+        // Types into a grid cell as a user does: the cell takes the text when it is left.
+        internal static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         static string Rate(RateAnalysisApp app)
         {
             return app.Find<TextBox>("txtRARate").Text;
@@ -119,6 +128,10 @@ namespace Tests
                 app.Open(Path.GetFullPath("Projects/Sample.pbd"));
                 Assert.Equal("600", app.Find<TextBox>("txtQuantity").Text);
                 Assert.Equal("1,092.00", app.Find<TextBox>("txtAmount").Text);
+                Ui.Answer(Ui.ChooseFile(Path.GetFullPath("Projects/Copy.pbd")));
+                app.MenuItem("&File", "Save AS").PerformClick();
+                Ui.Until(() => app.Menu.tsLabelStatus.Text == "Project saved" && File.Exists("Projects/Copy.pbd"));
+                Assert.EndsWith("Copy.pbd", RAMenu.SavePath);
             }
         }
     }

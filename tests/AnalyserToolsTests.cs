@@ -102,6 +102,17 @@ namespace Tests
         }
 
         [Fact]
+        public void OutputCalculatorSetsHoursFromTheResourcesOutput()
+        {
+            // The Excavator digs 60 an hour, so 100 Cum. take 1.6667 hours.
+            UltraGrid norms = app.Find<UltraGrid>("dgNorms");
+            norms.CurrentCell = norms.Rows[0].Cells["NormsQty"];
+            ToolStripItem output = norms.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Output Calaculator");
+            output.PerformClick();
+            Assert.Equal(1.6667, Norms(1).Single(n => (int)n["ResId"] == 7)["NormsQty"]);
+        }
+
+        [Fact]
         public void NewResourceIsAttachedToTheItem()
         {
             Ui.Answer(form =>

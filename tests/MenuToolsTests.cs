@@ -47,15 +47,6 @@ namespace Tests
             Assert.Equal("1.98", app.Find<TextBox>("txtRARate").Text);
         }
 
-        // Types into a grid cell as a user does: the cell takes the text when it is left.
-        static void Type(DataGridView grid, int row, string column, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
-        }
-
         [Fact]
         public void BudgetRowKeepsItsIdSoLaterEditsAreStored()
         {
@@ -65,12 +56,12 @@ namespace Tests
                 TreeView heads = Ui.Find<TreeView>(budget, "tvBudget");
                 heads.SelectedNode = heads.Nodes[0];
                 Ui.Find<CheckBox>(budget, "chkAllowNewRow").Checked = true;
-                Type(grid, 0, "Description", "Site engineer");
-                Type(grid, 0, "Unit", "Nr.");
-                Type(grid, 0, "Per10Mil", "2");
-                Type(grid, 0, "RatePerCost", "1000");
+                AnalyserTests.Type(grid, 0, "Description", "Site engineer");
+                AnalyserTests.Type(grid, 0, "Unit", "Nr.");
+                AnalyserTests.Type(grid, 0, "Per10Mil", "2");
+                AnalyserTests.Type(grid, 0, "RatePerCost", "1000");
                 grid.CurrentCell = grid.Rows[1].Cells["Description"];
-                Type(grid, 0, "Per10Mil", "4");
+                AnalyserTests.Type(grid, 0, "Per10Mil", "4");
                 budget.DialogResult = DialogResult.Cancel;
             });
             app.MenuItem("Pro&ject", "Budget").PerformClick();

@@ -119,6 +119,10 @@ namespace Tests
                 Assert.Equal(9, RAMenu.dsData.Resources.Rows.Count);
                 Assert.True(app.MenuItem("&File", "New").Enabled);
                 Assert.True(app.MenuItem("&File", "Open").Enabled);
+                app.MenuItem("Window", "StartUp").PerformClick();
+                Assert.Null(app.Menu.ActiveMdiChild);
+                app.MenuItem("Window", "StartUp").PerformClick();
+                Assert.Equal("StartUp", app.Menu.ActiveMdiChild.Name);
             }
         }
     }

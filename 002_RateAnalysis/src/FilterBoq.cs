@@ -167,7 +167,7 @@ namespace RateAnalysis
             chkLink.Checked = dr["LinkStatus"].ToString() != "N";
             ndlLinkBOQ.Text = chkLink.Checked ? dr["LinkTO"].ToString() : "";
             isBinding = false;
-            dgNorms.DataSource = new DataView(dsProj.Tables[1], "BoqId='" + dr["BoqId"] + "'", "NormsId", DataViewRowState.CurrentRows);
+            dgNorms.DataSource = new DataView(dsProj.Tables[1], "BoqId='" + dr["BoqId"] + "'", "", DataViewRowState.CurrentRows);
             UltraGridBand band = dgNorms.DisplayLayout.Bands[0];
             band.Columns["NormsId"].Hidden = true;
             band.Columns["BoqId"].Hidden = true;
