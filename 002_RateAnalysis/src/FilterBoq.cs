@@ -57,6 +57,19 @@ namespace RateAnalysis
         }
 
         /// <summary>
+        /// The quantity of a resource the project requires: NormsQty * Quantity / RAQty summed
+        /// over the resource's norms.
+        /// </summary>
+        internal static double RequiredQuantity(DataRow drRes)
+        {
+            double qty = 0;
+            foreach (DataRow drNorm in dsProj.Tables[1].Select("ResId='" + drRes["ResId"] + "'"))
+                foreach (DataRow drBOQ in dsProj.Tables[0].Select("BoqId='" + drNorm["BoqId"] + "'"))
+                    qty += Convert.ToDouble(drNorm["NormsQty"]) * Convert.ToDouble(drBOQ["Quantity"]) / Convert.ToDouble(drBOQ["RAQty"]);
+            return qty;
+        }
+
+        /// <summary>
         /// Sets the contract amount (the sum of the items' amounts), the direct cost and the
         /// current item's share of the contract amount.
         /// </summary>

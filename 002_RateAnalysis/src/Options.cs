@@ -94,33 +94,54 @@ namespace RateAnalysis
 
         private void Options_Load(object sender, EventArgs e)
         {
-            for (int i = 0; i < Settings.GetLength(0); i++)
+            ShowSettings(dgvOptions, Settings);
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (!StoreSettings(dgvOptions, Settings))
+                return;
+            RAMenu.objFilterBoq.BindData(FilterBoq.curBoq);
+            this.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// Lists each setting (Misc id, caption) with its value in the project's Misc table.
+        /// </summary>
+        internal static void ShowSettings(DataGridView grid, object[,] settings)
+        {
+            for (int i = 0; i < settings.GetLength(0); i++)
             {
-                DataRow[] dr = FilterBoq.dsProj.Tables[3].Select("MiscId=" + Settings[i, 0]);
-                dgvOptions.Rows.Add(Settings[i, 1], dr.Length > 0 ? dr[0]["Value"] : 0);
+                DataRow[] dr = FilterBoq.dsProj.Tables[3].Select("MiscId=" + settings[i, 0]);
+                grid.Rows.Add(settings[i, 1], dr.Length > 0 ? dr[0]["Value"] : 0);
             }
         }
 
         /// <summary>
-        /// Stores each value in the project's Misc table and puts it in force.
+        /// Stores each listed value in the project's Misc table and puts it in force; false,
+        /// with a message, when a value is not a number.
         /// </summary>
-        private void btnOK_Click(object sender, EventArgs e)
+        internal static bool StoreSettings(DataGridView grid, object[,] settings)
         {
             double value;
-            for (int i = 0; i < Settings.GetLength(0); i++)
+            for (int i = 0; i < settings.GetLength(0); i++)
             {
-                if (!double.TryParse(Convert.ToString(dgvOptions.Rows[i].Cells[1].Value), out value))
+                if (!double.TryParse(Convert.ToString(grid.Rows[i].Cells[1].Value), out value))
                 {
-                    RAMenu.wMsgBox(Settings[i, 1] + " must be a number.");
-                    return;
+                    RAMenu.wMsgBox(settings[i, 1] + " must be a number.");
+                    return false;
                 }
-                DataRow[] dr = FilterBoq.dsProj.Tables[3].Select("MiscId=" + Settings[i, 0]);
-                DataRow drMisc = dr.Length > 0 ? dr[0] : FilterBoq.dsProj.Tables[3].Rows.Add(Settings[i, 0]);
-                drMisc["Value"] = value;
-                Compose.LoadMiscRate(drMisc);
+                SetMisc((int)settings[i, 0], value);
             }
-            RAMenu.objFilterBoq.BindData(FilterBoq.curBoq);
-            this.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        internal static void SetMisc(int id, double value)
+        {
+            DataRow[] dr = FilterBoq.dsProj.Tables[3].Select("MiscId=" + id);
+            DataRow drMisc = dr.Length > 0 ? dr[0] : FilterBoq.dsProj.Tables[3].Rows.Add(id);
+            drMisc["Value"] = value;
+            Compose.LoadMiscRate(drMisc);
         }
     }
 }

@@ -887,20 +887,14 @@ namespace RateAnalysis
         }
 
         /// <summary>
-        /// Writes NormsQuery.xml: each resource of the category (all when null) with the quantity
-        /// the project requires, the sum of NormsQty * Quantity / RAQty over its norms.
+        /// Writes NormsQuery.xml: each resource of the category with the quantity the project
+        /// requires.
         /// </summary>
         private void WriteNormsQuery(string category)
         {
             NewDataSet dsQuery = new NewDataSet();
-            foreach (DataRow drRes in FilterBoq.dsProj.Tables[2].Select(category == null ? "" : "ResCat='" + category + "'", "ResItem"))
-            {
-                double reqd = 0;
-                foreach (DataRow drNorm in FilterBoq.dsProj.Tables[1].Select("ResId='" + drRes["ResId"] + "'"))
-                    foreach (DataRow drBOQ in FilterBoq.dsProj.Tables[0].Select("BoqId='" + drNorm["BoqId"] + "'"))
-                        reqd += Convert.ToDouble(drNorm["NormsQty"]) * Convert.ToDouble(drBOQ["Quantity"]) / Convert.ToDouble(drBOQ["RAQty"]);
-                dsQuery.Tables[0].Rows.Add(drRes["ResItem"], drRes["ResCat"], drRes["ResUnit"], drRes["ResRate"], Math.Round(reqd, 3));
-            }
+            foreach (DataRow drRes in FilterBoq.dsProj.Tables[2].Select("ResCat='" + category + "'", "ResItem"))
+                dsQuery.Tables[0].Rows.Add(drRes["ResItem"], drRes["ResCat"], drRes["ResUnit"], drRes["ResRate"], Math.Round(FilterBoq.RequiredQuantity(drRes), 3));
             dsQuery.WriteXml(strReportPath + "NormsQuery.xml");
         }
 

@@ -131,10 +131,7 @@ namespace RateAnalysis
             {
                 foreach (DataRow drRes in FilterBoq.dsProj.Tables[2].Select("", "ResItem"))
                 {
-                    double qty = 0;
-                    foreach (DataRow drNorm in FilterBoq.dsProj.Tables[1].Select("ResId='" + drRes["ResId"] + "'"))
-                        foreach (DataRow dr in FilterBoq.dsProj.Tables[0].Select("BoqId='" + drNorm["BoqId"] + "'"))
-                            qty += Convert.ToDouble(drNorm["NormsQty"]) * Convert.ToDouble(dr["Quantity"]) / Convert.ToDouble(dr["RAQty"]);
+                    double qty = FilterBoq.RequiredQuantity(drRes);
                     double rate = Convert.ToDouble(drRes["ResRate"]) + Convert.ToDouble(drRes["ResLead"]) * Convert.ToDouble(drRes["ResLeadRate"]) + Convert.ToDouble(drRes["ResLPH"]) * RAMenu.Fuel;
                     dt.Rows.Add(drRes["ResItem"], drRes["ResUnit"], Math.Round(qty, 3), rate, Math.Round(qty * rate, 2));
                 }

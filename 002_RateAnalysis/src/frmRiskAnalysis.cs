@@ -106,11 +106,7 @@ namespace RateAnalysis
         private void frmRiskAnalysis_Load(object sender, EventArgs e)
         {
             this.Text = "Risk Analysis-" + RAMenu.strProjName;
-            for (int i = 0; i < Settings.GetLength(0); i++)
-            {
-                DataRow[] dr = FilterBoq.dsProj.Tables[3].Select("MiscId=" + Settings[i, 0]);
-                dgvRisk.Rows.Add(Settings[i, 1], dr.Length > 0 ? dr[0]["Value"] : 0);
-            }
+            Options.ShowSettings(dgvRisk, Settings);
             dgvRisk_CellValueChanged(this, null);
         }
 
@@ -136,26 +132,10 @@ namespace RateAnalysis
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            double value;
-            for (int i = 0; i < Settings.GetLength(0); i++)
-            {
-                if (!double.TryParse(Convert.ToString(dgvRisk.Rows[i].Cells[1].Value), out value))
-                {
-                    RAMenu.wMsgBox(Settings[i, 1] + " must be a number.");
-                    return;
-                }
-                SetMisc((int)Settings[i, 0], value);
-            }
-            SetMisc(29, RiskAmount());
+            if (!Options.StoreSettings(dgvRisk, Settings))
+                return;
+            Options.SetMisc(29, RiskAmount());
             this.DialogResult = DialogResult.OK;
-        }
-
-        private static void SetMisc(int id, double value)
-        {
-            DataRow[] dr = FilterBoq.dsProj.Tables[3].Select("MiscId=" + id);
-            DataRow drMisc = dr.Length > 0 ? dr[0] : FilterBoq.dsProj.Tables[3].Rows.Add(id);
-            drMisc["Value"] = value;
-            Compose.LoadMiscRate(drMisc);
         }
     }
 }
