@@ -52,6 +52,27 @@ namespace Tests
         }
 
         [Fact]
+        public void NewLibraryItemsGetTheirOwnIdsAndAreKept()
+        {
+            using (RateAnalysisApp app = new RateAnalysisApp())
+            {
+                app.MenuItem("&File", "New").PerformClick();
+                Ui.Until(() => app.Menu.ActiveMdiChild is Compose);
+                for (int i = 0; i < 2; i++)
+                {
+                    app.Find<TextBox>("txtActivityBrief").Text = "Plaster";
+                    app.Find<Button>("btnNewBOQ").PerformClick();
+                }
+                using (FileStream file = File.OpenRead("App_Data/myData.pbd"))
+                {
+                    DataTable library = ((BrameNexMasterFile)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(file)).Data.Tables[0];
+                    Assert.Equal(new[] { 6, 7 }, library.Select("ActivityBrief='Plaster'").Select(r => (int)r["BoqId"]));
+                }
+                Assert.Equal(2, app.Find<ListView>("lstFilteredItems").Items.Count);
+            }
+        }
+
+        [Fact]
         public void ClosingAFreshComposeGivesTheMenusBack()
         {
             using (RateAnalysisApp app = new RateAnalysisApp())
