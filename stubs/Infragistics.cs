@@ -109,7 +109,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal readonly Dictionary<string, UltraDropDown> ValueLists = new Dictionary<string, UltraDropDown>();
 
         // A value list's column shows the list's text for the cell's value, and takes a typed text
-        // as the value it stands for.
+        // as the value it stands for (UltraGrid's cells parse it).
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             UltraDropDown list;
@@ -121,17 +121,6 @@ namespace Infragistics.Win.UltraWinGrid
                 e.FormattingApplied = true;
             }
             base.OnCellFormatting(e);
-        }
-
-        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
-        {
-            object value = ListValue(e.ColumnIndex, e.Value);
-            if (value != null)
-            {
-                e.Value = value;
-                e.ParsingApplied = true;
-            }
-            base.OnCellParsing(e);
         }
 
         internal object ListValue(int column, object text)
@@ -369,8 +358,8 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void CancelableRowEventHandler(object sender, CancelableRowEventArgs e);
 
     // Events, from the DataGridView's: SelectionChanged -> BeforeSelectChange (after the fact, no Cancel);
-    // CellBeginEdit -> BeforeEnterEditMode (the row's bound item starts a pending edit); CellValidating of a
-    // changed cell -> BeforeCellUpdate (NewValue is the text typed); CellValueChanged -> CellChange; the current
+    // CellBeginEdit -> BeforeEnterEditMode (the row's bound item starts a pending edit); a changed cell's typed
+    // text parsed -> BeforeCellUpdate (NewValue is the text typed); CellValueChanged -> CellChange; the current
     // cell leaving a changed row, or the grid losing focus -> BeforeRowUpdate, then the bound item's EndEdit
     // (CancelEdit when cancelled) and AfterRowUpdate; the Delete key removing rows -> AfterRowsDeleted.
     // New rows come from the bound list's AddNew (Down on the last row), not from DataGridView's own new row,
@@ -435,17 +424,48 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        // Mono's DataGridView raises no CellParsing, and when it cannot take a cell's value (a text it cannot
+        // parse, a refused validation) it commits the bound row, a new row too, which then drops out of a
+        // filtered view. So the generated columns' cells parse a typed text here: a value list's text stands
+        // for its value, and a text not understood or refused by BeforeCellUpdate leaves the value as it was.
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
-            base.OnCellValidating(e);
-            DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
-            if (BeforeCellUpdate != null && !e.Cancel && !Equals(e.FormattedValue, cell.FormattedValue))
+            if (e.Column is DataGridViewTextBoxColumn)
             {
-                // NewValue is the value the typed text stands for in a value list's column.
-                BeforeCellUpdateEventArgs args = new BeforeCellUpdateEventArgs(cell, ListValue(e.ColumnIndex, e.FormattedValue) ?? e.FormattedValue);
-                BeforeCellUpdate(this, args);
-                e.Cancel = args.Cancel;
+                e.Column.CellTemplate = new Cell();
             }
+            base.OnColumnAdded(e);
+        }
+
+        private class Cell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                UltraGrid grid = (UltraGrid)DataGridView;
+                object value = grid.ListValue(ColumnIndex, formattedValue);
+                try
+                {
+                    value = value ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+                }
+                catch (Exception e) when (e is ArgumentException || e is FormatException)
+                {
+                    return Value;
+                }
+                return grid.Accepts(this, formattedValue) ? value : Value;
+            }
+        }
+
+        private bool Accepts(DataGridViewCell cell, object text)
+        {
+            if (BeforeCellUpdate == null || Equals(text, cell.FormattedValue))
+            {
+                return true;
+            }
+            // NewValue is the value the typed text stands for in a value list's column.
+            BeforeCellUpdateEventArgs args = new BeforeCellUpdateEventArgs(cell, ListValue(cell.ColumnIndex, text) ?? text);
+            BeforeCellUpdate(this, args);
+            return !args.Cancel;
         }
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
