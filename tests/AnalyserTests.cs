@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using RateAnalysis;
@@ -99,17 +100,31 @@ namespace Tests
                 norms.CurrentCell = norms.Rows[(labourer.Index + 1) % norms.Rows.Count].Cells["NormsQty"];
                 Assert.Equal("2.05", Rate(app));
                 Assert.Equal("6,170.00", app.Find<TextBox>("txtCA").Text);
-                // Attaching a Mason (15 a day, quantity 1): 1.89 * 1.18 = 2.23.
-                app.Find<TextBox>("txtResitem").Text = "Mason";
+                // A Mason added in the grid's new row (Down on the last row), 2 days at 15: (174.1 + 30) / 100
+                // = 2.04, * 1.18 = 2.41.
+                norms.CurrentCell = norms.Rows[norms.Rows.Count - 1].Cells["NormsQty"];
+                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(norms, new object[] { new KeyEventArgs(Keys.Down) });
+                Assert.Equal(4, norms.Rows.Count);
+                Type(norms, 3, "ResId", "Mason");
+                Type(norms, 3, "NormsQty", "2");
+                norms.CurrentCell = norms.Rows[0].Cells["NormsQty"];
+                object boqId = FilterBoq.dsProj.Tables[0].Select("MySrNo = 1")[0]["BoqId"];
+                Assert.Equal(2.0, Convert.ToDouble(FilterBoq.dsProj.Tables[1].Select("BoqId = '" + boqId + "' AND ResId = '1'").Single()["NormsQty"]));
+                Assert.Single(FilterBoq.dsProj.Tables[2].Select("ResItem = 'Mason'"));
+                Assert.Empty(FilterBoq.dsProj.Tables[1].Select("BoqId IS NULL"));
+                Assert.Equal("2.41", Rate(app));
+                // Attaching Cement (1 bag at 8, lead 10 at 0.05): (204.1 + 8.5) / 100 = 2.13, * 1.18 = 2.51.
+                app.Find<TextBox>("txtResitem").Text = "Cement";
                 app.Find<Button>("btnAddRes").PerformClick();
-                Assert.Equal("2.23", Rate(app));
-                // The Excavator's rate 45 -> 50 adds 7.5: 1.97 * 1.18 = 2.32.
+                Assert.Equal("2.51", Rate(app));
+                // The Excavator's rate 45 -> 50 adds 7.5: 2.20 * 1.18 = 2.60.
                 DataGridView resources = app.Find<DataGridView>("dgvResources");
                 DataGridViewRow excavator = resources.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Resource"].Value.ToString() == "Excavator");
                 resources.CurrentCell = excavator.Cells["Rate"];
                 excavator.Cells["Rate"].Value = "50";
                 resources.CurrentCell = excavator.Cells["Unit"];
-                Assert.Equal("2.32", Rate(app));
+                Assert.Equal("2.60", Rate(app));
             }
         }
 
