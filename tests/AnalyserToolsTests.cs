@@ -63,10 +63,12 @@ namespace Tests
             app.Menu.tsbbtnNext.PerformClick();
             app.Menu.tsbtnFirst.PerformClick();
             Assert.True(app.Find<CheckBox>("chkLink").Checked);
-            Ui.Answer(Ui.Press(DialogResult.Yes));
+            List<string> texts = new List<string>();
+            Ui.Answer(Ui.Press(DialogResult.Yes, texts));
             app.MenuItem("Pro&ject", "&Clear All Links").PerformClick();
             Ui.Until(() => !app.Find<CheckBox>("chkLink").Checked);
-            Assert.Equal("N", item["LinkStatus"]);
+            Assert.Equal("Do you want to remove all links", texts[0]);
+            Assert.All(FilterBoq.dsProj.Tables[0].Rows.Cast<DataRow>(), r => Assert.Equal("N", r["LinkStatus"]));
         }
 
         [Fact]

@@ -127,21 +127,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ClearAllLinks()
-        {
-            app.Find<CheckBox>("chkLink").Checked = true;
-            app.Find<ComboBox>("ndlLinkBOQ").SelectedItem = "2";
-            app.Find<Button>("btnCopy").PerformClick();
-            Assert.Equal("Y", FilterBoq.dsProj.Tables[0].Rows[0]["LinkStatus"]);
-            Ui.Answer(Ui.Press(DialogResult.Yes, texts));
-            app.MenuItem("Pro&ject", "&Clear All Links").PerformClick();
-            Ui.Until(() => Ui.Pending == 0 && app.Menu.tsLabelStatus.Text == "Ready");
-            Assert.Equal("Do you want to remove all links", texts[0]);
-            Assert.False(app.Find<CheckBox>("chkLink").Checked);
-            Assert.All(FilterBoq.dsProj.Tables[0].Rows.Cast<DataRow>(), r => Assert.Equal("N", r["LinkStatus"]));
-        }
-
-        [Fact]
         public void MachineryMobilizationAndMethodology()
         {
             Export();
