@@ -33,10 +33,18 @@ namespace Tests
             {
                 app.MenuItem("&File", "New").PerformClick();
                 Ui.Until(() => app.Menu.ActiveMdiChild is Compose);
+                // Drawn over the main window's client area, not shrunk to a sliver.
+                Assert.True(Ui.WindowWidth(app.Menu.ActiveMdiChild.Text) > 400);
                 ListView library = app.Find<ListView>("lstBOQ");
                 foreach (string brief in new[] { "Backfilling", "RCC M20" })
                     library.Items.Cast<ListViewItem>().First(i => i.Text == brief).Selected = true;
                 app.Find<Button>("btnAdd").PerformClick();
+                // Moved down and back up: each move re-inserts the neighbour, which keeps its BoqId.
+                ListView chosen = app.Find<ListView>("lstFilteredItems");
+                chosen.SelectedItems.Clear();
+                chosen.Items[0].Selected = true;
+                app.Find<Button>("btnMoveDown").PerformClick();
+                app.Find<Button>("btnMoveUp").PerformClick();
                 Ui.Answer(info =>
                 {
                     Ui.Find<TextBox>(info, "txtNameofProject").Text = "Bridge";
@@ -47,6 +55,7 @@ namespace Tests
                 Assert.Equal(new[] { "Backfilling", "RCC M20" }, FilterBoq.dsProj.Tables[0].Select("", "MySrNo").Select(r => r["ActivityBrief"].ToString()));
                 Assert.True(File.Exists("Projects/Bridge/Bridge.pbd"));
                 Assert.Equal("Backfilling", app.Find<TextBox>("txtActivityBrief").Text);
+                Assert.True(app.MenuItem("&File", "Save").Enabled);
                 // Labourer 10 days at 10 per 100 Cum.: 1.00, with 18 % markups 1.18.
                 Assert.Equal("1.18", Rate(app));
             }

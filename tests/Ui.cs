@@ -136,8 +136,17 @@ namespace Tests
         /// <summary>True once a window with this title is on the X display (another program's too).</summary>
         public static bool WindowShown(string title)
         {
+            return WindowWidth(title) > 0;
+        }
+
+        /// <summary>The drawn width of the window with this title on the X display; 0 while there is none.</summary>
+        public static int WindowWidth(string title)
+        {
             System.Diagnostics.ProcessStartInfo xwininfo = new System.Diagnostics.ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
-            return System.Diagnostics.Process.Start(xwininfo).StandardOutput.ReadToEnd().Contains("\"" + title + "\"");
+            // A line reads: 0x200177 "title": ("class" "class")  934x490+-4+-23  +169+248
+            System.Text.RegularExpressions.Match line = System.Text.RegularExpressions.Regex.Match(System.Diagnostics.Process.Start(xwininfo).StandardOutput.ReadToEnd(),
+                "\"" + System.Text.RegularExpressions.Regex.Escape(title) + "\": \\(.*?\\)\\s+(\\d+)x");
+            return line.Success ? int.Parse(line.Groups[1].Value) : 0;
         }
 
         public static void Wait(int ms)

@@ -101,7 +101,7 @@ namespace RateAnalysis
                     // move. A selection touching the bottom never moves.
                     return;
                 }
-                ListViewItem item = (ListViewItem) this.lstFilteredItems.Items[num4].Clone();
+                ListViewItem item = this.lstFilteredItems.Items[num4];
                 this.lstFilteredItems.Items.RemoveAt(num4);
                 this.lstFilteredItems.Items.Insert(index, item);
             }
@@ -124,7 +124,7 @@ namespace RateAnalysis
                     // moves and nothing needs renumbering.
                     return;
                 }
-                ListViewItem item = (ListViewItem) this.lstFilteredItems.Items[num4].Clone();
+                ListViewItem item = this.lstFilteredItems.Items[num4];
                 this.lstFilteredItems.Items.RemoveAt(num4);
                 this.lstFilteredItems.Items.Insert(index, item);
             }
@@ -626,7 +626,7 @@ namespace RateAnalysis
             this.helpProvider1.HelpNamespace = "BrameNex.chm";
             this.helpProvider1.Tag = "";
             this.AutoScaleMode = AutoScaleMode.None;
-            this.AutoSize = true;
+            this.AutoSize = false;
             base.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             base.ClientSize = new Size(0x3cb, 0x1fb);
             base.Controls.Add(this.splitContainer1);
@@ -1100,8 +1100,8 @@ namespace RateAnalysis
                     stream2.Close();
                     if (RAMenu.alItems.Count > 0)
                     {
-                        // FormMode is set to "RA" before Close, so Compose_FormClosing re-enables
-                        // the main menu during the hand-over.
+                        // FormMode is set to "RA" before Close, so Compose_FormClosing puts the main
+                        // menu in the no-project state; the analyser's menus are set again after it.
                         RAMenu.FormMode = "RA";
                         RAMenu parentForm = (RAMenu) base.MdiParent;
                         parentForm.eanbleFBOQ();
@@ -1109,6 +1109,7 @@ namespace RateAnalysis
                         RAMenu.objFilterBoq.MdiParent = parentForm;
                         RAMenu.objFilterBoq.Show();
                         base.Close();
+                        parentForm.eanbleFBOQ();
                     }
                 }
             }
