@@ -8,6 +8,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using ClosedXML.Excel;
 
 namespace Microsoft.Office.Core
@@ -354,13 +355,36 @@ namespace Microsoft.Office.Interop.Excel
                 c.Value = Blank.Value;
             else if (s != null && s.StartsWith("="))
             {
-                c.Worksheet.Evaluate(s.Substring(1), c.Address.ToString());
+                s = Ordered(s);
+                try
+                {
+                    c.Worksheet.Evaluate(s.Substring(1), c.Address.ToString());
+                }
+                catch (InvalidOperationException)
+                {
+                    // A circular reference, which Excel takes too.
+                }
                 c.FormulaA1 = s;
             }
             else if (s != null)
                 c.Value = Parse(s);
             else
                 c.Value = XLCellValue.FromObject(value, CultureInfo.CurrentCulture);
+        }
+
+        static readonly Regex Area = new Regex(@"(\$?)([A-Z]+)(\$?)(\d+):(\$?)([A-Z]+)(\$?)(\d+)");
+
+        // Excel reads a range's ends in either order (G6:G4 is G4:G6, H1:G1 is G1:H1); ClosedXML
+        // takes them top-left first only.
+        static string Ordered(string formula)
+        {
+            return Area.Replace(formula, m =>
+            {
+                string[] g = m.Groups.Cast<Group>().Select(x => x.Value).ToArray();
+                int c = XLHelper.GetColumnNumberFromLetter(g[2]) > XLHelper.GetColumnNumberFromLetter(g[6]) ? 4 : 0;
+                int r = int.Parse(g[4]) > int.Parse(g[8]) ? 4 : 0;
+                return g[1 + c] + g[2 + c] + g[3 + r] + g[4 + r] + ":" + g[5 - c] + g[6 - c] + g[7 - r] + g[8 - r];
+            });
         }
 
         static XLCellValue Parse(string s)

@@ -50,6 +50,7 @@ namespace Tests
         [Fact]
         public void BudgetRowKeepsItsIdSoLaterEditsAreStored()
         {
+            object amount = null;
             Ui.Answer(budget =>
             {
                 DataGridView grid = Ui.Find<DataGridView>(budget, "dgvBudget");
@@ -60,13 +61,27 @@ namespace Tests
                 AnalyserTests.Type(grid, 0, "Unit", "Nr.");
                 AnalyserTests.Type(grid, 0, "Per10Mil", "2");
                 AnalyserTests.Type(grid, 0, "RatePerCost", "1000");
+                // The empty factor was filled with 1 (100 %); half of it is typed over.
+                AnalyserTests.Type(grid, 0, "Depreciation", "0.5");
                 grid.CurrentCell = grid.Rows[1].Cells["Description"];
                 AnalyserTests.Type(grid, 0, "Per10Mil", "4");
+                amount = grid.Rows[0].Cells["Amount"].Value;
                 budget.DialogResult = DialogResult.Cancel;
             });
             app.MenuItem("Pro&ject", "Budget").PerformClick();
             DataRow item = FilterBoq.dsProj.Tables["Data"].Select("Description='Site engineer'").Single();
             Assert.Equal(4.0, item["Per10Mil"]);
+            Assert.Equal(0.5, item["Depreciation"]);
+            Assert.Equal(500.0, amount);
+            // Opened again, the row is shown and left as it was.
+            Ui.Answer(budget =>
+            {
+                DataGridView grid = Ui.Find<DataGridView>(budget, "dgvBudget");
+                grid.CurrentCell = grid.Rows[0].Cells["Unit"];
+                budget.DialogResult = DialogResult.Cancel;
+            });
+            app.MenuItem("Pro&ject", "Budget").PerformClick();
+            Assert.Single(FilterBoq.dsProj.Tables["Data"].Select("Description='Site engineer'"));
         }
 
         [Fact]

@@ -87,6 +87,8 @@ namespace Tests
         [Fact]
         public void BudgetIndirectCost()
         {
+            // With no budget rows the total sums an empty list; Excel reads G6:G4 as G4:G6.
+            Assert.Equal("SUM(G4:G6)", Sheet("Indirect Costs", "Re&ports", "Budget Indirect Cost").Cell("G5").FormulaA1);
             FilterBoq.dsProj.Tables["Data"].Rows.Add(1, "Budget", "Staff", "Admin Running", "", "", "Site engineer", "Nos", 10000, 100, 1);
             IXLWorksheet ws = Sheet("Indirect Costs", "Re&ports", "Budget Indirect Cost");
             IXLCell item = ws.Column("A").CellsUsed(c => c.GetString() == "Site engineer").Single();

@@ -486,7 +486,10 @@ namespace RateAnalysis
                     // before the failure and the rest left empty; only its ID is reported.
                     RAMenu.iMsgBox(dr["ID"].ToString());
                 }
-                dgvBudget.Rows.Add(row);
+                // The grid row is filled before it is added, so no cell is edited while the grid fills.
+                DataGridViewRow gridRow = new DataGridViewRow();
+                gridRow.CreateCells(dgvBudget, row);
+                dgvBudget.Rows.Add(gridRow);
             }
             // Both ratios divide by the contract amount and the direct cost, and "#,#" prints an
             // empty string for a total of zero.
@@ -591,7 +594,7 @@ namespace RateAnalysis
             DataGridViewRow r = dgvBudget.Rows[e.RowIndex];
             // An empty factor becomes 1, so the amount is not multiplied by nothing.
             if (r.Cells["Depreciation"].Value == null)
-                r.Cells["Depreciation"].Value = 1;
+                r.Cells["Depreciation"].Value = 1.0;
             if (r.Cells["ID"].Value != null)
             {
                 if (!dgvBudget.Rows[e.RowIndex].IsNewRow)
