@@ -54,6 +54,8 @@ namespace Tests
                 Ui.Until(() => app.Menu.ActiveMdiChild is FilterBoq);
                 Assert.Equal(new[] { "Backfilling", "RCC M20" }, FilterBoq.dsProj.Tables[0].Select("", "MySrNo").Select(r => r["ActivityBrief"].ToString()));
                 Assert.True(File.Exists("Projects/Bridge/Bridge.pbd"));
+                // The path the program asks about later (Export, Split MSP Tasks, Cash Flow) is found.
+                Assert.True(File.Exists(RAMenu.SavePath));
                 Assert.Equal("Backfilling", app.Find<TextBox>("txtActivityBrief").Text);
                 Assert.True(app.MenuItem("&File", "Save").Enabled);
                 // Labourer 10 days at 10 per 100 Cum.: 1.00, with 18 % markups 1.18.

@@ -123,11 +123,15 @@ namespace Tests
                 Ui.Find<ComboBox>(form, "cmbResCategory").Text = "Labour";
                 Ui.Find<TextBox>(form, "txtResUnit").Text = "Day";
                 Ui.Find<TextBox>(form, "txtResRate").Text = "25";
+                Ui.Answer(Ui.ChooseFile(Path.GetFullPath("App_Data/NoImage.jpg")));
+                PictureBox picture = Ui.Find<PictureBox>(form, "pbResource");
+                picture.GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(picture, new object[] { EventArgs.Empty });
                 Ui.Find<Button>(form, "btnAdd").PerformClick();
             });
             app.MenuItem("&Insert", "New Resource").PerformClick();
             Ui.Until(() => Ui.Pending == 0 && app.Menu.ActiveMdiChild is FilterBoq && Application.OpenForms.OfType<NewResource>().Count() == 0);
             Assert.Equal(4, Norms(1).Length);
+            Assert.IsType<byte[]>(FilterBoq.dsProj.Tables[2].Select("ResItem='Foreman'").Single()["LeafLet"]);
             Assert.Contains(RAMenu.dsData.Tables[2].Rows.Cast<DataRow>(), r => r["ResItem"].ToString() == "Foreman");
             Assert.Equal(4, app.Find<DataGridView>("dgvResources").Rows.Count);
         }

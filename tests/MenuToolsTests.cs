@@ -102,6 +102,10 @@ namespace Tests
             }
             Ui.Answer(Ui.ChooseFile(path));
             app.MenuItem("&File", "Map Excel", "Import Data ").PerformClick();
+            // Shown in the analyser, so Save keeps it rather than the screen's old value.
+            Assert.Equal("750", app.Find<TextBox>("txtQuantity").Text);
+            app.MenuItem("&File", "Save").PerformClick();
+            Ui.Until(() => app.Menu.tsLabelStatus.Text == "Project saved");
             Assert.Equal(750.0, FilterBoq.dsProj.Tables[0].Select("BoqId=1")[0]["Quantity"]);
         }
 
@@ -125,15 +129,18 @@ namespace Tests
         [Fact]
         public void NormsSearchShowsALibraryItemsNorms()
         {
-            int norms = 0;
+            int norms = 0, unmatched = -1;
             Ui.Answer(search =>
             {
                 Ui.Find<TextBox>(search, "txtSearch").Text = "brick";
                 norms = Ui.Find<DataGridView>(search, "dgvNorms").Rows.Count;
+                Ui.Find<TextBox>(search, "txtSearch").Text = "no such item";
+                unmatched = Ui.Find<DataGridView>(search, "dgvNorms").Rows.Count;
                 search.DialogResult = DialogResult.Cancel;
             });
             app.MenuItem("H&elp", "&Norms Search").PerformClick();
             Assert.Equal(4, norms);
+            Assert.Equal(0, unmatched);
         }
 
         [Fact]

@@ -700,7 +700,9 @@ namespace RateAnalysis
 
                 // The file name carries the current file time so repeated picks within one session
                 // write distinct temp files instead of overwriting one.
-                string imgPath = System.IO.Path.GetTempPath() + @"\Res\res" + DateTime.Now.ToFileTime() + ".jpg";
+                // In the system's own separator: libgdiplus writes the picture itself, past Mono's
+                // mapping of backslashes.
+                string imgPath = (System.IO.Path.GetTempPath() + @"\Res\res" + DateTime.Now.ToFileTime() + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
                 // The thumbnail is always re-encoded as JPEG when saved, so the original raw
                 // format is only read here and never applied.
@@ -720,10 +722,10 @@ namespace RateAnalysis
                 Bitmap img = (Bitmap)oImg;
                 int width = img.Width;
                 int height = img.Height;
-                // Redrawing into a 16-bit RGB565 bitmap drops the alpha channel and reduces colour
-                // depth, which keeps the stored JPEG small.
-                Bitmap newImg = new Bitmap(width, height, PixelFormat.Format16bppRgb565);
-                newImg.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+                // Redrawing into a 24-bit RGB bitmap drops the alpha channel (libgdiplus draws into
+                // no 16-bit bitmap). The bitmaps keep their own resolution: a thumbnail has the
+                // default one, which libgdiplus gives as 0 and refuses to set.
+                Bitmap newImg = new Bitmap(width, height, PixelFormat.Format24bppRgb);
                 Graphics G = Graphics.FromImage(newImg);
                 System.Drawing.Image image = oImg;
 
@@ -740,7 +742,6 @@ namespace RateAnalysis
                 StringFormat strFormat = new StringFormat();
                 strFormat.Alignment = StringAlignment.Center;
                 Bitmap bmpImage = new Bitmap(newImg);
-                bmpImage.SetResolution(img.HorizontalResolution, img.VerticalResolution);
                 Graphics g = Graphics.FromImage(bmpImage);
                 ImageAttributes imageAttributes = new ImageAttributes();
                 ColorMap colorMap = new ColorMap();

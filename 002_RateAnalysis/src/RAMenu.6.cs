@@ -510,6 +510,8 @@ namespace RateAnalysis
                         iMsgBox("The Following Excel cells do not have valid data");
 
                     }
+                    // The analyser shows the imported rows, so a later Save keeps them.
+                    objFilterBoq.ProjRefresh();
                 }
                 else
                 {

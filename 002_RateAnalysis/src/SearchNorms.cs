@@ -86,6 +86,9 @@ namespace RateAnalysis
             lstItems.DisplayMember = "ActivityBrief";
             lstItems.ValueMember = "BoqId";
             lstItems.DataSource = new DataView(RAMenu.dsData.Tables[0], "ActivityBrief LIKE '%" + text + "%' OR PriceDescription LIKE '%" + text + "%'", "ActivityBrief", DataViewRowState.CurrentRows);
+            // Mono raises no selection change when the list becomes empty, so the norms are shown
+            // again here (none for no item).
+            lstItems_SelectedIndexChanged(sender, e);
         }
 
         /// <summary>

@@ -93,7 +93,9 @@ namespace RateAnalysis
                 Fd = new DirectoryInfo((RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text).Replace('\\', Path.DirectorySeparatorChar));
                 if (Fd.Exists == false)
                     Fd.Create();
-                RAMenu.SavePath = RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text + "\\"+ txtNameofProject.Text +".pbd";
+                // Made whole and kept in backslashes, as an opened project's path is: Mono finds a
+                // relative path with backslashes when it opens it, not when it asks whether it exists.
+                RAMenu.SavePath = Path.GetFullPath(RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text + "\\"+ txtNameofProject.Text +".pbd").Replace('/', '\\');
 
                 RAMenu.strProjName = txtNameofProject.Text;
 
