@@ -134,6 +134,28 @@ namespace Tests
             Assert.IsType<byte[]>(FilterBoq.dsProj.Tables[2].Select("ResItem='Foreman'").Single()["LeafLet"]);
             Assert.Contains(RAMenu.dsData.Tables[2].Rows.Cast<DataRow>(), r => r["ResItem"].ToString() == "Foreman");
             Assert.Equal(4, app.Find<DataGridView>("dgvResources").Rows.Count);
+
+            // A resource with no picture: the project's and the library's grids show its picture
+            // cell empty, and the library file keeps both new resources under their own ids.
+            Ui.Answer(form =>
+            {
+                Ui.Find<TextBox>(form, "txtResItem").Text = "Helper";
+                Ui.Find<TextBox>(form, "txtResRate").Text = "20";
+                Ui.Find<Button>(form, "btnAdd").PerformClick();
+            });
+            app.MenuItem("&Insert", "New Resource").PerformClick();
+            Ui.Until(() => Ui.Pending == 0 && Application.OpenForms.OfType<NewResource>().Count() == 0);
+            TabControl tabs = app.Find<TabControl>("tcAllResources");
+            foreach (string grid in new[] { "dgvProjRes", "dgvAllResources" })
+            {
+                tabs.SelectedTab = (TabPage)app.Find<DataGridView>(grid).Parent;
+                Assert.Single(app.Find<DataGridView>(grid).Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[1].Value, "Helper") && r.Cells[12].FormattedValue == null);
+            }
+            using (FileStream library = File.OpenRead("App_Data/myData.pbd"))
+            {
+                DataRow[] added = ((BrameNexMasterFile)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(library)).Data.Tables[2].Select("ResItem IN ('Foreman', 'Helper')");
+                Assert.Equal(2, added.Select(r => r["ResID"]).Distinct().Count());
+            }
         }
 
         [Fact]

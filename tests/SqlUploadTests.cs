@@ -31,6 +31,7 @@ namespace Tests
                     new Random(1).NextBytes(large);
                     rows[2]["LeafLet"] = small;
                     rows[5]["LeafLet"] = large;
+                    rows[7]["LeafLet"] = DBNull.Value;
                     List<string> texts = new List<string>();
                     Ui.Answer(Ui.Press(DialogResult.OK, texts));
                     app.MenuItem("H&elp", "PBD to Sql RefGana").PerformClick();

@@ -105,6 +105,7 @@ namespace RateAnalysis
             this.dgvResources.Size = new System.Drawing.Size(980, 524);
             this.dgvResources.TabIndex = 0;
             this.dgvResources.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvResources_CellClick);
+            this.dgvResources.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(FilterBoq.NoPicture);
             this.dgvResources.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvResources_CellContentClick);
             // 
             // chkItem

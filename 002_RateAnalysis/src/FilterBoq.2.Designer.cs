@@ -1861,6 +1861,7 @@ namespace RateAnalysis
             dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvProjRes.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
+            this.dgvProjRes.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(FilterBoq.NoPicture);
             this.dgvProjRes.RowHeadersVisible = false;
             this.dgvProjRes.RowTemplate.Height = 50;
             this.helpProvider1.SetShowHelp(this.dgvProjRes, true);
@@ -2112,6 +2113,7 @@ namespace RateAnalysis
             this.helpProvider1.SetHelpNavigator(this.dgvAllResources, System.Windows.Forms.HelpNavigator.TopicId);
             this.dgvAllResources.Location = new System.Drawing.Point(0, 0);
             this.dgvAllResources.Name = "dgvAllResources";
+            this.dgvAllResources.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(FilterBoq.NoPicture);
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle19.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle19.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);

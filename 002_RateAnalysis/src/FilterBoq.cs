@@ -70,6 +70,19 @@ namespace RateAnalysis
         }
 
         /// <summary>
+        /// A resource added without a picture holds DBNull in LeafLet; its picture cell is shown
+        /// empty.
+        /// </summary>
+        internal static void NoPicture(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value == DBNull.Value && e.DesiredType == typeof(Image))
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
         /// Sets the contract amount (the sum of the items' amounts), the direct cost and the
         /// current item's share of the contract amount.
         /// </summary>

@@ -592,6 +592,11 @@ namespace RateAnalysis
                                     FilterBoq.htRes.Add((string)newRow1["Resid"].ToString().Trim(), (string)newRow1["ResItem"].ToString().Trim());
                                 if (!FilterBoq.htResItem.Contains((string)newRow1["ResItem"].ToString()))
                                     FilterBoq.htResItem.Add((string)newRow1["ResItem"].ToString().Trim(), (string)newRow1["Resid"].ToString().Trim());
+                                // The library is written now, as Compose writes it after a new
+                                // item, so the resource and its id stay taken after a restart.
+                                BrameNexMasterFile master = new BrameNexMasterFile();
+                                master.Data = RAMenu.dsData;
+                                RAMenu.PMFSerialize(RAMenu.strProjectPath + "myData.pbd", master);
                                 this.Close();
                             }
                         }

@@ -556,10 +556,10 @@ namespace RateAnalysis
                     int Resid = Convert.ToInt32(row["ResId"]);
                     string LeafLet = row["LeafLet"].ToString();
 
-                    Byte[] bTest = (Byte[])(row["LeafLet"]);
+                    Byte[] bTest = row["LeafLet"] as Byte[];
                    
 
-                    if (bTest.Length >= 2 )
+                    if (bTest != null && bTest.Length >= 2 )
                     {
 
                         prmSqlParameter[0] = new System.Data.SqlClient.SqlParameter("@ResId", Resid);
