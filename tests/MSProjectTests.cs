@@ -107,6 +107,17 @@ namespace Tests
         [Fact]
         public void SplitMSPTasksStopsAndResumesATask()
         {
+            // Before an export it says so, and the form it closed is disposed (left to Mono's
+            // finalizer it brought the program down later).
+            SplitMSPTasks early = null;
+            Ui.Answer(box =>
+            {
+                early = Application.OpenForms.OfType<SplitMSPTasks>().Single();
+                Ui.Press(DialogResult.OK, texts)(box);
+            });
+            app.MenuItem("Pro&ject", "S&plit MSP Tasks").PerformClick();
+            Assert.Equal("Export the project to MS Project first.", texts[0]);
+            Assert.True(early.IsDisposed);
             Export();
             Ui.Answer(split =>
             {
@@ -120,7 +131,7 @@ namespace Tests
             });
             app.MenuItem("Pro&ject", "S&plit MSP Tasks").PerformClick();
             // The items' tasks; idle on the 17th and 18th: two more days.
-            Assert.Equal(new[] { "6  Excavation in soil", "8  PCC 1:4:8", "Start 1/15/2027   Finish 1/24/2027", "Start 1/15/2027   Finish 1/26/2027" }, texts.Skip(1));
+            Assert.Equal(new[] { "6  Excavation in soil", "8  PCC 1:4:8", "Start 1/15/2027   Finish 1/24/2027", "Start 1/15/2027   Finish 1/26/2027" }, texts.Skip(2));
             SynchroniseFrom();
             DataRow excavation = FilterBoq.dsProj.Tables[0].Rows[0];
             Assert.Equal(new object[] { 10, "1/26/2027" }, new[] { excavation["Duration"], excavation["FinishDate"] });

@@ -87,12 +87,24 @@ namespace Tests
         [Fact]
         public void BudgetIndirectCost()
         {
-            // With no budget rows the total sums an empty list; Excel reads G6:G4 as G4:G6.
-            Assert.Equal("SUM(G4:G6)", Sheet("Indirect Costs", "Re&ports", "Budget Indirect Cost").Cell("G5").FormulaA1);
+            // With no budget rows the total sums an empty list; Excel reads G5:G4 as G4:G5.
+            Assert.Equal("SUM(G4:G5)", Sheet("Indirect Costs", "Re&ports", "Budget Indirect Cost").Cell("G5").FormulaA1);
             FilterBoq.dsProj.Tables["Data"].Rows.Add(1, "Budget", "Staff", "Admin Running", "", "", "Site engineer", "Nos", 10000, 100, 1);
             IXLWorksheet ws = Sheet("Indirect Costs", "Re&ports", "Budget Indirect Cost");
             IXLCell item = ws.Column("A").CellsUsed(c => c.GetString() == "Site engineer").Single();
             Assert.Equal(6.055 * 100 * 12, item.CellRight(6).GetDouble(), 6);
+
+            // Rows at the budget's root (first in the report) keep their own norm, quantity and
+            // amount under the column headers, the total counts every item, and the heading keeps
+            // its subtotal: 3.0275 * 300 * 0.5 and 12.11 * 150 * 2.
+            FilterBoq.dsProj.Tables["Data"].Rows.Add(2, "Budget", "", "", "", "", "Site office rent", "Month", 5000, 300, 0.5);
+            FilterBoq.dsProj.Tables["Data"].Rows.Add(3, "Budget", "", "", "", "", "Night watchman", "Nos", 20000, 150, 2);
+            ws = Sheet("Indirect Costs", "Re&ports", "Budget Indirect Cost");
+            Assert.Equal("Per 10Mil Qty/ Cost", ws.Cell("C4").GetString() + " " + ws.Cell("D4").GetString());
+            double[] amounts = new[] { "Site office rent", "Night watchman", "Site engineer" }.Select(name => ws.Column("A").CellsUsed(c => c.GetString() == name).Single().CellRight(6).GetDouble()).ToArray();
+            Assert.Equal(new[] { 454.125, 3633, 7266 }, amounts.Select(a => Math.Round(a, 3)));
+            Assert.Equal(amounts.Sum(), ws.Column("F").CellsUsed(c => c.GetString() == "Total:").Single().CellRight().GetDouble(), 6);
+            Assert.Equal(7266 / 6055.0, ws.Column("A").CellsUsed(c => c.GetString() == "Staff").Single().CellRight(2).GetDouble(), 6);
             Assert.NotNull(RAMenu.dsData);
         }
 

@@ -48,16 +48,16 @@ namespace RateAnalysis
 
             int rootTtlRow = 0; int headTtlRow = 0; int subHeadTtlRow = 0;
 
-            // The grand total sums from two rows below the starting row. If the report starts with
-            // cntRow at 5, the total covers G7 down to the row above the Total line.
-            int cntRow1 = 0; cntRow1 = cntRow + 2;
+            // The grand total sums from the row below the starting row, so a root-level first row
+            // is counted (a header row's G is empty). If the report starts with cntRow at 4, the
+            // total covers G5 down to the row above the Total line.
+            int cntRow1 = 0; cntRow1 = cntRow + 1;
             foreach (DataRowView drv in dv)
             {
-                // Rows with no SubRoot have no group header. They are written directly, and the
-                // first such row starts the root subtotal range.
+                // Rows with no SubRoot have no group header. They are written directly, with no
+                // subtotal, so they keep their own columns C and D.
                 if (drv["SubRoot"].ToString().Trim() == "")
                 {
-                    if (rootTtlRow == 0) rootTtlRow = cntRow + 1;
                     WriteRows(ref rxlWS, drv);
                 }
                 // Each SubRoot name is written once. Later rows with the same name only add to the
@@ -226,8 +226,7 @@ namespace RateAnalysis
                     }
                 }
                 // This runs for every source row. A zero marker skips it, so the root subtotal is
-                // written again only after a new SubRoot header or blank-SubRoot row has set the
-                // marker.
+                // written again only after a new SubRoot header has set the marker.
                 if (rootTtlRow > 0)
                 {
                     int iRootTtl = rootTtlRow - 1;

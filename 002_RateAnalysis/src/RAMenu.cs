@@ -260,6 +260,7 @@ namespace RateAnalysis
                 case "FilterBoq":
                     SplitMSPTasks spt = new SplitMSPTasks();
                     spt.ShowDialog(this);
+                    spt.Dispose();
                     break;
             }//switch End
         }
