@@ -75,11 +75,8 @@ namespace Tests
                     app.Find<TextBox>("txtActivityBrief").Text = "Plaster";
                     app.Find<Button>("btnNewBOQ").PerformClick();
                 }
-                using (FileStream file = File.OpenRead("App_Data/myData.pbd"))
-                {
-                    DataTable library = ((BrameNexMasterFile)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(file)).Data.Tables[0];
-                    Assert.Equal(new[] { 6, 7 }, library.Select("ActivityBrief='Plaster'").Select(r => (int)r["BoqId"]));
-                }
+                DataTable library = RateAnalysisApp.SavedLibrary().Tables[0];
+                Assert.Equal(new[] { 6, 7 }, library.Select("ActivityBrief='Plaster'").Select(r => (int)r["BoqId"]));
                 Assert.Equal(2, app.Find<ListView>("lstFilteredItems").Items.Count);
             }
         }

@@ -151,11 +151,8 @@ namespace Tests
                 tabs.SelectedTab = (TabPage)app.Find<DataGridView>(grid).Parent;
                 Assert.Single(app.Find<DataGridView>(grid).Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[1].Value, "Helper") && r.Cells[12].FormattedValue == null);
             }
-            using (FileStream library = File.OpenRead("App_Data/myData.pbd"))
-            {
-                DataRow[] added = ((BrameNexMasterFile)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(library)).Data.Tables[2].Select("ResItem IN ('Foreman', 'Helper')");
-                Assert.Equal(2, added.Select(r => r["ResID"]).Distinct().Count());
-            }
+            DataRow[] added = RateAnalysisApp.SavedLibrary().Tables[2].Select("ResItem IN ('Foreman', 'Helper')");
+            Assert.Equal(2, added.Select(r => r["ResID"]).Distinct().Count());
         }
 
         [Fact]

@@ -57,6 +57,13 @@ namespace Tests
             return (FilterBoq)Menu.ActiveMdiChild;
         }
 
+        /// <summary>The library as the program last wrote it (App_Data/myData.pbd).</summary>
+        public static MyDataSet.MyDataSet SavedLibrary()
+        {
+            using (FileStream file = File.OpenRead("App_Data/myData.pbd"))
+                return ((BrameNexMasterFile)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(file)).Data;
+        }
+
         public T Find<T>(string name) where T : Control
         {
             return Ui.Find<T>(Menu, name);
