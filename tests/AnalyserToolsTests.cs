@@ -149,7 +149,9 @@ namespace Tests
             foreach (string grid in new[] { "dgvProjRes", "dgvAllResources" })
             {
                 tabs.SelectedTab = (TabPage)app.Find<DataGridView>(grid).Parent;
-                Assert.Single(app.Find<DataGridView>(grid).Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[1].Value, "Helper") && r.Cells[12].FormattedValue == null);
+                DataGridViewCellStyle style = null;
+                app.Find<DataGridView>(grid).CellFormatting += (s, e) => { if (e.ColumnIndex == 12) style = e.CellStyle; };
+                Assert.Single(app.Find<DataGridView>(grid).Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[1].Value, "Helper") && r.Cells[12].FormattedValue == null && style.NullValue == null);
             }
             DataRow[] added = RateAnalysisApp.SavedLibrary().Tables[2].Select("ResItem IN ('Foreman', 'Helper')");
             Assert.Equal(2, added.Select(r => r["ResID"]).Distinct().Count());

@@ -70,14 +70,16 @@ namespace RateAnalysis
         }
 
         /// <summary>
-        /// A resource added without a picture holds DBNull in LeafLet; its picture cell is shown
-        /// empty.
+        /// A resource added without a picture holds DBNull in LeafLet; its picture cell is given no
+        /// image, and with no null value in its style the empty cell is accepted on Windows as well
+        /// as Mono.
         /// </summary>
         internal static void NoPicture(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.Value == DBNull.Value && e.DesiredType == typeof(Image))
             {
                 e.Value = null;
+                e.CellStyle.NullValue = null;
                 e.FormattingApplied = true;
             }
         }
