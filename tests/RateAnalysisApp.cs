@@ -39,14 +39,15 @@ namespace Tests
         }
 
         /// <summary>
-        /// File > Open on a copy of the sample project (the data folder's myProject.pbd), and
-        /// waits for the analyser.
+        /// File > Open on a copy of the sample project (the data folder's myProject.pbd), chosen by
+        /// name in the folder the dialog starts in (the relative "Projects"), and waits for the
+        /// analyser.
         /// </summary>
         public FilterBoq OpenSample()
         {
             Directory.CreateDirectory("Projects");
             File.Copy("App_Data/myProject.pbd", "Projects/Sample.pbd", true);
-            return Open(Path.GetFullPath("Projects/Sample.pbd"));
+            return Open("Sample.pbd");
         }
 
         public FilterBoq Open(string path)

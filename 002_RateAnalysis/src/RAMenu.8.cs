@@ -584,8 +584,10 @@ namespace RateAnalysis
         /// </summary>
         private void OpenProject()
         {
-            // Folders are found with LastIndexOf("\\"), so a path given with '/' is turned round.
-            SavePath = SavePath.Replace('/', '\\');
+            // Folders are found with LastIndexOf("\\"), so a path given with '/' is turned round;
+            // made whole, as a new project's path is: Mono finds a relative path with backslashes
+            // when it opens it, not when it asks whether it exists.
+            SavePath = System.IO.Path.GetFullPath(SavePath).Replace('/', '\\');
             objFilterBoq = new FilterBoq();
             objFilterBoq.MdiParent = this;
             tsProgress.Visible = true;
