@@ -82,6 +82,45 @@ namespace Tests
             });
             app.MenuItem("Pro&ject", "Budget").PerformClick();
             Assert.Single(FilterBoq.dsProj.Tables["Data"].Select("Description='Site engineer'"));
+
+            // The sample's fixed levels, Budget > Overheads > Admin Fixed / Admin Running, are not
+            // renamed; a heading added under Admin Running takes the rows typed under it, costed
+            // over the 12 months: 7 (6.055 truncated, plus one) * 100 * 1 * 12.
+            List<string> texts = new List<string>();
+            Ui.Answer(budget =>
+            {
+                // Closed even if the tree is not there, so the test fails rather than waits.
+                try
+                {
+                    TreeView heads = Ui.Find<TreeView>(budget, "tvBudget");
+                    TreeNode running = heads.Nodes[0].Nodes[0].Nodes[1];
+                    texts.AddRange(heads.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.FullPath));
+                    heads.SelectedNode = running;
+                    heads.ContextMenuStrip.Items["tsTVRename"].PerformClick();
+                    heads.ContextMenuStrip.Items["tsAddChild"].PerformClick();
+                    heads.Controls.OfType<TextBox>().Single().Text = "Staff";
+                    running.LastNode.EndEdit(false);
+                    heads.SelectedNode = running.LastNode;
+                    DataGridView grid = Ui.Find<DataGridView>(budget, "dgvBudget");
+                    Ui.Find<CheckBox>(budget, "chkAllowNewRow").Checked = true;
+                    int row = grid.NewRowIndex;
+                    AnalyserTests.Type(grid, row, "Description", "Site agent");
+                    AnalyserTests.Type(grid, row, "Unit", "Nos");
+                    AnalyserTests.Type(grid, row, "Per10Mil", "10000");
+                    grid.CurrentCell = grid.Rows[0].Cells["Description"];
+                    AnalyserTests.Type(grid, row, "RatePerCost", "100");
+                    amount = grid.Rows[row].Cells["Amount"].Value;
+                }
+                finally
+                {
+                    budget.DialogResult = DialogResult.Cancel;
+                }
+            }, Ui.Press(DialogResult.OK, texts));
+            app.MenuItem("Pro&ject", "Budget").PerformClick();
+            Assert.Equal(new[] { @"Budget\Overheads\Admin Fixed", @"Budget\Overheads\Admin Running", "Unable to Rename  Node" }, texts);
+            DataRow agent = FilterBoq.dsProj.Tables["Data"].Select("Description='Site agent'").Single();
+            Assert.Equal(new object[] { "Overheads", "Admin Running", "Staff" }, new[] { agent["SubRoot"], agent["Head"], agent["SubHead"] });
+            Assert.Equal(8400.0, amount);
         }
 
         [Fact]
