@@ -117,8 +117,10 @@ namespace Tests
         [Fact]
         public void NewResourceIsAttachedToTheItem()
         {
+            List<Form> dialogs = new List<Form>();
             Ui.Answer(form =>
             {
+                dialogs.Add(form);
                 Ui.Find<TextBox>(form, "txtResItem").Text = "Foreman";
                 Ui.Find<ComboBox>(form, "cmbResCategory").Text = "Labour";
                 Ui.Find<TextBox>(form, "txtResUnit").Text = "Day";
@@ -139,6 +141,7 @@ namespace Tests
             // cell empty, and the library file keeps both new resources under their own ids.
             Ui.Answer(form =>
             {
+                dialogs.Add(form);
                 Ui.Find<TextBox>(form, "txtResItem").Text = "Helper";
                 Ui.Find<TextBox>(form, "txtResRate").Text = "20";
                 Ui.Find<Button>(form, "btnAdd").PerformClick();
@@ -155,6 +158,8 @@ namespace Tests
             }
             DataRow[] added = RateAnalysisApp.SavedLibrary().Tables[2].Select("ResItem IN ('Foreman', 'Helper')");
             Assert.Equal(2, added.Select(r => r["ResID"]).Distinct().Count());
+            // Each dialog is disposed once shown: Mono's finalizer would tear it down at exit and end the program.
+            Assert.All(dialogs, d => Assert.True(d.IsDisposed));
         }
 
         [Fact]

@@ -260,6 +260,7 @@ namespace RateAnalysis
         {
             NewResource newResource = new NewResource();
             newResource.ShowDialog(this);
+            newResource.Dispose();
             txtResSearch.Text = "";
             txtResSearch.Focus();
             DataRow[] drs = RAMenu.dsData.Tables[2].Select("ResItem LIKE '%'");

@@ -715,7 +715,9 @@ namespace RateAnalysis
 
         protected internal void AddNewResource()
         {
-            new NewResource().ShowDialog(this);
+            NewResource newResource = new NewResource();
+            newResource.ShowDialog(this);
+            newResource.Dispose();
             LoadResources();
             BindData(curBoq);
         }
