@@ -110,6 +110,20 @@ namespace Tests
                     grid.CurrentCell = grid.Rows[0].Cells["Description"];
                     AnalyserTests.Type(grid, row, "RatePerCost", "100");
                     amount = grid.Rows[row].Cells["Amount"].Value;
+                    // On to the new row, as Enter goes, then the root is clicked: its two rows come
+                    // with no cell in edit, and allowed again, one new row below them takes a row.
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Description"];
+                    heads.SelectedNode = heads.Nodes[0];
+                    heads.GetType().GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(heads, new object[] { new TreeNodeMouseClickEventArgs(heads.Nodes[0], MouseButtons.Left, 1, 0, 0) });
+                    Ui.Find<CheckBox>(budget, "chkAllowNewRow").Checked = true;
+                    texts.Add(grid.IsCurrentCellInEditMode + " " + grid.NewRowIndex + " " + grid.Rows[grid.NewRowIndex].Cells["Description"].Value);
+                    row = grid.NewRowIndex;
+                    AnalyserTests.Type(grid, row, "Description", "Night watchman");
+                    AnalyserTests.Type(grid, row, "Unit", "Nr");
+                    AnalyserTests.Type(grid, row, "Per10Mil", "5000");
+                    AnalyserTests.Type(grid, row, "RatePerCost", "200");
+                    grid.CurrentCell = grid.Rows[0].Cells["Description"];
                 }
                 finally
                 {
@@ -117,10 +131,12 @@ namespace Tests
                 }
             }, Ui.Press(DialogResult.OK, texts));
             app.MenuItem("Pro&ject", "Budget").PerformClick();
-            Assert.Equal(new[] { @"Budget\Overheads\Admin Fixed", @"Budget\Overheads\Admin Running", "Unable to Rename  Node" }, texts);
+            Assert.Equal(new[] { @"Budget\Overheads\Admin Fixed", @"Budget\Overheads\Admin Running", "Unable to Rename  Node", "False 2 " }, texts);
             DataRow agent = FilterBoq.dsProj.Tables["Data"].Select("Description='Site agent'").Single();
             Assert.Equal(new object[] { "Overheads", "Admin Running", "Staff" }, new[] { agent["SubRoot"], agent["Head"], agent["SubHead"] });
             Assert.Equal(8400.0, amount);
+            DataRow watchman = FilterBoq.dsProj.Tables["Data"].Select("Description='Night watchman'").Single();
+            Assert.Equal(new object[] { "", 5000.0, 200.0 }, new[] { watchman["SubRoot"], watchman["Per10Mil"], watchman["RatePerCost"] });
         }
 
         [Fact]

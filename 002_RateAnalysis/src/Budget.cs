@@ -401,7 +401,9 @@ namespace RateAnalysis
         {
 #region FillGrid
             // New rows are turned off each time the grid is refilled, so they have to be allowed
-            // again for the node just shown.
+            // again for the node just shown. The current cell is left first: Mono keeps a typed new
+            // row's state otherwise, and then gives no new row when they are allowed.
+            dgvBudget.CurrentCell = null;
             chkAllowNewRow.Checked = false;
             string[] Paths = FullPath.Split('\\');  //multi Tree Level
             string where = "";
@@ -491,6 +493,9 @@ namespace RateAnalysis
                 gridRow.CreateCells(dgvBudget, row);
                 dgvBudget.Rows.Add(gridRow);
             }
+            // Mono makes the first added cell current and edits it; left so, the first click on a
+            // new row does not take typing.
+            dgvBudget.CurrentCell = null;
             // Both ratios divide by the contract amount and the direct cost, and "#,#" prints an
             // empty string for a total of zero.
             lblTotal.Text = FullPath + " Total Amount in " + RAMenu.CurrencyLabel + " (" + tot.ToString("#,#") + ") : " + (tot / RAMenu.ContractAmount).ToString("#0.000%") + " of CA; (" + (tot / RAMenu.DirectCost).ToString("#0.000%") + " of DC)";
