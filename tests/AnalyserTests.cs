@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using RateAnalysis;
@@ -132,8 +131,7 @@ namespace Tests
                 // A Mason added in the grid's new row (Down on the last row), 2 days at 15: (174.1 + 30) / 100
                 // = 2.04, * 1.18 = 2.41.
                 norms.CurrentCell = norms.Rows[norms.Rows.Count - 1].Cells["NormsQty"];
-                typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(norms, new object[] { new KeyEventArgs(Keys.Down) });
+                Ui.Raise(norms, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Down));
                 Assert.Equal(4, norms.Rows.Count);
                 Type(norms, 3, "ResId", "Mason");
                 Type(norms, 3, "NormsQty", "2");

@@ -126,8 +126,7 @@ namespace Tests
                 Ui.Find<TextBox>(form, "txtResUnit").Text = "Day";
                 Ui.Find<TextBox>(form, "txtResRate").Text = "25";
                 Ui.Answer(Ui.ChooseFile(Path.GetFullPath("App_Data/NoImage.jpg")));
-                PictureBox picture = Ui.Find<PictureBox>(form, "pbResource");
-                picture.GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(picture, new object[] { EventArgs.Empty });
+                Ui.Raise(Ui.Find<PictureBox>(form, "pbResource"), "OnDoubleClick", EventArgs.Empty);
                 Ui.Find<Button>(form, "btnAdd").PerformClick();
             });
             app.MenuItem("&Insert", "New Resource").PerformClick();
@@ -169,8 +168,7 @@ namespace Tests
             resources.CurrentCell = resources.Rows[1].Cells["Resource"];
             string picture = Path.GetFullPath("App_Data/NoImage.jpg");
             Ui.Answer(Ui.ChooseFile(picture));
-            Ui.Find<PictureBox>(app.Menu, "pbResource").GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(app.Find<PictureBox>("pbResource"), new object[] { EventArgs.Empty });
+            Ui.Raise(app.Find<PictureBox>("pbResource"), "OnDoubleClick", EventArgs.Empty);
             byte[] stored = (byte[])FilterBoq.dsProj.Tables[2].Select("ResId=" + resources.Rows[1].Cells["ResId"].Value)[0]["LeafLet"];
             Assert.NotEqual(File.ReadAllBytes(picture), stored);
             Assert.NotNull(app.Find<PictureBox>("pbResource").Image);

@@ -114,8 +114,7 @@ namespace Tests
                     // with no cell in edit, and allowed again, one new row below them takes a row.
                     grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Description"];
                     heads.SelectedNode = heads.Nodes[0];
-                    heads.GetType().GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(heads, new object[] { new TreeNodeMouseClickEventArgs(heads.Nodes[0], MouseButtons.Left, 1, 0, 0) });
+                    Ui.Raise(heads, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(heads.Nodes[0], MouseButtons.Left, 1, 0, 0));
                     Ui.Find<CheckBox>(budget, "chkAllowNewRow").Checked = true;
                     texts.Add(grid.IsCurrentCellInEditMode + " " + grid.NewRowIndex + " " + grid.Rows[grid.NewRowIndex].Cells["Description"].Value);
                     row = grid.NewRowIndex;

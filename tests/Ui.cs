@@ -105,6 +105,12 @@ namespace Tests
             }
         }
 
+        /// <summary>Calls a control's protected handler, as the input it stands for (a double click, a node click, a key) would.</summary>
+        public static object Raise(Control control, string method, EventArgs e)
+        {
+            return control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
         /// <summary>The text of a message box.</summary>
         public static string Message(Form box)
         {
