@@ -123,6 +123,13 @@ namespace Tests
                     AnalyserTests.Type(grid, row, "Per10Mil", "5000");
                     AnalyserTests.Type(grid, row, "RatePerCost", "200");
                     grid.CurrentCell = grid.Rows[0].Cells["Description"];
+                    // A click on Admin Running's [+] (no select) shows it, and the row typed goes under it.
+                    Ui.Raise(heads, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(running, MouseButtons.Left, 1, 0, 0));
+                    Ui.Find<CheckBox>(budget, "chkAllowNewRow").Checked = true;
+                    row = grid.NewRowIndex;
+                    AnalyserTests.Type(grid, row, "Description", "Guard");
+                    AnalyserTests.Type(grid, row, "Per10Mil", "1000");
+                    grid.CurrentCell = grid.Rows[0].Cells["Description"];
                 }
                 finally
                 {
@@ -136,6 +143,8 @@ namespace Tests
             Assert.Equal(8400.0, amount);
             DataRow watchman = FilterBoq.dsProj.Tables["Data"].Select("Description='Night watchman'").Single();
             Assert.Equal(new object[] { "", 5000.0, 200.0 }, new[] { watchman["SubRoot"], watchman["Per10Mil"], watchman["RatePerCost"] });
+            DataRow guard = FilterBoq.dsProj.Tables["Data"].Select("Description='Guard'").Single();
+            Assert.Equal(new object[] { "Overheads", "Admin Running" }, new[] { guard["SubRoot"], guard["Head"] });
         }
 
         [Fact]

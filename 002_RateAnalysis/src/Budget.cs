@@ -388,6 +388,8 @@ namespace RateAnalysis
 #region Fill Grid
             if (e.Button == MouseButtons.Left)
             {
+                // A click on the [+] does not select the node; the rows typed go to the selected one.
+                tvBudget.SelectedNode = e.Node;
                 CurrentSelection = e.Node.FullPath;
                 FillGrid(e.Node.FullPath);
             }
