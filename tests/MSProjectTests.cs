@@ -169,6 +169,9 @@ namespace Tests
             Ui.Find<Button>(cashFlow, "btnCancel").PerformClick();
             cashFlow = OpenCashFlow();
             Assert.Equal(new decimal[] { 7, 0 }, new[] { "nddRateOfDeduction", "nddRelRM" }.Select(n => Ui.Find<NumericUpDown>(cashFlow, n).Value));
+            // Two clicks up on the release month stop at the bill payment delay (1 month).
+            Ui.Find<NumericUpDown>(cashFlow, "nddRelRM").UpButton();
+            Ui.Find<NumericUpDown>(cashFlow, "nddRelRM").UpButton();
 
             Ui.Answer(Ui.ChooseFile(mpp));
             Ui.Find<Button>(cashFlow, "btnCashFlow").PerformClick();
@@ -182,6 +185,13 @@ namespace Tests
             Assert.Equal(5296.56, outFlow.Cell(2).GetDouble(), 2);
             Assert.Equal(5541.01, outFlow.Cell(14).GetDouble(), 2);
             Assert.Equal(new DateTime(2028, 1, 1), ws.Cell(1, 14).GetDateTime());
+            // Advances of 5% of the contract amount 6,055.00 after months 1, 2 and 4: the months
+            // between and after them keep the advance to date.
+            IXLRow advance = ws.Column(1).CellsUsed().First(c => c.GetString() == "Mobilization Adv.").WorksheetRow();
+            Assert.Equal(new[] { 302.75, 605.5, 605.5, 908.25, 908.25 }, new[] { 3, 4, 5, 6, 15 }.Select(c => advance.Cell(c).GetDouble()));
+            // The retention (capped at 5% of the contract amount) is released in the delay month.
+            IXLRow release = ws.Column(1).CellsUsed().First(c => c.GetString() == "Release of Retention Money").WorksheetRow();
+            Assert.Equal(302.75, release.Cell(15).Value);
         }
     }
 }

@@ -1418,10 +1418,10 @@ namespace RateAnalysis
 					{
 						Excel.Range rng;
 						rng=xlSheet.get_Range(xlSheet.Cells[cumArrLen+5,i],xlSheet.Cells[cumArrLen+5,i]);
-						if(rng.Value2==null || rng.Value2=="" || rng.Value2=="0")
+						if(rng.Value2==null || rng.Value2.ToString()=="" || rng.Value2.ToString()=="0")
 						{
 							Excel.Range rng1=xlSheet.get_Range(xlSheet.Cells[cumArrLen+5,i-1],xlSheet.Cells[cumArrLen+5,i-1]);
-							if(nddNoOfMobIns.Value>=0)
+							if(nddNoOfMobIns.Value==0)
 								rng.Value2=0;
 							else
 								rng.Value2=rng1.Value2;
@@ -2072,6 +2072,9 @@ namespace RateAnalysis
 					nddRateOfITDeduction.Value=System.Convert.ToDecimal(drZero["Value"]);
 				}
 			}
+			// The release month's maximum follows the bill payment delay from the start, as
+			// nddBillPayDuration_ValueChanged keeps it after a change.
+			this.nddRelRM.Maximum=this.nddBillPayDuration.Value;
 		}
 
 		private void nddMbIns3_ValueChanged(object sender, System.EventArgs e)
