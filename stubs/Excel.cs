@@ -33,6 +33,7 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlLegendPosition { xlLegendPositionBottom }
     public enum XlLineStyle { xlContinuous }
     public enum XlSaveAsAccessMode { xlExclusive }
+    public enum XlFileFormat { xlWorkbookNormal }
 
     // Excel itself: creating one shows nothing. Setting Visible to true stands for the user
     // reading the report: every open workbook is saved as "<first sheet>.xlsx" in the current

@@ -1210,9 +1210,9 @@ namespace RateAnalysis
 			try
 			{
 				PBValue=1;
+				Save();
 				timer1.Enabled=true;
 				timer1.Start();
-				Save();
 
 				OpenFileDialog ofd=new OpenFileDialog();
 				// The dialog opens in the folder of RAMenu.SavePath. If the path has no backslash,
@@ -1317,7 +1317,7 @@ namespace RateAnalysis
 					
 					// This extends the date header one month per column up to totLen. Each new
 					// column is the previous column's date plus one month.
-					for(int i=(System.Convert.ToInt32(nddMbIns1.Value)+3);i<totLen;i++)
+					for(int i=totLen-offsetLength;i<totLen;i++)
 					{
 						Excel.Range rng0=xlSheet.get_Range(xlSheet.Cells[1,i],xlSheet.Cells[1,i]);
 						// Setting a date format first makes Text a date string that ToDateTime can
@@ -1734,7 +1734,7 @@ namespace RateAnalysis
 
 
 					PBValue=100;
-					xlApp.ActiveWorkbook.SaveAs(RAMenu.SavePath.Substring(0,RAMenu.SavePath.LastIndexOf(@"\")+1)+"CashFlow.xls",missing,missing,missing,false,missing,Excel.XlSaveAsAccessMode.xlExclusive,missing,missing,missing,missing,missing);
+					xlApp.ActiveWorkbook.SaveAs(RAMenu.SavePath.Substring(0,RAMenu.SavePath.LastIndexOf(@"\")+1)+"CashFlow.xls",Excel.XlFileFormat.xlWorkbookNormal,missing,missing,false,missing,Excel.XlSaveAsAccessMode.xlExclusive,missing,missing,missing,missing,missing);
 					
 					mfn=null;
 
@@ -1952,8 +1952,8 @@ namespace RateAnalysis
 			drZero["Value"]=System.Convert.ToDouble(nddRateOfITDeduction.Value);
 			// This clears the added and modified state of the rows written here.
 			FilterBoq.dsProj.Tables[3].AcceptChanges();
-			// Both callers rely on this stop. btnCashFlow_Click starts the timer just before
-			// calling Save.
+			// btnCashFlow_Click starts the timer after calling Save, so it runs while the cash
+			// flow is generated.
 			timer1.Stop();
 		}
 
