@@ -53,6 +53,8 @@ namespace Tests
                 Ui.Until(() => app.Menu.ActiveMdiChild is FilterBoq);
                 Assert.Equal(new[] { "Backfilling", "RCC M20" }, FilterBoq.dsProj.Tables[0].Select("", "MySrNo").Select(r => r["ActivityBrief"].ToString()));
                 Assert.True(File.Exists("Projects/Bridge/Bridge.pbd"));
+                RateAnalysisApp.AssertWhole("Projects/Bridge/Bridge.pbd");
+                RateAnalysisApp.AssertWhole("App_Data/myProject.pbd");
                 // The path the program asks about later (Export, Split MSP Tasks, Cash Flow) is found.
                 Assert.True(File.Exists(RAMenu.SavePath));
                 Assert.Equal("Backfilling", app.Find<TextBox>("txtActivityBrief").Text);
@@ -170,6 +172,13 @@ namespace Tests
                 app.Open(Path.GetFullPath("Projects/Sample.pbd"));
                 Assert.Equal("600", app.Find<TextBox>("txtQuantity").Text);
                 Assert.Equal("1,092.00", app.Find<TextBox>("txtAmount").Text);
+                // Saved again, shorter: the file ends where the project ends.
+                app.Find<TextBox>("txtQuantity").Text = "6";
+                app.Find<TextBox>("txtRAQty").Focus();
+                app.MenuItem("&File", "Save").PerformClick();
+                Ui.Until(() => app.Menu.tsLabelStatus.Text == "Project saved");
+                RateAnalysisApp.AssertWhole("Projects/Sample.pbd");
+                RateAnalysisApp.AssertWhole("App_Data/myProject.pbd");
                 Ui.Answer(Ui.ChooseFile(Path.GetFullPath("Projects/Copy.pbd")));
                 app.MenuItem("&File", "Save AS").PerformClick();
                 Ui.Until(() => app.Menu.tsLabelStatus.Text == "Project saved" && File.Exists("Projects/Copy.pbd"));

@@ -224,13 +224,19 @@ namespace Tests
         [Fact]
         public void ProjectInfoIsEditedFromTheAnalyser()
         {
-            Ui.Answer(info =>
+            foreach (string client in new[] { "Roads and Bridges Board", "Roads Board" })
             {
-                Ui.Find<TextBox>(info, "txtClientorEmployer").Text = "Roads Board";
-                Ui.Find<Button>(info, "btnNext").PerformClick();
-            });
-            app.MenuItem("Pro&ject", "Project &Info").PerformClick();
+                Ui.Answer(info =>
+                {
+                    Ui.Find<TextBox>(info, "txtClientorEmployer").Text = client;
+                    Ui.Find<Button>(info, "btnNext").PerformClick();
+                });
+                app.MenuItem("Pro&ject", "Project &Info").PerformClick();
+            }
             Assert.Equal("Roads Board", FilterBoq.dsProj.Tables["GenInfo"].Rows[0]["ClientName"]);
+            // Saved the second time shorter: each file ends where the project ends.
+            RateAnalysisApp.AssertWhole(RAMenu.SavePath);
+            RateAnalysisApp.AssertWhole("App_Data/myProject.pbd");
         }
     }
 }

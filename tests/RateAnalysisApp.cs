@@ -65,6 +65,16 @@ namespace Tests
                 return ((BrameNexMasterFile)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(file)).Data;
         }
 
+        /// <summary>The file holds one whole project or library and nothing after it.</summary>
+        public static void AssertWhole(string path)
+        {
+            using (FileStream file = File.OpenRead(path))
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(file);
+                Assert.Equal(file.Length, file.Position);
+            }
+        }
+
         public T Find<T>(string name) where T : Control
         {
             return Ui.Find<T>(Menu, name);

@@ -1088,13 +1088,13 @@ namespace RateAnalysis
                     file.Data = FilterBoq.dsProj;
                     // The same project data is written twice: once to the user's chosen path and
                     // once as myProject.pbd in the project folder.
-                    FileStream serializationStream = new FileStream(RAMenu.SavePath, FileMode.OpenOrCreate);
+                    FileStream serializationStream = new FileStream(RAMenu.SavePath, FileMode.Create);
                     BinaryFormatter formatter = new BinaryFormatter();
                     formatter.Serialize(serializationStream, file);
                     serializationStream.Close();
                     BrameNexFile file2 = new BrameNexFile();
                     file2.Data = FilterBoq.dsProj;
-                    FileStream stream2 = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.OpenOrCreate);
+                    FileStream stream2 = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.Create);
                     BinaryFormatter formatter2 = new BinaryFormatter();
                     formatter.Serialize(stream2, file2);
                     stream2.Close();

@@ -68,7 +68,7 @@ namespace RateAnalysis
 
         internal static void PBFSerialize(String path, BrameNexFile af)
         {
-            System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
+            System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Create);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             bf.Serialize(fs, af);
             fs.Close();
@@ -79,14 +79,21 @@ namespace RateAnalysis
             BrameNexFile af = new BrameNexFile();
             System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-            af = (BrameNexFile)bf.Deserialize(fs);
-            fs.Close();
+            bf.Binder = new PBFBinder();
+            try
+            {
+                af = (BrameNexFile)bf.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return af;
         }
 
         internal static void PMFSerialize(String path, BrameNexMasterFile mf)
         {
-            System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
+            System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.Create);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             bf.Serialize(fs, mf);
             fs.Close();
@@ -97,9 +104,33 @@ namespace RateAnalysis
             BrameNexMasterFile mf = new BrameNexMasterFile();
             System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-            mf = (BrameNexMasterFile)bf.Deserialize(fs);
-            fs.Close();
+            bf.Binder = new PBFBinder();
+            try
+            {
+                mf = (BrameNexMasterFile)bf.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return mf;
+        }
+
+        /// <summary>
+        /// Lets a project or library file bring back only the types such a file holds; any other
+        /// type fails the read.
+        /// </summary>
+        private class PBFBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in new Type[] { typeof(BrameNexFile), typeof(BrameNexMasterFile), typeof(dsProject.NewDataSet), typeof(MyDataSet.MyDataSet), typeof(Version) })
+                {
+                    if (type.FullName == typeName)
+                        return type;
+                }
+                throw new System.Runtime.Serialization.SerializationException("Not a Rate Analysis file: " + typeName);
+            }
         }
         
         private void rptSC(BackgroundWorker worker, DoWorkEventArgs e)

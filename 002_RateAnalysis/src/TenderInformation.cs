@@ -219,20 +219,18 @@ namespace RateAnalysis
                     drGenInfo["Risk_Analysis"] = "";
                 BrameNexFile BrameNexObj = new BrameNexFile();
                 BrameNexObj.Data = FilterBoq.dsProj;
-                // OpenOrCreate does not truncate an existing file. If the new serialized data is
-                // shorter than the old file, the old trailing bytes remain after it.
-                FileStream fs = new FileStream(RAMenu.SavePath, FileMode.OpenOrCreate);
+                FileStream fs = new FileStream(RAMenu.SavePath, FileMode.Create);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bf.Serialize(fs, BrameNexObj);
                 fs.Close();
 
-                FileStream fsProj = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.OpenOrCreate);
+                FileStream fsProj = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.Create);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bfProj = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bf.Serialize(fsProj, BrameNexObj);
                 fsProj.Close();
                 BrameNexMasterFile BrameNexMstrObj = new BrameNexMasterFile();
                 BrameNexMstrObj.Data = RAMenu.dsData;
-                FileStream fsMstr = new FileStream(RAMenu.strProjectPath + "myData.pbd", FileMode.OpenOrCreate);
+                FileStream fsMstr = new FileStream(RAMenu.strProjectPath + "myData.pbd", FileMode.Create);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bfMstr = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bfMstr.Serialize(fsMstr, BrameNexMstrObj);
                 fsMstr.Close();
