@@ -90,6 +90,13 @@ namespace Tests
                 app.MenuItem("&File", "New").PerformClick();
                 Ui.Until(() => app.Menu.ActiveMdiChild is Compose);
                 Assert.False(app.MenuItem("&File", "Open").Enabled);
+                // Build with no item, then with one and Project Info cancelled: nothing is built.
+                Ui.Answer(Ui.Press(DialogResult.OK), info => Ui.Find<Button>(info, "btnCancle").PerformClick());
+                app.Find<Button>("btnCompose").PerformClick();
+                app.Find<ListView>("lstBOQ").Items[0].Selected = true;
+                app.Find<Button>("btnAdd").PerformClick();
+                app.Find<Button>("btnCompose").PerformClick();
+                Assert.Equal(0, Ui.Pending);
                 app.Menu.ActiveMdiChild.Close();
                 Assert.True(app.MenuItem("&File", "Open").Enabled);
             }

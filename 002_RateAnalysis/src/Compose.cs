@@ -948,16 +948,6 @@ namespace RateAnalysis
 
         protected internal void GoToBuild()
         {
-            // The five project tables and alItems are emptied before the empty-list and naming
-            // checks, so they stay empty even when the user cancels or nothing is selected.
-            RAMenu.FormMode = "FilterBOQ";
-            FilterBoq.dsProj.Tables["Norms"].Rows.Clear();
-            FilterBoq.dsProj.Tables["Resources"].Rows.Clear();
-            FilterBoq.dsProj.Tables["BOQ"].Rows.Clear();
-            FilterBoq.dsProj.Tables["Misc"].Rows.Clear();
-            FilterBoq.dsProj.Tables["FCOB"].Rows.Clear();
-            RAMenu.alItems = new ArrayList();
-            FilterBoq.curBoq = 0;
             Hashtable hashtable = new Hashtable();
             if (this.lstFilteredItems.Items.Count > 0)
             {
@@ -977,6 +967,17 @@ namespace RateAnalysis
                 }
                 if (RAMenu.isNameset)
                 {
+                    // The five project tables and alItems are emptied only after the empty-list
+                    // and naming checks, so an empty list or a cancelled Project Info leaves the
+                    // project and FormMode as they were (Compose_FormClosing gives the menus back).
+                    RAMenu.FormMode = "FilterBOQ";
+                    FilterBoq.dsProj.Tables["Norms"].Rows.Clear();
+                    FilterBoq.dsProj.Tables["Resources"].Rows.Clear();
+                    FilterBoq.dsProj.Tables["BOQ"].Rows.Clear();
+                    FilterBoq.dsProj.Tables["Misc"].Rows.Clear();
+                    FilterBoq.dsProj.Tables["FCOB"].Rows.Clear();
+                    RAMenu.alItems = new ArrayList();
+                    FilterBoq.curBoq = 0;
                     foreach (ListViewItem item in this.lstFilteredItems.Items)
                     {
                         RAMenu.alItems.Add(item.ImageKey.ToString());
