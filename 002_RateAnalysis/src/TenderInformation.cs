@@ -84,10 +84,24 @@ namespace RateAnalysis
 		    try
             {
 
+                // The start date must be strictly later than the submission date, so equal dates
+                // are rejected.
+                if (this.dtpStartDate.Value <= this.dtpSumDate.Value)
+                {
+                    RAMenu.iMsgBox("Date of ProjectStart must be after Date Of Bid Submission");
+                    this.dtpSumDate.Focus();
+                    return;
+                }
+
+                if (this.txtNameofProject.Text.Length == 0)
+                {
+                    RAMenu.iMsgBox("Name of Project should not be empty");
+                    this.txtNameofProject.Focus();
+                    return;
+                }
                 DirectoryInfo Fd;
-                // The project folder is created and AppConfig.xml is rewritten before the date and
-                // name checks below. A save that is then rejected still leaves both changes in
-                // place. An empty name makes the folder path the user folder itself.
+                // The project folder is created and AppConfig.xml is rewritten only after the date
+                // and name checks above, so a rejected save changes neither.
                 // The folder is made with the system's own separator (Mono maps backslashes only
                 // when a file is opened).
                 Fd = new DirectoryInfo((RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text).Replace('\\', Path.DirectorySeparatorChar));
@@ -110,23 +124,8 @@ namespace RateAnalysis
                 dsPath.WriteXml(RAMenu.strProjectPath + "AppConfig.xml");
 
   
-                // The start date must be strictly later than the submission date, so equal dates
-                // are rejected.
-                if (this.dtpStartDate.Value <= this.dtpSumDate.Value)
-                {
-                    RAMenu.iMsgBox("Date of ProjectStart must be after Date Of Bid Submission");
-                    this.dtpSumDate.Focus();
-                    return;
-                }
-
                 DataRow drGenInfo = FilterBoq.dsProj.Tables["GenInfo"].Rows[0];
 
-                if (this.txtNameofProject.Text.Length == 0)
-                {
-                    RAMenu.iMsgBox("Name of Project should not be empty");
-                    this.txtNameofProject.Focus();
-                    return;
-                }
                 // Save always sets ProjectId to "1" and writes Rows[0]. Load looks the project up
                 // by GenId using this id.
                 RAMenu.ProjectId = "1";
@@ -152,9 +151,8 @@ namespace RateAnalysis
                 if (this.txtDuration.Text.Trim() != "")
                 {
                     drGenInfo["DurationMonths"] = this.txtDuration.Text;
-                    // Convert.ToInt32 throws on text such as "12.5", which the key filter allows.
-                    // The exception reaches the catch below after the earlier columns of the row
-                    // have already been changed.
+                    // Convert.ToInt32 throws on text such as "12.5", which the key filter keeps out
+                    // of this box.
                     RAMenu.Duration = Convert.ToInt32(this.txtDuration.Text);
                 }
                 else
@@ -413,8 +411,8 @@ namespace RateAnalysis
 
 		/// <summary>
 		/// This filter is shared by the bid bond, duration and defect period boxes. It allows
-		/// digits, control keys and a single '.', but not as the first character. It filters
-		/// keystrokes only, so pasted text is not checked.
+		/// digits, control keys and a single '.', but not as the first character nor in the
+		/// duration (whole months). It filters keystrokes only, so pasted text is not checked.
 		/// </summary>
 		private void txtBidBond_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
@@ -429,6 +427,8 @@ namespace RateAnalysis
                 e.Handled =true;
             // This rejects a leading '.', so ".5" cannot be typed into an empty box.
             if (e.KeyChar == '.' && t.Text.Length == 0)
+                e.Handled = true;
+            if (e.KeyChar == '.' && t == this.txtDuration)
                 e.Handled = true;
             // IsNumber already excludes letters and symbols in the first test. These two checks
             // only repeat that rejection.
