@@ -176,8 +176,22 @@ namespace RateAnalysis
         {
             tsLabelStatus.Text = "Ready";
             tsProgress.Visible = false;
-            frmSummeryCost Summery = new frmSummeryCost();
-            Summery.Show();
+            if (e.Cancelled == true)
+            {
+                // The user canceled the operation.
+                iMsgBox("Operation was canceled");
+            }
+            else if (e.Error != null)
+            {
+                // There was an error during the operation.
+                string msg = String.Format("An error occurred: {0}", e.Error.Message);
+                iMsgBox(msg);
+            }
+            else
+            {
+                frmSummeryCost Summery = new frmSummeryCost();
+                Summery.Show();
+            }
         }
 
         private void tsbCostSummary_Click(object sender, EventArgs e)
