@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using RateAnalysis;
@@ -39,6 +41,9 @@ namespace Tests
                     Assert.Equal(2, Directory.GetFiles(folder).Length);
                     Assert.Equal(small, File.ReadAllBytes(Path.Combine(folder, rows[2]["ResId"] + ".bin")));
                     Assert.Equal(large, File.ReadAllBytes(Path.Combine(folder, rows[5]["ResId"] + ".bin")));
+                    // Each call closes its connection and the next takes it again from the pool: the
+                    // server holds two, the menu item's own and the calls'.
+                    Assert.Equal(2, IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Count(c => c.LocalEndPoint.Port == SqlServer.Server.DefaultPort && c.State == TcpState.Established));
                 }
             }
             finally

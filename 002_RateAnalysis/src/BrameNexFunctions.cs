@@ -14,50 +14,48 @@ namespace RateAnalysis
 	internal class PBMBusinessLayer
         {
             /// <summary>
-            /// The connection is handed to PBSqlHelper, which opens it and never closes or disposes
-            /// it, so each call leaves one connection to be reclaimed by the pool or garbage
-            /// collector.
+            /// The connection is handed to PBSqlHelper, which opens it; it is closed and disposed
+            /// when the call returns, so it goes back to the pool.
             /// </summary>
             public static int ExecuteNonQuery(string strConnectionString, string spName)
             {
-                System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString);
-                return PBSqlHelper.ExecuteNonQuery(cn, spName, null);
+                using (System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString))
+                    return PBSqlHelper.ExecuteNonQuery(cn, spName, null);
             }
     
             public static int ExecuteNonQuery(string strConnectionString, string spName, System.Data.SqlClient.SqlParameter[] sqlParameters)
             {
-                System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString);
-                return PBSqlHelper.ExecuteNonQuery(cn, spName, sqlParameters);
+                using (System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString))
+                    return PBSqlHelper.ExecuteNonQuery(cn, spName, sqlParameters);
             }
     
             public static System.Data.DataSet ExecuteDataSet(string strConnectionString, string spName)
             {
-                System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString);
-                return PBSqlHelper.ExecuteDataSet(cn, spName, null);
+                using (System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString))
+                    return PBSqlHelper.ExecuteDataSet(cn, spName, null);
             }
     
             public static System.Data.DataSet ExecuteDataSet(string strConnectionString, string spName, System.Data.SqlClient.SqlParameter[] sqlParameters)
             {
-                System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString);
-                return PBSqlHelper.ExecuteDataSet(cn, spName, sqlParameters);
+                using (System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString))
+                    return PBSqlHelper.ExecuteDataSet(cn, spName, sqlParameters);
             }
     
             public static object ExecuteScalar(string strConnectionString, string spName)
             {
-                System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString);
-                return PBSqlHelper.ExecuteScalar(cn, spName, null);
+                using (System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString))
+                    return PBSqlHelper.ExecuteScalar(cn, spName, null);
             }
     
             public static object ExecuteScalar(string strConnectionString, string spName, System.Data.SqlClient.SqlParameter[] sqlParameters)
             {
-                System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString);
-                return PBSqlHelper.ExecuteScalar(cn, spName, sqlParameters);
+                using (System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection(strConnectionString))
+                    return PBSqlHelper.ExecuteScalar(cn, spName, sqlParameters);
             }
     
             /// <summary>
-            /// The returned reader holds the open connection; the caller must close the reader, and
-            /// it is not opened with CommandBehavior.CloseConnection, so the connection stays open
-            /// after that.
+            /// The returned reader holds the open connection; the caller must close the reader,
+            /// which closes the connection too (CommandBehavior.CloseConnection).
             /// </summary>
             public static System.Data.SqlClient.SqlDataReader ExecuteReader(string strConnectionString, string spName)
             {
@@ -174,19 +172,19 @@ namespace RateAnalysis
             }
     
             /// <summary>
-            /// Any failure here, including a failed Open, is caught and dropped, so the error only
-            /// shows up later when the command runs, usually as a closed-connection exception.
+            /// A failed Open reaches the caller; any other failure here is caught and dropped, so
+            /// its error only shows up later when the command runs.
             /// </summary>
             private static void PrepareCommand(System.Data.SqlClient.SqlCommand command, System.Data.SqlClient.SqlConnection connection, string commandText, System.Data.SqlClient.SqlParameter[] commandParameters)
             {
+                // Opens only when not already open, so a caller-supplied open connection is
+                // reused as is.
+                if (connection.State != System.Data.ConnectionState.Open)
+                {
+                    connection.Open();
+                }
                 try
                 {
-                    // Opens only when not already open, so a caller-supplied open connection is
-                    // reused as is.
-                    if (connection.State != System.Data.ConnectionState.Open)
-                    {
-                        connection.Open();
-                    }
                     command.Connection = connection;
                     command.CommandText = commandText;
                     command.CommandType = System.Data.CommandType.StoredProcedure;
@@ -266,7 +264,7 @@ namespace RateAnalysis
             /// </summary>
             public static System.Data.SqlClient.SqlDataReader ExecuteDataReader(System.Data.SqlClient.SqlCommand cmd)
             {
-                System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader();
+                System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
                 cmd.Parameters.Clear();
                 return reader;
 	        }}

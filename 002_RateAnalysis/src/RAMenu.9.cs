@@ -620,6 +620,7 @@ namespace RateAnalysis
                 }
 
             }
+            conn.Close();
             MessageBox.Show("Su");
         }
         
