@@ -84,10 +84,24 @@ namespace RateAnalysis
 		    try
             {
 
+                // The start date must be strictly later than the submission date, so equal dates
+                // are rejected.
+                if (this.dtpStartDate.Value <= this.dtpSumDate.Value)
+                {
+                    RAMenu.iMsgBox("Date of ProjectStart must be after Date Of Bid Submission");
+                    this.dtpSumDate.Focus();
+                    return;
+                }
+
+                if (this.txtNameofProject.Text.Length == 0)
+                {
+                    RAMenu.iMsgBox("Name of Project should not be empty");
+                    this.txtNameofProject.Focus();
+                    return;
+                }
                 DirectoryInfo Fd;
-                // The project folder is created and AppConfig.xml is rewritten before the date and
-                // name checks below. A save that is then rejected still leaves both changes in
-                // place. An empty name makes the folder path the user folder itself.
+                // The project folder is created and AppConfig.xml is rewritten only after the date
+                // and name checks above, so a rejected save changes neither.
                 // The folder is made with the system's own separator (Mono maps backslashes only
                 // when a file is opened).
                 Fd = new DirectoryInfo((RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text).Replace('\\', Path.DirectorySeparatorChar));
@@ -110,23 +124,8 @@ namespace RateAnalysis
                 dsPath.WriteXml(RAMenu.strProjectPath + "AppConfig.xml");
 
   
-                // The start date must be strictly later than the submission date, so equal dates
-                // are rejected.
-                if (this.dtpStartDate.Value <= this.dtpSumDate.Value)
-                {
-                    RAMenu.iMsgBox("Date of ProjectStart must be after Date Of Bid Submission");
-                    this.dtpSumDate.Focus();
-                    return;
-                }
-
                 DataRow drGenInfo = FilterBoq.dsProj.Tables["GenInfo"].Rows[0];
 
-                if (this.txtNameofProject.Text.Length == 0)
-                {
-                    RAMenu.iMsgBox("Name of Project should not be empty");
-                    this.txtNameofProject.Focus();
-                    return;
-                }
                 // Save always sets ProjectId to "1" and writes Rows[0]. Load looks the project up
                 // by GenId using this id.
                 RAMenu.ProjectId = "1";
@@ -152,9 +151,8 @@ namespace RateAnalysis
                 if (this.txtDuration.Text.Trim() != "")
                 {
                     drGenInfo["DurationMonths"] = this.txtDuration.Text;
-                    // Convert.ToInt32 throws on text such as "12.5", which the key filter allows.
-                    // The exception reaches the catch below after the earlier columns of the row
-                    // have already been changed.
+                    // Convert.ToInt32 throws on text such as "12.5", which the key filter keeps out
+                    // of this box.
                     RAMenu.Duration = Convert.ToInt32(this.txtDuration.Text);
                 }
                 else
@@ -219,20 +217,18 @@ namespace RateAnalysis
                     drGenInfo["Risk_Analysis"] = "";
                 BrameNexFile BrameNexObj = new BrameNexFile();
                 BrameNexObj.Data = FilterBoq.dsProj;
-                // OpenOrCreate does not truncate an existing file. If the new serialized data is
-                // shorter than the old file, the old trailing bytes remain after it.
-                FileStream fs = new FileStream(RAMenu.SavePath, FileMode.OpenOrCreate);
+                FileStream fs = new FileStream(RAMenu.SavePath, FileMode.Create);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bf.Serialize(fs, BrameNexObj);
                 fs.Close();
 
-                FileStream fsProj = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.OpenOrCreate);
+                FileStream fsProj = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.Create);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bfProj = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bf.Serialize(fsProj, BrameNexObj);
                 fsProj.Close();
                 BrameNexMasterFile BrameNexMstrObj = new BrameNexMasterFile();
                 BrameNexMstrObj.Data = RAMenu.dsData;
-                FileStream fsMstr = new FileStream(RAMenu.strProjectPath + "myData.pbd", FileMode.OpenOrCreate);
+                FileStream fsMstr = new FileStream(RAMenu.strProjectPath + "myData.pbd", FileMode.Create);
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bfMstr = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bfMstr.Serialize(fsMstr, BrameNexMstrObj);
                 fsMstr.Close();
@@ -415,8 +411,8 @@ namespace RateAnalysis
 
 		/// <summary>
 		/// This filter is shared by the bid bond, duration and defect period boxes. It allows
-		/// digits, control keys and a single '.', but not as the first character. It filters
-		/// keystrokes only, so pasted text is not checked.
+		/// digits, control keys and a single '.', but not as the first character nor in the
+		/// duration (whole months). It filters keystrokes only, so pasted text is not checked.
 		/// </summary>
 		private void txtBidBond_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
@@ -431,6 +427,8 @@ namespace RateAnalysis
                 e.Handled =true;
             // This rejects a leading '.', so ".5" cannot be typed into an empty box.
             if (e.KeyChar == '.' && t.Text.Length == 0)
+                e.Handled = true;
+            if (e.KeyChar == '.' && t == this.txtDuration)
                 e.Handled = true;
             // IsNumber already excludes letters and symbols in the first test. These two checks
             // only repeat that rejection.
