@@ -219,7 +219,7 @@ namespace RateAnalysis
 
             BrameNexMasterFile pbd = new BrameNexMasterFile();
             pbd.Data = RAMenu.dsData;
-            FileStream fS = new FileStream(RAMenu.strProjectPath + "myData.pbd", FileMode.OpenOrCreate);
+            FileStream fS = new FileStream(RAMenu.strProjectPath + "myData.pbd", FileMode.Create);
             BinaryFormatter b = new BinaryFormatter();
             b.Serialize(fS, pbd);
             fS.Close();
