@@ -58,6 +58,12 @@ namespace Tests
             IXLWorksheet ws = Sheet("Summery Cost", "Re&ports", "Analyze with Excel", "Cost Summary");
             Assert.Equal(1.82, ws.Cell("G5").GetDouble());
             Assert.Equal(6055, ws.Cell("H10").GetDouble());
+
+            // The first item with no section gets its "Blank Section" heading and subtotal.
+            app.Find<TextBox>("txtSection").Text = "";
+            ws = Sheet("Summery Cost", "Re&ports", "Analyze with Excel", "Cost Summary");
+            Assert.Equal("Blank Section", ws.Cell("A4").GetString());
+            Assert.Equal(910, ws.Cell("H6").GetDouble());
         }
 
         [Fact]

@@ -24,7 +24,9 @@ namespace RateAnalysis
         protected internal void CostSummaryReport(string path, System.ComponentModel.BackgroundWorker worker, DoWorkEventArgs e)
         {
             worker.ReportProgress(10);
-            string strSection = "Blank Section";
+            // No item's section matches this (an empty one is read as "Blank Section" below), so
+            // the first item always starts a heading and its subtotal range.
+            string strSection = "";
 
             //create an instance of Microsoft Excel
             Excel.Application ExcelApp = new Excel.ApplicationClass();
@@ -341,22 +343,25 @@ namespace RateAnalysis
                 intSrNo++;
             }
             // Only a section change inside the loop closes a subtotal, so the last section is
-            // closed here.
-            strFormula += strCost;
-            matrix = workSheet.get_Range("A" + intRowNo, "I" + intRowNo);
-            matrix.Select();
-            matrix.Font.Bold = true;
-            matrix.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
-            matrix.VerticalAlignment = Excel.XlVAlign.xlVAlignTop;
-            matrix.Font.Size = 8;
-            matrix.Font.Name = "Arial";
+            // closed here. With no item rows no section was opened, and there is none to close.
+            if (strCost != "")
+            {
+                strFormula += strCost;
+                matrix = workSheet.get_Range("A" + intRowNo, "I" + intRowNo);
+                matrix.Select();
+                matrix.Font.Bold = true;
+                matrix.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
+                matrix.VerticalAlignment = Excel.XlVAlign.xlVAlignTop;
+                matrix.Font.Size = 8;
+                matrix.Font.Name = "Arial";
 
-            matrix = workSheet.get_Range("G" + intRowNo, System.Type.Missing);
-            matrix.Value2 = String.Concat(strSecName, " SubTotal :");
+                matrix = workSheet.get_Range("G" + intRowNo, System.Type.Missing);
+                matrix.Value2 = String.Concat(strSecName, " SubTotal :");
 
-            matrix = workSheet.get_Range("H" + intRowNo, System.Type.Missing);
-            matrix.Value2 = strFormula;
-            intRowNo++;
+                matrix = workSheet.get_Range("H" + intRowNo, System.Type.Missing);
+                matrix.Value2 = strFormula;
+                intRowNo++;
+            }
 
             // Fills the percentage column only after the loop, because the grand-total row is not
             // known until every item has been placed.
@@ -417,7 +422,8 @@ namespace RateAnalysis
             workSheet.PageSetup.RightMargin = 10;
             //---------------------------------------------------------            
 
-            this.UseWaitCursor = false;            
+            // The report runs on a worker thread, so the form's cursor is set on the UI thread.
+            this.Invoke((MethodInvoker)delegate { this.UseWaitCursor = false; });
             ExcelApp.Visible = true;
 
             ExcelApp = null;
