@@ -24,6 +24,7 @@ namespace Tests
 
         public void Dispose()
         {
+            Control.CheckForIllegalCrossThreadCalls = false;
             app.Dispose();
         }
 
@@ -84,6 +85,8 @@ namespace Tests
         [Fact]
         public void ExcelDetailRA()
         {
+            // The report runs on a worker thread; Windows Forms' check of a control touched there.
+            Control.CheckForIllegalCrossThreadCalls = true;
             IXLWorksheet ws = Sheet("DetailedRA", "Re&ports", "Analyze with Excel", "Detail RA");
             Assert.Equal(new[] { 1.82, 102.90 }, ws.Column("H").CellsUsed(c => c.GetString().StartsWith("Rate (")).Select(c => c.CellRight().GetDouble()));
         }

@@ -29,8 +29,9 @@ namespace RateAnalysis
         protected internal void DetailRAReport(String path, BackgroundWorker worker, DoWorkEventArgs e)
         {
             // The wait cursor stays on for the whole build and is turned off only after Excel is
-            // shown.
-            this.UseWaitCursor = true;
+            // shown. The report runs on a worker thread, so the form's cursor is set on the UI
+            // thread.
+            this.Invoke((MethodInvoker)delegate { this.UseWaitCursor = true; });
             Excel.Application rptApp = new Excel.ApplicationClass();
             Excel._Workbook workbook;
             Excel._Worksheet worksheet;
@@ -305,7 +306,7 @@ namespace RateAnalysis
                         rg.Cells.ColumnWidth = 8;
                         rg.NumberFormat = "#,#0.000";
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
-                        rg.Value2 = Math.Round(Convert.ToDouble(drL["ResLead"]), 2).ToString("#,#.000");
+                        rg.Value2 = Math.Round(Convert.ToDouble(drL["ResLead"]), 3).ToString("#,#.000");
                         rg = worksheet.get_Range("G" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 12;
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -426,7 +427,7 @@ namespace RateAnalysis
                         rg.Cells.ColumnWidth = 8;
                         rg.NumberFormat = "#,#0.000";
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
-                        rg.Value2 = Math.Round(Convert.ToDouble(drML["ResLead"]), 2).ToString("#,#.000");
+                        rg.Value2 = Math.Round(Convert.ToDouble(drML["ResLead"]), 3).ToString("#,#.000");
                         rg = worksheet.get_Range("G" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 12;
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -530,7 +531,7 @@ namespace RateAnalysis
                         rg.Cells.ColumnWidth = 8;
                         rg.NumberFormat = "#,#0.000";
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
-                        rg.Value2 = Math.Round(Convert.ToDouble(drM["ResLead"]), 2).ToString("#,#.000");
+                        rg.Value2 = Math.Round(Convert.ToDouble(drM["ResLead"]), 3).ToString("#,#.000");
                         rg = worksheet.get_Range("G" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 12;
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -634,7 +635,7 @@ namespace RateAnalysis
                         rg.Cells.ColumnWidth = 8;
                         rg.NumberFormat = "#,#0.000";
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
-                        rg.Value2 = Math.Round(Convert.ToDouble(drMat["ResLead"]), 2).ToString("#,#.000");
+                        rg.Value2 = Math.Round(Convert.ToDouble(drMat["ResLead"]), 3).ToString("#,#.000");
                         rg = worksheet.get_Range("G" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 12;
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -788,7 +789,7 @@ namespace RateAnalysis
             {
                 iMsgBox(ex.Message);
             }
-            this.UseWaitCursor = false;
+            this.Invoke((MethodInvoker)delegate { this.UseWaitCursor = false; });
         }
     }
 }
