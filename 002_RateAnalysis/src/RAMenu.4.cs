@@ -300,9 +300,9 @@ namespace RateAnalysis
                range.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                range.Borders.Weight = 1;
                range.NumberFormat = "#,#0.00";
-               // When there are no machine rows, i is still 4, so the formula becomes SUM(I4:I3).
-               // Excel treats that as the single empty row 3, and the result is 0.
-               range.Formula = "=SUM(I" + lresviewrows + ":I" + (i - 1).ToString() + ")";
+               // When there are no machine rows, i is still 4: SUM(I4:I3) would take in this cell
+               // itself (a circular reference), so the total is 0.
+               range.Formula = i > lresviewrows ? "=SUM(I" + lresviewrows + ":I" + (i - 1).ToString() + ")" : "0";
 
                i++;
                range = worksheet.get_Range("A" + i.ToString(), "I" + i.ToString());
@@ -373,9 +373,8 @@ namespace RateAnalysis
                 {
                     iMsgBox(ex.Message);
                 }
-                // This sets a form property from the worker's thread. With Windows Forms that is
-                // only safe from the UI thread.
-                this.UseWaitCursor = false;
+                // The report runs on a worker thread, so the form's cursor is set on the UI thread.
+                this.Invoke((MethodInvoker)delegate { this.UseWaitCursor = false; });
         }
     }
 }
