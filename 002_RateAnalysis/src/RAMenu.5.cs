@@ -91,7 +91,7 @@ namespace RateAnalysis
             oRng.Font.ColorIndex = 11;
             oRng.Borders.Value = 1;
             oRng.Font.Size = 8;
-            oRng.Name = "Arial";
+            oRng.Font.Name = "Arial";
 
             oRng = objSheet.get_Range("A3");
             oRng.Cells.ColumnWidth = 40;
@@ -173,7 +173,7 @@ namespace RateAnalysis
                 oRng.WrapText = true;
                 oRng.Font.Size = 8;
                 oRng.VerticalAlignment = XlVAlign.xlVAlignTop;
-                oRng.Name = "Arial";
+                oRng.Font.Name = "Arial";
 
                 oRng = objSheet.get_Range("A" + Row.ToString());
                 oRng.Value2 = dr["ResItem"];
@@ -229,10 +229,9 @@ namespace RateAnalysis
                     dblQty = dblQty + (Convert.ToDouble(drBID["Quantity"]) * Convert.ToDouble(drBRA["NormsQty"]) / Convert.ToDouble(drBID["RAQty"]));
                 }
                 oRng.NumberFormat = "#,#0.00";
-                // The sum is rounded to a whole number before formatting, so the ".00" is always
-                // zeros. Math.Round uses banker's rounding: 2.5 becomes 2 and 3.5 becomes 4. With
-                // "#,#.00", a zero total shows as ".00".
-                string Qty = Math.Round(dblQty).ToString("#,#.00");
+                // The sum is rounded to two decimals, as shown. With "#,#.00", a zero total shows
+                // as ".00".
+                string Qty = Math.Round(dblQty, 2).ToString("#,#.00");
                 oRng.Value2 = Qty;
 
                 Row++;
@@ -267,7 +266,7 @@ namespace RateAnalysis
                 oRng.Font.Bold = false;
                 oRng.Font.Size = 8;
                 oRng.VerticalAlignment = XlVAlign.xlVAlignTop;
-                oRng.Name = "Arial";
+                oRng.Font.Name = "Arial";
 
                 oRng = objSheet.get_Range("A" + Row.ToString());
                 oRng.Value2 = dr["ResItem"];
@@ -312,7 +311,7 @@ namespace RateAnalysis
                     dblQty = dblQty + (Convert.ToDouble(drBID["Quantity"]) * Convert.ToDouble(drBRA["NormsQty"]) / Convert.ToDouble(drBID["RAQty"]));
                 }
                 oRng.NumberFormat = "#,#0.00";
-                string Qty = Math.Round(dblQty).ToString("#,#.00");
+                string Qty = Math.Round(dblQty, 2).ToString("#,#.00");
                 oRng.Value2 = Qty;
 
                 Row++;
@@ -339,16 +338,15 @@ namespace RateAnalysis
             foreach (DataRowView dr in dvResource)
             {
                 cnt++;
-                // This reports in the 25–50 band again, the same as Labour, so progress moves
-                // backwards after LumpSum has reached 75.
-                worker.ReportProgress(25 + Convert.ToInt16((cnt * 100 / maxCount) / 4));
+                // Machinery and Material share the last band: Machinery fills 75–87.
+                worker.ReportProgress(75 + Convert.ToInt16((cnt * 100 / maxCount) / 8));
                 oRng = objSheet.get_Range("A" + Row.ToString(), "F" + Row.ToString());
                 oRng.WrapText = true;
                 oRng.Select();
                 oRng.Font.Bold = false;
                 oRng.Font.Size = 8;
                 oRng.VerticalAlignment = XlVAlign.xlVAlignTop;
-                oRng.Name = "Arial";
+                oRng.Font.Name = "Arial";
 
                 oRng = objSheet.get_Range("A" + Row.ToString());
                 oRng.Value2 = dr["ResItem"];
@@ -393,7 +391,7 @@ namespace RateAnalysis
                     dblQty = dblQty + (Convert.ToDouble(drBID["Quantity"]) * Convert.ToDouble(drBRA["NormsQty"]) / Convert.ToDouble(drBID["RAQty"]));
                 }
                 oRng.NumberFormat = "#,#0.00";
-                string Qty = Math.Round(dblQty).ToString("#,#.00");
+                string Qty = Math.Round(dblQty, 2).ToString("#,#.00");
                 oRng.Value2 = Qty;
 
                 Row++;
@@ -423,15 +421,15 @@ namespace RateAnalysis
             foreach (DataRowView dr in dvResource)
             {
                 cnt++;
-                // Material fills the 75–100 band, and the last row reports exactly 100.
-                worker.ReportProgress(75 + Convert.ToInt16((cnt * 100 / maxCount) / 4));
+                // Material fills the 87–99 band.
+                worker.ReportProgress(87 + Convert.ToInt16((cnt * 100 / maxCount) / 8));
                 oRng = objSheet.get_Range("A" + Row.ToString(), "F" + Row.ToString());
                 oRng.Select();
                 oRng.WrapText = true;
                 oRng.Font.Bold = false;
                 oRng.Font.Size = 8;
                 oRng.VerticalAlignment = XlVAlign.xlVAlignTop;
-                oRng.Name = "Arial";
+                oRng.Font.Name = "Arial";
 
                 oRng = objSheet.get_Range("A" + Row.ToString());
                 oRng.Value2 = dr["ResItem"];
@@ -476,7 +474,7 @@ namespace RateAnalysis
                     dblQty = dblQty + (Convert.ToDouble(drBID["Quantity"]) * Convert.ToDouble(drBRA["NormsQty"]) / Convert.ToDouble(drBID["RAQty"]));
                 }
                 oRng.NumberFormat = "#,#0.00";
-                string Qty = Math.Round(dblQty).ToString("#,#.00");
+                string Qty = Math.Round(dblQty, 2).ToString("#,#.00");
                 oRng.Value2 = Qty;
 
                 Row++;
