@@ -24,6 +24,7 @@ namespace Tests
 
         public void Dispose()
         {
+            Control.CheckForIllegalCrossThreadCalls = false;
             app.Dispose();
         }
 
@@ -58,6 +59,12 @@ namespace Tests
             IXLWorksheet ws = Sheet("Summery Cost", "Re&ports", "Analyze with Excel", "Cost Summary");
             Assert.Equal(1.82, ws.Cell("G5").GetDouble());
             Assert.Equal(6055, ws.Cell("H10").GetDouble());
+
+            // The first item with no section gets its "Blank Section" heading and subtotal.
+            app.Find<TextBox>("txtSection").Text = "";
+            ws = Sheet("Summery Cost", "Re&ports", "Analyze with Excel", "Cost Summary");
+            Assert.Equal("Blank Section", ws.Cell("A4").GetString());
+            Assert.Equal(910, ws.Cell("H6").GetDouble());
         }
 
         [Fact]
@@ -78,6 +85,8 @@ namespace Tests
         [Fact]
         public void ExcelDetailRA()
         {
+            // The report runs on a worker thread; Windows Forms' check of a control touched there.
+            Control.CheckForIllegalCrossThreadCalls = true;
             IXLWorksheet ws = Sheet("DetailedRA", "Re&ports", "Analyze with Excel", "Detail RA");
             Assert.Equal(new[] { 1.82, 102.90 }, ws.Column("H").CellsUsed(c => c.GetString().StartsWith("Rate (")).Select(c => c.CellRight().GetDouble()));
         }
