@@ -113,6 +113,12 @@ namespace Tests
                 Assert.Equal(2, RAMenu.BoqCnt);
                 Assert.Equal("Excavation in soil", app.Find<TextBox>("txtActivityBrief").Text);
                 Assert.Equal(0.1, RAMenu.ContProfit, 6);
+                // Ctrl+F6 brings forward the start page behind the analyser: Save and Clear All
+                // Links leave it as it is.
+                app.Menu.MdiChildren.Single(f => f.Name == "StartUp").Activate();
+                app.MenuItem("&File", "Save").PerformClick();
+                app.MenuItem("Pro&ject", "&Clear All Links").PerformClick();
+                Assert.Equal("StartUp", app.Menu.ActiveMdiChild.Name);
             }
         }
 
@@ -127,8 +133,13 @@ namespace Tests
                 Assert.Equal(9, RAMenu.dsData.Resources.Rows.Count);
                 Assert.True(app.MenuItem("&File", "New").Enabled);
                 Assert.True(app.MenuItem("&File", "Open").Enabled);
+                // A shortcut works while its menu is off: on the start page, and with no window
+                // open, a project's items do nothing.
+                app.MenuItem("Re&ports", "Cost Summary").PerformClick();
+                app.MenuItem("Pro&ject", "Export To MS Project New").PerformClick();
                 app.MenuItem("Window", "StartUp").PerformClick();
                 Assert.Null(app.Menu.ActiveMdiChild);
+                app.MenuItem("Pro&ject", "Project &Info").PerformClick();
                 app.MenuItem("Window", "StartUp").PerformClick();
                 Assert.Equal("StartUp", app.Menu.ActiveMdiChild.Name);
             }

@@ -359,10 +359,10 @@ namespace RateAnalysis
         private void RefreshRecords()
         {
 
-            // An MDI child must be active, because its Name is read without a null check. Only a
+            // With no MDI child active no case is taken (Refresh's shortcut still works). Only a
             // FilterBoq child is refreshed, but the message is shown in every case.
             System.Windows.Forms.Form ChildForm = this.ActiveMdiChild;
-            switch (ChildForm.Name)
+            switch (ChildForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)ChildForm;

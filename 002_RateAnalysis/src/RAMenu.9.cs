@@ -213,7 +213,7 @@ namespace RateAnalysis
         private void resourcesToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             Form frmActChild = ActiveMdiChild;
-            switch (frmActChild.Name)
+            switch (frmActChild?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = ((FilterBoq)frmActChild);

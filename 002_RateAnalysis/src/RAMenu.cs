@@ -60,9 +60,9 @@ namespace RateAnalysis
         private void leadConvverterToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            // ActiveMdiChild is null when no child form is open, and reading Name would then
-            // throw. The same applies to every switch on actForm.Name below.
-            switch (actForm.Name)
+            // ActiveMdiChild is null when no child form is open (a menu's shortcut still works
+            // then), so no case is taken. The same applies to every switch on actForm below.
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
@@ -122,12 +122,12 @@ namespace RateAnalysis
         private void projectInfoToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     TenderInformation frmInfo = new TenderInformation();
-                    // This null check can't be reached as null, because actForm.Name has already
-                    // been read.
+                    // This null check can't be reached as null, because the FilterBoq case is
+                    // only taken with a child open.
                     if (this.ActiveMdiChild == null)
                         frmInfo.ShowDialog(this);
                     else
@@ -140,7 +140,7 @@ namespace RateAnalysis
         private void optionsToolStripMenuItem1_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     Options frmOptions = new Options();
@@ -156,7 +156,7 @@ namespace RateAnalysis
         private void budgetToolStripMenuItem1_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq.FilterBudget();
@@ -169,16 +169,16 @@ namespace RateAnalysis
 
         private void exportToMSProjectToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            // Replaces the extension of SavePath with ".mpp". This throws if SavePath contains no
-            // '.'.
-            string strSavePath = SavePath.Substring (0,SavePath.LastIndexOf('.'))+".mpp";
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     if (bgwMSExp.IsBusy) { wMsgBox("Wait! This process is already running..."); break; }
                     objFilterBoq = (FilterBoq)actForm;
                     isPrjExported=false;
+                    // Replaces the extension of SavePath with ".mpp": an open project's path has
+                    // one (with no project open SavePath is empty).
+                    string strSavePath = SavePath.Substring (0,SavePath.LastIndexOf('.'))+".mpp";
                     System.IO.FileInfo fMPP = new System.IO.FileInfo(strSavePath);
                     // The progress bar and status text are only set on the replace path. A new
                     // file starts the export without them.
@@ -210,7 +210,7 @@ namespace RateAnalysis
         private void fromMSProjectToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":                    
                     if (bgwSyncMSP.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
@@ -237,7 +237,7 @@ namespace RateAnalysis
         private void toMSProjectToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     if (bgwMSExp.IsBusy) { wMsgBox("Wait! This process is already running..."); break; }
@@ -255,7 +255,7 @@ namespace RateAnalysis
         private void splitMSPTasksToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     SplitMSPTasks spt = new SplitMSPTasks();
@@ -270,7 +270,7 @@ namespace RateAnalysis
         private void clearAllLinksToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     if (bgwClearLinks.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
@@ -283,9 +283,9 @@ namespace RateAnalysis
                     }                   
                     return;           
             }
-            // Only reached when the active child is not FilterBoq. The cast throws if that child
-            // is not a Compose form either.
-            objCompose = (Compose)actForm;
+            // Only reached when the active child is not FilterBoq. Any other child (the start
+            // page) or none leaves objCompose null.
+            objCompose = actForm as Compose;
 
         }
 	
@@ -312,7 +312,7 @@ namespace RateAnalysis
         private void costSummeryToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     if (bgwXlCostSummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
@@ -329,7 +329,7 @@ namespace RateAnalysis
         private void budgetToolStripMenuItem_Click_1(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
@@ -346,7 +346,7 @@ namespace RateAnalysis
         private void machinerySummeryToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     // Also waits on the cost summary worker, since both reports are produced
@@ -369,7 +369,7 @@ namespace RateAnalysis
         private void resourceSummeryToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlResourceSummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
@@ -390,7 +390,7 @@ namespace RateAnalysis
         private void detailRAToolStripMenuItem1_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlDetailRA.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
@@ -758,7 +758,7 @@ namespace RateAnalysis
         private void normsSearchToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
@@ -766,7 +766,7 @@ namespace RateAnalysis
                     frmNorm.ShowDialog(objFilterBoq);
                     return;
             }//switch End
-            objCompose = (Compose)actForm;
+            objCompose = actForm as Compose;
 
         }
         #endregion
@@ -783,33 +783,33 @@ namespace RateAnalysis
 		private void aaaToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.txtRAQty.Focus();
                     return;
             }//switch End
-            objCompose = (Compose)actForm;
+            objCompose = actForm as Compose;
         }
 
         private void linkAssisgnmentsToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.chkLink.Focus();
                     return;
             }//switch End
-            objCompose = (Compose)actForm;
+            objCompose = actForm as Compose;
         }
 
         private void newBOQToolStripMenuItem_Click_1(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":                    
                     break;
@@ -827,7 +827,7 @@ namespace RateAnalysis
         private void rptSummaryCost()
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
@@ -836,14 +836,14 @@ namespace RateAnalysis
                     frmCost.Show();
                     return;
             }//switch End
-            objCompose = (Compose)actForm;
+            objCompose = actForm as Compose;
         }
         
 
         private void rptTenderPriceSuggestion()
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
-            switch (actForm.Name)
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
@@ -853,7 +853,7 @@ namespace RateAnalysis
                     TenderPriceRecommendation();
                     return;
             }//switch End
-            objCompose = (Compose)actForm;
+            objCompose = actForm as Compose;
 
         }
 

@@ -335,8 +335,8 @@ namespace RateAnalysis
             toolsToolStripMenuItem.Enabled = false;
             projectToolStripMenuItem.Enabled = false;
             mapExcelToolStripMenuItem.Enabled = false;
-            // Save and the Save toolbar button stay on because, for any child not named FilterBoq,
-            // they route to Compose.GoToBuild.
+            // Save and the Save toolbar button stay on because, for a child named Compose, they
+            // route to Compose.GoToBuild.
             saveToolStripButton.Enabled = true;
             tsSave.Enabled = true;
             tsRefresh.Enabled = false;
@@ -570,8 +570,8 @@ namespace RateAnalysis
         private void saveToolStripButton_Click(object sender, EventArgs e)
         {
             // The active child is told apart by its Name only: "FilterBoq" refreshes the filter
-            // screen, and any other child is cast to Compose. With no child open, tmp is null and
-            // reading Name throws.
+            // screen and "Compose" builds; the start page is left as it is. With no child open
+            // (the button is off then), tmp is null and reading Name throws.
             Form tmp = ActiveMdiChild;
             switch (tmp.Name)
             {
@@ -579,7 +579,7 @@ namespace RateAnalysis
                     objFilterBoq = (FilterBoq)tmp;
                     objFilterBoq.RARefresh();
                     break;
-                default:
+                case "Compose":
                     objCompose = (Compose)tmp;
                     objCompose.GoToBuild();
                     break;
@@ -631,7 +631,7 @@ namespace RateAnalysis
                     objFilterBoq = (FilterBoq)tmp;
                     objFilterBoq.RARefresh();
                     break;
-                default:
+                case "Compose":
                     objCompose = (Compose)tmp;
                     objCompose.GoToBuild();
                     break;
@@ -655,7 +655,7 @@ namespace RateAnalysis
         private void formatBOQToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                      Map_Excel objMap = new Map_Excel();
@@ -675,7 +675,7 @@ namespace RateAnalysis
         private void importDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     ExcelToRA();
@@ -770,7 +770,7 @@ namespace RateAnalysis
         private void gridViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq.viewBOQGrid();
@@ -783,7 +783,7 @@ namespace RateAnalysis
         private void formViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq.viewBOQFrom();
@@ -799,7 +799,7 @@ namespace RateAnalysis
         private void treeViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)tmp;
@@ -810,7 +810,7 @@ namespace RateAnalysis
         private void bOQTasksToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)tmp;
@@ -822,7 +822,7 @@ namespace RateAnalysis
         private void normsAssignmentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)tmp;
@@ -834,7 +834,7 @@ namespace RateAnalysis
         private void resourcesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)tmp;
@@ -862,13 +862,13 @@ namespace RateAnalysis
         #region RECORDS MenuITems
 
         /// <summary>
-        /// The Records menu items move through records only on FilterBoq; on Compose they do
-        /// nothing. With no active child, reading tmp.Name throws.
+        /// The Records menu items move through records only on FilterBoq; on Compose, or with no
+        /// active child (their shortcuts still work then), they do nothing.
         /// </summary>
         private void firstToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     MoveFirst();
@@ -881,7 +881,7 @@ namespace RateAnalysis
         private void previousToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     MovePrevious();
@@ -894,7 +894,7 @@ namespace RateAnalysis
         private void nextToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     MoveNext();
@@ -907,7 +907,7 @@ namespace RateAnalysis
         private void lastToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     MoveLast();
@@ -1007,7 +1007,7 @@ namespace RateAnalysis
         private void searchToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)tmp;
@@ -1030,7 +1030,7 @@ namespace RateAnalysis
         private void deleteToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
             Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            switch (tmp?.Name)
             {
                 case "FilterBoq":
                     switch (DeleteMode)
