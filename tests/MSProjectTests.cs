@@ -95,6 +95,8 @@ namespace Tests
             Ui.Answer(Ui.Press(DialogResult.OK, texts));
             Run(app.Menu.bgwMSExp, "Pro&ject", "&Synchronise", "To MS Project");
             Assert.Equal(new[] { "14", "1/15/2027", "1/28/2027" }, new[] { "Duration", "Start", "Finish" }.Select(f => Task("Excavation in soil", f)));
+            // The section's heading is named as the first export names it.
+            Assert.NotNull(Task("EARTHWORK", "Outline Level"));
 
             // A new export after that is a fresh one again, once replacing is confirmed.
             Ui.Answer(Ui.Press(DialogResult.Yes, texts), Ui.Press(DialogResult.OK, texts));
@@ -102,6 +104,41 @@ namespace Tests
             Assert.Equal("File already exists. Do you want to replace?", texts[3]);
             Assert.Null(Task("Excavation in soil", "Start"));
             Assert.NotNull(Task("EARTHWORK", "Outline Level"));
+        }
+
+        // The task names of the .mpp, in row order.
+        string[] TaskNames()
+        {
+            return File.ReadAllLines(mpp).Where(l => l.StartsWith("T")).Select(l => l.Split('\t').Where(f => f.StartsWith("Name=")).Select(f => f.Substring(5)).SingleOrDefault()).ToArray();
+        }
+
+        // Tasks MS Project has no links for (all of them straight after an export, or those
+        // unlinked there) go back each in its own row, under headings named as the first export
+        // names them (an empty section "Blank Section").
+        [Fact]
+        public void ToMSProjectPlacesTasksWithoutLinks()
+        {
+            // A third item, in the second one's section.
+            DataTable boq = FilterBoq.dsProj.Tables[0];
+            DataRow pcc = boq.NewRow();
+            pcc.ItemArray = boq.Rows[1].ItemArray;
+            pcc["BoqId"] = 9;
+            pcc["MySrNo"] = 3;
+            pcc["ActivityBrief"] = "PCC 1:3:6";
+            boq.Rows.Add(pcc);
+            Export();
+            Ui.Answer(Ui.Press(DialogResult.OK, texts));
+            Run(app.Menu.bgwMSExp, "Pro&ject", "&Synchronise", "To MS Project");
+            string[] names = { "Mobilization", "DateOfStart", "AdminFixed", "AdminRunning", "EARTHWORK", "Excavation in soil", "CONCRETE", "PCC 1:4:8", "PCC 1:3:6", "Operating Profit", "End of Project" };
+            Assert.Equal(names, TaskNames());
+
+            File.WriteAllLines(mpp, File.ReadAllLines(mpp).Select(l => l.Contains("Name=PCC") ? string.Join("\t", l.Split('\t').Where(f => !f.StartsWith("Predecessors="))) : l));
+            SynchroniseFrom();
+            boq.Rows[0]["Section"] = "";
+            Ui.Answer(Ui.Press(DialogResult.OK, texts));
+            Run(app.Menu.bgwMSExp, "Pro&ject", "&Synchronise", "To MS Project");
+            names[4] = "Blank Section";
+            Assert.Equal(names, TaskNames());
         }
 
         [Fact]

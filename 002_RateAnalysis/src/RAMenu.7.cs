@@ -381,7 +381,7 @@ namespace RateAnalysis
         private void AfterSynchronization(ref int iRow, int iDateOFStartId)
         {
             alAdditionalTasks = new System.Collections.ArrayList();
-            int PrevMainTaskRow = 0;
+            int PrevMainTaskRow = iRow;
             int iNewGroupRow = iRow;
 
             string strHeading = "!";
@@ -397,12 +397,12 @@ namespace RateAnalysis
                     if (Section != strHeading)
                     {
                         // Records the row of the first heading so that InsertPredecessors can
-                        // start linking from there.
+                        // start linking from there (from iRow when every task is added).
                         if (strHeading == "!")
                             PrevMainTaskRow = iRow;
                         strHeading = Section;
                         objMSP.SelectTaskField(iRow, "Name", false);
-                        objMSP.SetTaskField("Name", dr["Section"].ToString(), MissingValue, MissingValue, iRow);
+                        objMSP.SetTaskField("Name", Section, MissingValue, MissingValue, iRow);
                         objMSP.OutlineOutdent(1);
                         iNewGroupRow = iRow;
                         isMainTaskCreated = true;

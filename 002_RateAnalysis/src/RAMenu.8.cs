@@ -208,7 +208,7 @@ namespace RateAnalysis
                         objMSP.RowInsert();
 
                         objMSP.SelectTaskField(iPDRow, "Name", false, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                        objMSP.SetTaskField("Name", dr["Section"].ToString(), System.Reflection.Missing.Value, System.Reflection.Missing.Value, iPDRow, System.Reflection.Missing.Value);
+                        objMSP.SetTaskField("Name", strSec, System.Reflection.Missing.Value, System.Reflection.Missing.Value, iPDRow, System.Reflection.Missing.Value);
 
                         objMSP.OutlineOutdent(1);
                         AddCnt++;
@@ -220,13 +220,13 @@ namespace RateAnalysis
 
                 if (alAdditionalTasks.Contains(dr))
                 {
-                    // The added task's InsertTasksInMSP call advances iPDRow by ref, and the loop
-                    // then adds 1 more. Each added task therefore moves the counter by two rows.
+                    // The added task's InsertTasksInMSP call advances iPDRow by ref past the row
+                    // it inserts, so only other rows are counted here.
                     InsertTasksInMSP(ref objMSP, dr, ref iPDRow, iDateOFStartId, true);
                     objMSP.OutlineIndent(1);
                 }
-
-                iPDRow++;
+                else
+                    iPDRow++;
             }
         }
 
@@ -262,7 +262,8 @@ namespace RateAnalysis
             objFilterBoq = (FilterBoq)this.ActiveMdiChild;
             
             objMSP = new MSProject.ApplicationClass();
-
+            try
+            {
             // Any projects already open are saved and closed. A failure here, for example when
             // nothing is open, is ignored.
             try
@@ -339,10 +340,10 @@ namespace RateAnalysis
                         double duration = 0;
                         try
                         {
-                            // The duration cell holds text such as "12d" or "3 days?". The "d" and
-                            // "?" are stripped before parsing. If parsing fails, the duration
-                            // stays 0 and is stored as 0.
-                            duration = Convert.ToDouble(objMSP.ActiveCell.Text.Replace("d", "").Replace("?", "").Trim());
+                            // The duration cell holds text such as "12d", "12 days" or "3 days?".
+                            // The number before the unit is parsed. If parsing fails, the
+                            // duration stays 0 and is stored as 0.
+                            duration = Convert.ToDouble(objMSP.ActiveCell.Text.Trim().Split(' ', 'd', '?')[0]);
                         }
                         catch
                         {
@@ -512,6 +513,15 @@ namespace RateAnalysis
             objMSP.Quit(MSProject.PjSaveType.pjSave);
             objMSP = null;
             worker.ReportProgress(100);
+            }
+            catch
+            {
+                // On failure MS Project is quit without saving, so it is not left running with
+                // the project open; the worker shows the error.
+                if (objMSP != null)
+                    objMSP.Quit(MSProject.PjSaveType.pjDoNotSave);
+                throw;
+            }
         }
 
         /// <summary>
