@@ -558,7 +558,8 @@ namespace RateAnalysis
             if (openFile.ShowDialog(this) == DialogResult.OK)
             {             
                 // A second ApplicationClass is created here. The one created at declaration is
-                // replaced without being quit.
+                // quit first, so it is not left running.
+                App.Quit(MSProject.PjSaveType.pjDoNotSave);
                 App = new MSProject.ApplicationClass();
                 try
                 {
@@ -617,13 +618,14 @@ namespace RateAnalysis
                         }
                         try
                         {
-                            // When Start can't be read, the message is shown and Project is quit,
-                            // but the loop carries on with the same App object.
+                            // When Start can't be read, the message is shown, Project is quit and
+                            // no report is made.
                             Drow["Start"] = App.ActiveCell.Text;
                         }
                         catch {
                             wMsgBox ("MS Project may not be sheduled");
                             App.Quit(MSProject.PjSaveType.pjDoNotSave);
+                            return;
                         }
                         try
                         {
