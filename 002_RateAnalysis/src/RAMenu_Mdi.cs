@@ -481,8 +481,8 @@ namespace RateAnalysis
         #region Navigation Bar actions
 
         /// <summary>
-        /// Only digits and control keys such as Backspace reach the Go box, so the text parsed by
-        /// the Go button is digits only, or empty.
+        /// Only numerals and control keys such as Backspace can be typed into the Go box; the Go
+        /// button parses what it holds.
         /// </summary>
         private void tsGo_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -919,8 +919,8 @@ namespace RateAnalysis
         }
 
         /// <summary>
-        /// Go does nothing when the box is empty. The typed number is passed to FilterbtnGo as a
-        /// record position counted from 1.
+        /// Go does nothing when the box holds no whole number. The typed number is passed to
+        /// FilterbtnGo as a record position counted from 1.
         /// </summary>
         private void tsbtnGo_Click(object sender, EventArgs e)
         {
@@ -928,11 +928,10 @@ namespace RateAnalysis
             switch (tmp.Name)
             {
                 case "FilterBoq":
-                    if (tsGo.Text.Length > 0)
+                    // The key filter lets other numerals in, a paste anything, and a long digit
+                    // string does not fit an Int32: such text is not a record position.
+                    if (int.TryParse(tsGo.Text, out go))
                     {
-                        // Convert.ToInt32 throws OverflowException on a digit string larger than
-                        // Int32.MaxValue, since the key filter limits characters but not length.
-                        go = Convert.ToInt32(tsGo.Text);
                         objFilterBoq = (FilterBoq)ActiveMdiChild;
                         objFilterBoq.FilterbtnGo(go);
                         // Position 1 means there is no record before it, so First and Previous are
