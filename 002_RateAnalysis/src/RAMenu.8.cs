@@ -262,8 +262,7 @@ namespace RateAnalysis
             objFilterBoq = (FilterBoq)this.ActiveMdiChild;
             
             objMSP = new MSProject.ApplicationClass();
-            try
-            {
+
             // Any projects already open are saved and closed. A failure here, for example when
             // nothing is open, is ignored.
             try
@@ -513,15 +512,6 @@ namespace RateAnalysis
             objMSP.Quit(MSProject.PjSaveType.pjSave);
             objMSP = null;
             worker.ReportProgress(100);
-            }
-            catch
-            {
-                // On failure MS Project is quit without saving, so it is not left running with
-                // the project open; the worker shows the error.
-                if (objMSP != null)
-                    objMSP.Quit(MSProject.PjSaveType.pjDoNotSave);
-                throw;
-            }
         }
 
         /// <summary>
