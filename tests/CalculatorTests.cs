@@ -84,6 +84,25 @@ namespace Tests
         }
 
         [Fact]
+        public void EmptyBoxCountsAsOne()
+        {
+            Choose("Volumes", "Cube");
+            Box("txtA1").Text = "3";
+            Box("txtA1").Text = "";
+            Assert.Equal(1, Result());
+            Choose("Volumes", "Rectangular Prism");
+            Box("txtA1").Text = "2";
+            Box("txtA2").Text = "3";
+            Assert.Equal(6, Result());
+            Choose("Volumes", "CylinderWithThickness");
+            Box("txtA2").Text = "";
+            Assert.Equal(3 * Math.PI, Result(), 6);
+            Choose("Perimeters", "Rectangle");
+            Box("txtA1").Text = "3";
+            Assert.Equal(8, Result());
+        }
+
+        [Fact]
         public void SidesThatCannotFormATriangleAreRefused()
         {
             Choose("Perimeters", "Triangle");

@@ -1009,6 +1009,7 @@ namespace calculator
                             // must change together to keep that patch.
                             Pen spherePen = new Pen(thickBrush, 100);
                             formGraphics.DrawEllipse(spherePen, 38, 60, 100, 10);
+                            spherePen.Dispose(); thickBrush.Dispose(); bgSphere.Dispose();
                             formGraphics.DrawLine(mypen4,25,73,70,73);
                             formGraphics.DrawString("R", this.Font, brush1, 45, 60);
                             formGraphics.DrawString("                   3", ssFont, brush1, 150, 16);
@@ -1082,6 +1083,7 @@ namespace calculator
                             // at y 75 spans the left half of the band.
                             Pen torusPen = new Pen(thickBrush1,30);
                             formGraphics.DrawEllipse(torusPen, 18, 50, 80, 50);
+                            torusPen.Dispose(); thickBrush1.Dispose(); bgTorus.Dispose();
                             formGraphics.DrawString("                  2      2", ssFont, brush1, 150, 16);
                             formGraphics.DrawString("Volume          : 2* π  * R * r ", this.Font, brush1, 150, 20);
                             formGraphics.DrawLine(myPen,26,58,60,75);
@@ -1117,7 +1119,7 @@ namespace calculator
                             formGraphics.DrawLine(mypen4,70,105,70,108);
                             formGraphics.DrawLine(mypen4,70,117,70,120);
                             formGraphics.DrawLine(mypen4,60,120,70,120);
-                            formGraphics.DrawString("Volume  : L * ( b1 + ( b2 - b1 ) * h1 / h1 + b1 ) * h1 / 2 ", this.Font, brush1, 5, 130);
+                            formGraphics.DrawString("Volume  : L * ( b1 + ( b2 - b1 ) * h1 / h + b1 ) * h1 / 2 ", this.Font, brush1, 5, 130);
                             formGraphics.DrawString("Length  : L", this.Font, brush1, 180, 30);
                             formGraphics.DrawString("Partial Height : h1", this.Font, brush1, 180, 50);
                             formGraphics.DrawString("Height : h", this.Font, brush1, 180, 70);
@@ -1234,6 +1236,7 @@ namespace calculator
                             TextureBrush thickBrush = new TextureBrush(bgSphere);
                             Pen spherePen = new Pen(thickBrush, 100);
                             formGraphics.DrawEllipse(spherePen, 38, 60, 100, 10);
+                            spherePen.Dispose(); thickBrush.Dispose(); bgSphere.Dispose();
                             formGraphics.DrawLine(mypen4, 25, 73, 70, 73);
                             formGraphics.DrawString("R", this.Font, brush1, 45, 60);
                             formGraphics.DrawString("Radius        : R ", this.Font, brush1, 150, 40);
@@ -1390,6 +1393,7 @@ namespace calculator
                             TextureBrush thickBrush1 = new TextureBrush(bgTorus);
                             Pen torusPen = new Pen(thickBrush1, 30);
                             formGraphics.DrawEllipse(torusPen, 18, 50, 80, 50);
+                            torusPen.Dispose(); thickBrush1.Dispose(); bgTorus.Dispose();
                             formGraphics.DrawString("                    2  ", ssFont, brush1, 150, 16);
                             formGraphics.DrawString("Surface Area :  4 *  π  * R * r ", this.Font, brush1, 150, 20);
                             formGraphics.DrawLine(myPen, 26, 58, 60, 75);

@@ -331,7 +331,7 @@ namespace calculator
             {
                 case "cube":
                     lblErrorArea.Text = "";
-                    if (txtA1.Text == "0" || Convert.ToDouble(txtA1.Text) < 0)
+                    if (txtA1.Text == "0" || u < 0)
                     {
                         lblErrorArea.Text = "The Value cannot be Negative or Zero";
                         lblErrorArea.Visible = true;
@@ -342,7 +342,7 @@ namespace calculator
                     break;
                 case "rectangular prism":
                     lblErrorArea.Text = "";
-                    if (Convert.ToDouble(txtA1.Text) < 0 || Convert.ToDouble(txtA2.Text) < 0 || Convert.ToDouble(txtA3.Text) < 0)
+                    if (u < 0 || s < 0 || w < 0)
                     {
                         lblErrorArea.Text = "The Value cannot be Negative or Zero ";
                         lblErrorArea.Visible = true;
@@ -372,7 +372,7 @@ namespace calculator
                 // the calculation below.
                 case "cylinderwiththickness":
                     lblErrorArea.Text = "";
-                    if (Convert.ToDouble(txtA1.Text) <= Convert.ToDouble(txtA2.Text))
+                    if (h1 <= a1)
                     {
                         lblErrorArea.Text = "The Outer Radius cannot be less than or equal to Inner Radius";
                         lblErrorArea.Visible = true;
@@ -785,8 +785,8 @@ namespace calculator
                     break;
                 case "rectangle":
                     lblErrorArea.Text = "";
-                    double bre = Convert.ToDouble(txtA1.Text);
-                    double le = Convert.ToDouble(txtA2.Text);
+                    double bre = b;
+                    double le = c;
                     lblErrorArea.Text = "";
                     if (txtA1.Text == "0" || txtA2.Text == "0")
                     {

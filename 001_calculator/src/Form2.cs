@@ -18,10 +18,7 @@ namespace calculator
             timer1.Stop();
             Category = item.OwnerItem.Text;
             shape = item.Text;
-            // Cube, Rectangular Prism, Cylinderwiththickness and the Rectangle perimeter read their
-            // boxes without the empty check, so with empty boxes the result waits for the input.
-            try { Calculate(); }
-            catch (System.FormatException) { }
+            Calculate();
             panel2.Refresh();
             timer1.Start();
         }
