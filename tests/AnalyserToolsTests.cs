@@ -155,6 +155,33 @@ namespace Tests
                 app.Find<DataGridView>(grid).CellFormatting += (s, e) => { if (e.ColumnIndex == 12) style = e.CellStyle; };
                 Assert.Single(app.Find<DataGridView>(grid).Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[1].Value, "Helper") && r.Cells[12].FormattedValue == null && style.NullValue == null);
             }
+            // No name, an emptied unit, a word for the rate: each is refused with a message.
+            // Machinery after LumpSum opens the output box again.
+            List<string> messages = new List<string>();
+            bool outputLocked = true;
+            Ui.Answer(form =>
+            {
+                dialogs.Add(form);
+                Ui.Find<ComboBox>(form, "cmbResCategory").Text = "LumpSum";
+                Ui.Find<ComboBox>(form, "cmbResCategory").Text = "Machinery";
+                outputLocked = Ui.Find<TextBox>(form, "txtResOutPut").ReadOnly;
+                Ui.Answer(Ui.Press(DialogResult.OK, messages), Ui.Press(DialogResult.OK, messages), Ui.Press(DialogResult.OK, messages));
+                Ui.Find<Button>(form, "btnAdd").PerformClick();
+                Ui.Find<TextBox>(form, "txtResItem").Text = "Loader";
+                Ui.Find<TextBox>(form, "txtResUnit").Text = "";
+                Ui.Find<TextBox>(form, "txtResRate").Text = "40";
+                Ui.Find<Button>(form, "btnAdd").PerformClick();
+                Ui.Find<TextBox>(form, "txtResUnit").Text = "Hr";
+                Ui.Find<TextBox>(form, "txtResRate").Text = "abc";
+                Ui.Find<Button>(form, "btnAdd").PerformClick();
+                Ui.Find<TextBox>(form, "txtResRate").Text = "40";
+                Ui.Find<Button>(form, "btnAdd").PerformClick();
+            });
+            app.MenuItem("&Insert", "New Resource").PerformClick();
+            Ui.Until(() => Ui.Pending == 0 && Application.OpenForms.OfType<NewResource>().Count() == 0);
+            Assert.False(outputLocked);
+            Assert.Equal(new[] { "Resource Item should not be empty!!!", "Resource Unit should not be empty!!!", "Rate, Fuel Consumption, Life, Lead, Rate/Km and Basic Cost should be numbers!!!" }, messages);
+            Assert.Single(FilterBoq.dsProj.Tables[2].Select("ResItem='Loader'"));
             DataRow[] added = RateAnalysisApp.SavedLibrary().Tables[2].Select("ResItem IN ('Foreman', 'Helper')");
             Assert.Equal(2, added.Select(r => r["ResID"]).Distinct().Count());
             // Each dialog is disposed once shown: Mono's finalizer would tear it down at exit and end the program.

@@ -415,6 +415,7 @@ namespace RateAnalysis
             {
                 case "MACHINERY":
                     txtResFuel.ReadOnly = false;
+                    txtResOutPut.ReadOnly = false;
                     txtResLife.ReadOnly = false;
                     txtResRate.ReadOnly = false;
                     txtResLead.ReadOnly = true;
@@ -424,6 +425,7 @@ namespace RateAnalysis
                     break;
                 case "MATERIAL":
                     txtResLife.ReadOnly = false;
+                    txtResOutPut.ReadOnly = false;
                     txtResRate.ReadOnly = false;
                     txtResLead.ReadOnly = false;
                     txtRsPerKm.ReadOnly = false;
@@ -464,6 +466,22 @@ namespace RateAnalysis
                     {
                         if (txtResRate.Text.Trim() != "")
                         {
+                            if (txtResUnit.Text.Trim() == "")
+                            {
+                                txtResUnit.Focus();
+                                RAMenu.iMsgBox("Resource Unit should not be empty!!!");
+                                return;
+                            }
+                            double dNumber;
+                            foreach (TextBox txtNumber in new TextBox[] { txtResRate, txtResFuel, txtResLife, txtResLead, txtRsPerKm, txtBasicCost })
+                            {
+                                if (!double.TryParse(txtNumber.Text, out dNumber))
+                                {
+                                    txtNumber.Focus();
+                                    RAMenu.iMsgBox("Rate, Fuel Consumption, Life, Lead, Rate/Km and Basic Cost should be numbers!!!");
+                                    return;
+                                }
+                            }
                             int maxresid = 0;
                             bool found=false;
                             // One pass does two things: it flags a duplicate name by exact trimmed
@@ -504,8 +522,7 @@ namespace RateAnalysis
                                 newRow["ResBasicCost"] = Convert.ToDouble(txtBasicCost.Text);
                                 newRow["LeafLet"] = imgByteArray;
                                 // The unit is forced to end with a period, so "Hr" is stored as
-                                // "Hr."; an empty unit throws here because Substring gets a start
-                                // of -1.
+                                // "Hr."; an empty unit is refused above.
                                 if (txtResUnit.Text.Substring(txtResUnit.Text.Length - 1, 1) != ".")
                                 {
                                     txtResUnit.Text = txtResUnit.Text + ".";
@@ -774,6 +791,7 @@ namespace RateAnalysis
                 g.DrawImage(image, new Rectangle(wattermarkX, watermarkY, nOriginalWidth, nOriginalHeight), 0, 0, nOriginalWidth, nOriginalHeight, GraphicsUnit.Pixel, imageAttributes);
                 oImg = bmpImage;
                 G.Dispose();
+                newImg.Dispose();
                 g.Dispose();
                 // The processed image goes through a temp file and is read back as bytes, so the
                 // array stored in LeafLet is exactly the JPEG that was written.
