@@ -58,6 +58,12 @@ namespace RateAnalysis
 				{
 					components.Dispose();
 				}
+				// The reports go with the window, so each opening leaves none behind.
+				if(crvMaterialResReq.ReportSource != null)
+				{
+					((ReportDocument)crvMaterialResReq.ReportSource).Dispose();
+				}
+				MaterialResRqd1.Dispose();
 			}
 			base.Dispose( disposing );
 		}
