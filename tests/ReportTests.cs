@@ -105,6 +105,15 @@ namespace Tests
             Assert.Equal(new[] { 454.125, 3633, 7266 }, amounts.Select(a => Math.Round(a, 3)));
             Assert.Equal(amounts.Sum(), ws.Column("F").CellsUsed(c => c.GetString() == "Total:").Single().CellRight().GetDouble(), 6);
             Assert.Equal(7266 / 6055.0, ws.Column("A").CellsUsed(c => c.GetString() == "Staff").Single().CellRight(2).GetDouble(), 6);
+
+            // A heading's name used again under another parent gets its block there too: Admin
+            // Running under Site, Transport under both of Staff's headings.
+            FilterBoq.dsProj.Tables["Data"].Rows.Add(4, "Budget", "Site", "Admin Running", "", "", "Site clerk", "Nos", 10000, 100, 1);
+            FilterBoq.dsProj.Tables["Data"].Rows.Add(5, "Budget", "Staff", "Admin Fixed", "Transport", "", "Pick-up", "Nos", 10000, 100, 1);
+            FilterBoq.dsProj.Tables["Data"].Rows.Add(6, "Budget", "Staff", "Admin Running", "Transport", "", "Jeep", "Nos", 10000, 100, 1);
+            ws = Sheet("Indirect Costs", "Re&ports", "Budget Indirect Cost");
+            Assert.Equal(new[] { 7266, 605.5, 7266 }, new[] { "Site clerk", "Pick-up", "Jeep" }.Select(name => Math.Round(ws.Column("A").CellsUsed(c => c.GetString() == name).Single().CellRight(6).GetDouble(), 3)));
+            Assert.Equal(2, ws.Column("A").CellsUsed(c => c.GetString() == "Transport").Count());
             Assert.NotNull(RAMenu.dsData);
         }
 

@@ -814,13 +814,14 @@ namespace RateAnalysis
         private void WriteReport(ref Excel._Worksheet r)
         {
             Hashtable titles = new Hashtable();
-            DataSet dsData = new DataSet();
-            DataSet dsData1 = new DataSet();
-            DataSet dsData2 = new DataSet();
-            DataSet dsData3 = new DataSet();
+            DataSet dsData = new dsProject.NewDataSet();
+            DataSet dsData1 = new dsProject.NewDataSet();
+            DataSet dsData2 = new dsProject.NewDataSet();
+            DataSet dsData3 = new dsProject.NewDataSet();
             // Each nested level reads its own copy of the saved project file so that its view
             // filter does not disturb the filter of the loop enclosing it. Unsaved edits in memory
-            // are not in these copies.
+            // are not in these copies. The project's own data set keeps every Data column, also
+            // those (PerMonth, RatePerMo) that no row fills.
             dsData.ReadXml(RAMenu.strProjectPath + "myProject.xml");
             dsData1.ReadXml(RAMenu.strProjectPath + "myProject.xml");
             dsData2.ReadXml(RAMenu.strProjectPath + "myProject.xml");
@@ -836,14 +837,15 @@ namespace RateAnalysis
             DataView dv3 = dsData3.Tables["Data"].DefaultView;
             int p1 = 0, p2 = 0, p3 = 0, p4 = 0;
             // The grand total sums from the first row after the header row, so it covers every
-            // item and subtotal cell in column J below it.
-            p4 = cntRow + 2;
+            // item in column J below it (a header row's J is empty). If the report starts with
+            // cntRow at 4, the total covers J5 down to the row above the Total line.
+            p4 = cntRow + 1;
             foreach (DataRowView dr in dv)
             {
+                // Rows with no SubRoot have no group header. They are written directly, with no
+                // subtotal, so they keep their own columns C and D.
                 if (dr["SubRoot"].ToString().Trim() == "")
                 {
-                    if (p1 == 0)
-                        p1 = cntRow + 1;
                     WriteRows(ref r, dr);
                 }
                 if (Subtitles.Contains(dr["SubRoot"].ToString()) == false && dr["SubRoot"].ToString().Trim() != "")
@@ -862,7 +864,8 @@ namespace RateAnalysis
                     rg = r.get_Range("A" + cntRow.ToString(), Type.Missing);
                     rg.Value2 = dr["SubRoot"].ToString();
                     Subtitles.Add(dr["SubRoot"].ToString());
-                    dv1.RowFilter = "SubRoot='" + dr["SubRoot"].ToString() + "'";
+                    Hsubtitles.Clear();
+                    dv1.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "'";
                     dv1.Sort = "Head Asc";
                     foreach (DataRowView ndr in dv1)
                     {
@@ -887,7 +890,8 @@ namespace RateAnalysis
                             rg.InsertIndent(2);
                             rg.Value2 = ndr["Head"].ToString();
                             Hsubtitles.Add(ndr["Head"].ToString());
-                            dv2.RowFilter = "SubRoot='" + dr["SubRoot"].ToString() + "' and Head='" + ndr["Head"].ToString() + "'";
+                            SubHsubtitles.Clear();
+                            dv2.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "' and Head='" + ndr["Head"].ToString().Replace("'", "''") + "'";
                             dv2.Sort = "SubHead asc";
                             foreach (DataRowView nndr in dv2)
                             {
@@ -908,7 +912,7 @@ namespace RateAnalysis
                                     rg.InsertIndent(4);
                                     rg.Value2 = nndr["SubHead"].ToString();
                                     SubHsubtitles.Add(nndr["SubHead"].ToString());
-                                    dv3.RowFilter = "SubRoot='" + dr["SubRoot"].ToString() + "' and Head='" + ndr["Head"].ToString() + "' and SubHead='" + nndr["SubHead"].ToString() + "'";
+                                    dv3.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "' and Head='" + ndr["Head"].ToString().Replace("'", "''") + "' and SubHead='" + nndr["SubHead"].ToString().Replace("'", "''") + "'";
                                     dv3.Sort = "SubSubHead Asc";
                                     foreach (DataRowView nnndr in dv3)
                                     {
@@ -970,8 +974,8 @@ namespace RateAnalysis
                         }
                     }
                 }
-                // The top-level subtotal is written after each data row, so the formula is
-                // rewritten until its group's last row sets the final range.
+                // This runs for every source row. A zero marker skips it, so the top-level
+                // subtotal is written once, after a new SubRoot header has set the marker.
                 if (p1 > 0)
                 {
                     int pos = p1 - 1;

@@ -83,6 +83,7 @@ namespace RateAnalysis
                     // children are written.
                     rg.Value2 = drv["SubRoot"].ToString();
                     colRoot.Add(drv["SubRoot"].ToString());
+                    colHead.Clear();
 
 
                     //...HEAD...
@@ -99,8 +100,8 @@ namespace RateAnalysis
                         {
                             WriteRows(ref rxlWS, drvHead); // ### main thing : for single node
                         }
-                        // Head names are tracked in one list for the whole report, so each Head
-                        // name gets a header only the first time it is seen.
+                        // Head names are tracked per SubRoot, so each Head name gets a header
+                        // once under each SubRoot it appears in.
                         if (!colHead.Contains(drvHead["Head"].ToString()) && drvHead["Head"].ToString().Trim() != "")
                         {
                             cntRow++;
@@ -118,6 +119,7 @@ namespace RateAnalysis
                             rg.InsertIndent(2);
                             rg.Value2 = drvHead["Head"].ToString();
                             colHead.Add(drvHead["Head"].ToString());
+                            colSubHead.Clear();
 
                             //...SUBHEAD
 
