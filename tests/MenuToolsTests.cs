@@ -130,6 +130,16 @@ namespace Tests
                     AnalyserTests.Type(grid, row, "Description", "Guard");
                     AnalyserTests.Type(grid, row, "Per10Mil", "1000");
                     grid.CurrentCell = grid.Rows[0].Cells["Description"];
+                    // A heading left as its placeholder is not kept; one named with an apostrophe
+                    // is, and a click on it shows its rows.
+                    heads.SelectedNode = running;
+                    heads.ContextMenuStrip.Items["tsAddChild"].PerformClick();
+                    running.LastNode.EndEdit(false);
+                    heads.ContextMenuStrip.Items["tsAddChild"].PerformClick();
+                    heads.Controls.OfType<TextBox>().Single().Text = "Driver's room";
+                    running.LastNode.EndEdit(false);
+                    Ui.Raise(heads, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(running.LastNode, MouseButtons.Left, 1, 0, 0));
+                    texts.AddRange(running.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 }
                 finally
                 {
@@ -137,7 +147,8 @@ namespace Tests
                 }
             }, Ui.Press(DialogResult.OK, texts));
             app.MenuItem("Pro&ject", "Budget").PerformClick();
-            Assert.Equal(new[] { @"Budget\Overheads\Admin Fixed", @"Budget\Overheads\Admin Running", "Unable to Rename  Node", "False 2 " }, texts);
+            Assert.Equal(new[] { @"Budget\Overheads\Admin Fixed", @"Budget\Overheads\Admin Running", "Unable to Rename  Node", "False 2 ", "Staff", "Driver's room" }, texts);
+            Assert.Single(FilterBoq.dsProj.Tables["Headers"].Select("Text='Driver''s room'"));
             DataRow agent = FilterBoq.dsProj.Tables["Data"].Select("Description='Site agent'").Single();
             Assert.Equal(new object[] { "Overheads", "Admin Running", "Staff" }, new[] { agent["SubRoot"], agent["Head"], agent["SubHead"] });
             Assert.Equal(8400.0, amount);

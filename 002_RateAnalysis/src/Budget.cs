@@ -29,6 +29,17 @@ namespace RateAnalysis
         public Budget()
         {
             InitializeComponent();
+            // The Excel started in the field initializer is quit when the form closes.
+            this.FormClosed += new FormClosedEventHandler(this.Budget_FormClosed);
+        }
+        /// <summary>
+        /// When form closes
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Budget_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            xlObj.Quit();
         }
         /// <summary>
         /// When form loads
@@ -136,11 +147,12 @@ namespace RateAnalysis
                         #region Add Node
                         string[] ParPath = e.Node.FullPath.Split('\\'); //get path of new node
                         // The parent is found by its text, not its ID, so header texts must be
-                        // unique for the right parent to be chosen.
-                        DataRow[] drparent = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + e.Node.Parent.Text.Trim() + "'");  //get parent node from headers
+                        // unique for the right parent to be chosen. Quotes are doubled so a text
+                        // with an apostrophe still forms a valid filter expression.
+                        DataRow[] drparent = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + e.Node.Parent.Text.Trim().Replace("'", "''") + "'");  //get parent node from headers
                         // Any header with the same text anywhere in the tree counts as a
                         // duplicate, so the new label is refused.
-                        DataRow[] drow = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + e.Label.Trim() + "'"); //check duplicate entry
+                        DataRow[] drow = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + e.Label.Trim().Replace("'", "''") + "'"); //check duplicate entry
                         int MaxId = 0;
                         // The new ID is one more than the largest ID present, so IDs go up whether
                         // or not rows were removed.
@@ -174,6 +186,12 @@ namespace RateAnalysis
                         }
                         #endregion
                     }
+                    else
+                    {
+                        // A cancelled or unchanged label leaves only the placeholder, which is
+                        // removed too, so the tree never shows a header that is not in the table.
+                        e.Node.Remove();
+                    }
                     // Runs even when the edit was cancelled with a null label, so the next label
                     // edit is not taken as a new node.
                     isNewNode = false;
@@ -199,7 +217,7 @@ namespace RateAnalysis
                     {
                         if (Current != BeLabel)
                         {
-                            DataRow[] drS = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + BeLabel + "'");
+                            DataRow[] drS = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + BeLabel.Replace("'", "''") + "'");
 
                             if (drS.Length <= 0)
                             {
@@ -214,22 +232,22 @@ namespace RateAnalysis
                                         RAMenu.iMsgBox("It can not be edited!!!");
                                         break;
                                     case 1:
-                                        where = "SubRoot='" + Current + "'";
+                                        where = "SubRoot='" + Current.Replace("'", "''") + "'";
                                         break;
                                     case 2:
-                                        where = "Head='" + Current + "'";
+                                        where = "Head='" + Current.Replace("'", "''") + "'";
                                         break;
                                     case 3:
-                                        where = "SubHead='" + Current + "'";
+                                        where = "SubHead='" + Current.Replace("'", "''") + "'";
                                         break;
                                     case 4:
-                                        where = "SubSubHead='" + Current + "'";
+                                        where = "SubSubHead='" + Current.Replace("'", "''") + "'";
                                         break;
                                 }
                                 // Data rows are matched by the old name alone, not by full path,
                                 // so same-named nodes under other parents are renamed too.
                                 DataRow[] drs = FilterBoq.dsProj.Tables["Data"].Select(where); //select related record
-                                DataRow[] drh = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + Current + "'"); //select from headers
+                                DataRow[] drh = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + Current.Replace("'", "''") + "'"); //select from headers
                                 if (drh.Length > 0)
                                 {
                                     DataRow drhe = drh[0];
@@ -407,7 +425,7 @@ namespace RateAnalysis
             // row's state otherwise, and then gives no new row when they are allowed.
             dgvBudget.CurrentCell = null;
             chkAllowNewRow.Checked = false;
-            string[] Paths = FullPath.Split('\\');  //multi Tree Level
+            string[] Paths = FullPath.Replace("'", "''").Split('\\');  //multi Tree Level, quotes doubled for the filter
             string where = "";
             // Each path segment matches one Data column, from Root to SubSubHead. Deeper paths
             // fall through with an empty filter, which shows all rows.
@@ -514,7 +532,7 @@ namespace RateAnalysis
         private void tsTVDelete_Click(object sender, EventArgs e)
         {
 #region Delete TreeNode
-            string[] Paths = tvBudget.SelectedNode.FullPath.Split('\\');
+            string[] Paths = tvBudget.SelectedNode.FullPath.Replace("'", "''").Split('\\');
             string where = "";
             string Hwhere = "";
             switch (Paths.Length)
