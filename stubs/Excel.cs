@@ -194,6 +194,12 @@ namespace Microsoft.Office.Interop.Excel
         public Range Columns { get { return Cells; } }
         public Range Rows { get { return Cells.Rows; } }
 
+        // Makes this the workbook's active sheet (ActiveSheet).
+        public void Activate()
+        {
+            ws.SetTabActive();
+        }
+
         // Cell1 and Cell2 are addresses ("A1", "A1:C3") or ranges; the result spans both.
         public Range get_Range(object Cell1, object Cell2 = null)
         {

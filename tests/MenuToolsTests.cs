@@ -171,6 +171,8 @@ namespace Tests
                 IXLWorksheet ws = book.Worksheet("Formatted BOQ Data");
                 Assert.Equal("Excavation in soil", ws.Cell("C2").GetString());
                 ws.Cell("E2").Value = 750;
+                // Saved with a notes sheet open: the import still reads the BOQ sheet.
+                book.AddWorksheet("Notes").SetTabActive();
                 using (FileStream file = File.Create(path))
                     book.SaveAs(file);
             }

@@ -450,9 +450,9 @@ namespace RateAnalysis
                 Excel.Sheets objSHs = wb.Worksheets;
 
                 Excel.Worksheet objWS = (Excel.Worksheet)objSHs.get_Item("Formatted BOQ Data");
-                // Values are read from whichever sheet is active after opening, so the looked-up
-                // sheet is replaced here.
-                objWS = ((Excel.Worksheet)objXL.ActiveSheet);
+                // Values are read from the looked-up sheet. It is made the active one, whichever
+                // sheet the workbook opened on, so its cells can be selected too.
+                ((Excel._Worksheet)objWS).Activate();
 
                 DataView dv = FilterBoq.dsProj.Tables["BOQ"].DefaultView;
                 // Rows are matched to sheet rows by position in MySrNo order, so the sheet must
@@ -522,6 +522,9 @@ namespace RateAnalysis
 
 
             }
+            // Excel is quit whether the file was imported or the dialog cancelled, so no hidden
+            // Excel is left running.
+            objXL.Quit();
 
 
         }
