@@ -141,15 +141,18 @@ namespace Tests
         public void MachineryMobilizationAndMethodology()
         {
             Export();
-            SynchroniseFrom();
+            // Not synchronised yet: the methodology asks, synchronises now from the .mpp and is
+            // built once the sync has finished, from its dates.
+            Ui.Answer(Ui.Press(DialogResult.No, texts), Ui.Press(DialogResult.Yes, texts), Ui.ChooseFile(mpp), Ui.Press(DialogResult.OK, texts));
+            DataTable method = Viewer<frmMethod>("Methodology");
+            Assert.Equal(new[] { "Have you synchronized durations from MS Project?", "Do you want to synchronize now?", "Your project has been sysnchronised from MS Project" }, texts.Skip(1));
+            Assert.Equal(new[] { "CONCRETE PCC 1:4:8 Mixer, laid and compacted manually 6 1/15/2027 1/20/2027", "EARTHWORK Excavation in soil Excavator with labour assistance 10 1/15/2027 1/24/2027" },
+                method.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["Section"], r["ActivityBrief"], r["Method"], r["Duration"], r["StartDate"], r["FinishDate"])));
+
             Ui.Answer(Ui.ChooseFile(mpp));
             DataTable machinery = Viewer<frmMachMob>("Machinery Mobilization");
             Assert.Equal(new[] { "Concrete Mixer 25 1/15/2027 1/20/2027 25", "Excavator 7.5 1/15/2027 1/24/2027 7.5" },
                 machinery.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["ResItem"], r["ResReq"], r["Start"], r["Finish"], r["PeakUnits"])));
-
-            DataTable method = Viewer<frmMethod>("Methodology");
-            Assert.Equal(new[] { "CONCRETE PCC 1:4:8 Mixer, laid and compacted manually 6 1/15/2027 1/20/2027", "EARTHWORK Excavation in soil Excavator with labour assistance 10 1/15/2027 1/24/2027" },
-                method.Rows.Cast<DataRow>().Select(r => string.Join(" ", r["Section"], r["ActivityBrief"], r["Method"], r["Duration"], r["StartDate"], r["FinishDate"])));
         }
 
         // Opens Report > Cash Flow; its settings are put back as the project keeps them.

@@ -401,8 +401,7 @@ namespace RateAnalysis
                             tsLabelStatus.Text = "Wait! Data Synchronized from MS Project...";
                             tsProgress.Visible = true;
                             SyncMSPPath = ofd.FileName;
-                            // The sync runs on the background worker, so it may not be finished
-                            // when the method call below runs.
+                            // The sync runs on the background worker; the call below waits for it.
                             bgwSyncMSP.RunWorkerAsync();
                         }
                         else
@@ -410,8 +409,14 @@ namespace RateAnalysis
                             wMsgBox("Wait! This process is already running...");
                         }
                     }
+                    // The sync is waited for, so the methodology is built from its durations.
                     // Calling again brings the user back to the first question. Answering No to
                     // both questions ends the cycle.
+                    while (bgwSyncMSP.IsBusy)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
                     Methodology();
                 }
             }
