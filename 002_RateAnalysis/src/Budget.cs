@@ -29,6 +29,17 @@ namespace RateAnalysis
         public Budget()
         {
             InitializeComponent();
+            // The Excel started in the field initializer is quit when the form closes.
+            this.FormClosed += new FormClosedEventHandler(this.Budget_FormClosed);
+        }
+        /// <summary>
+        /// When form closes
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Budget_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            xlObj.Quit();
         }
         /// <summary>
         /// When form loads
@@ -136,11 +147,12 @@ namespace RateAnalysis
                         #region Add Node
                         string[] ParPath = e.Node.FullPath.Split('\\'); //get path of new node
                         // The parent is found by its text, not its ID, so header texts must be
-                        // unique for the right parent to be chosen.
-                        DataRow[] drparent = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + e.Node.Parent.Text.Trim() + "'");  //get parent node from headers
+                        // unique for the right parent to be chosen. Quotes are doubled so a text
+                        // with an apostrophe still forms a valid filter expression.
+                        DataRow[] drparent = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + e.Node.Parent.Text.Trim().Replace("'", "''") + "'");  //get parent node from headers
                         // Any header with the same text anywhere in the tree counts as a
                         // duplicate, so the new label is refused.
-                        DataRow[] drow = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + e.Label.Trim() + "'"); //check duplicate entry
+                        DataRow[] drow = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + e.Label.Trim().Replace("'", "''") + "'"); //check duplicate entry
                         int MaxId = 0;
                         // The new ID is one more than the largest ID present, so IDs go up whether
                         // or not rows were removed.
@@ -174,6 +186,12 @@ namespace RateAnalysis
                         }
                         #endregion
                     }
+                    else
+                    {
+                        // A cancelled or unchanged label leaves only the placeholder, which is
+                        // removed too, so the tree never shows a header that is not in the table.
+                        e.Node.Remove();
+                    }
                     // Runs even when the edit was cancelled with a null label, so the next label
                     // edit is not taken as a new node.
                     isNewNode = false;
@@ -199,7 +217,7 @@ namespace RateAnalysis
                     {
                         if (Current != BeLabel)
                         {
-                            DataRow[] drS = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + BeLabel + "'");
+                            DataRow[] drS = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + BeLabel.Replace("'", "''") + "'");
 
                             if (drS.Length <= 0)
                             {
@@ -214,22 +232,22 @@ namespace RateAnalysis
                                         RAMenu.iMsgBox("It can not be edited!!!");
                                         break;
                                     case 1:
-                                        where = "SubRoot='" + Current + "'";
+                                        where = "SubRoot='" + Current.Replace("'", "''") + "'";
                                         break;
                                     case 2:
-                                        where = "Head='" + Current + "'";
+                                        where = "Head='" + Current.Replace("'", "''") + "'";
                                         break;
                                     case 3:
-                                        where = "SubHead='" + Current + "'";
+                                        where = "SubHead='" + Current.Replace("'", "''") + "'";
                                         break;
                                     case 4:
-                                        where = "SubSubHead='" + Current + "'";
+                                        where = "SubSubHead='" + Current.Replace("'", "''") + "'";
                                         break;
                                 }
                                 // Data rows are matched by the old name alone, not by full path,
                                 // so same-named nodes under other parents are renamed too.
                                 DataRow[] drs = FilterBoq.dsProj.Tables["Data"].Select(where); //select related record
-                                DataRow[] drh = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + Current + "'"); //select from headers
+                                DataRow[] drh = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + Current.Replace("'", "''") + "'"); //select from headers
                                 if (drh.Length > 0)
                                 {
                                     DataRow drhe = drh[0];
@@ -407,7 +425,7 @@ namespace RateAnalysis
             // row's state otherwise, and then gives no new row when they are allowed.
             dgvBudget.CurrentCell = null;
             chkAllowNewRow.Checked = false;
-            string[] Paths = FullPath.Split('\\');  //multi Tree Level
+            string[] Paths = FullPath.Replace("'", "''").Split('\\');  //multi Tree Level, quotes doubled for the filter
             string where = "";
             // Each path segment matches one Data column, from Root to SubSubHead. Deeper paths
             // fall through with an empty filter, which shows all rows.
@@ -514,7 +532,7 @@ namespace RateAnalysis
         private void tsTVDelete_Click(object sender, EventArgs e)
         {
 #region Delete TreeNode
-            string[] Paths = tvBudget.SelectedNode.FullPath.Split('\\');
+            string[] Paths = tvBudget.SelectedNode.FullPath.Replace("'", "''").Split('\\');
             string where = "";
             string Hwhere = "";
             switch (Paths.Length)
@@ -814,13 +832,14 @@ namespace RateAnalysis
         private void WriteReport(ref Excel._Worksheet r)
         {
             Hashtable titles = new Hashtable();
-            DataSet dsData = new DataSet();
-            DataSet dsData1 = new DataSet();
-            DataSet dsData2 = new DataSet();
-            DataSet dsData3 = new DataSet();
+            DataSet dsData = new dsProject.NewDataSet();
+            DataSet dsData1 = new dsProject.NewDataSet();
+            DataSet dsData2 = new dsProject.NewDataSet();
+            DataSet dsData3 = new dsProject.NewDataSet();
             // Each nested level reads its own copy of the saved project file so that its view
             // filter does not disturb the filter of the loop enclosing it. Unsaved edits in memory
-            // are not in these copies.
+            // are not in these copies. The project's own data set keeps every Data column, also
+            // those (PerMonth, RatePerMo) that no row fills.
             dsData.ReadXml(RAMenu.strProjectPath + "myProject.xml");
             dsData1.ReadXml(RAMenu.strProjectPath + "myProject.xml");
             dsData2.ReadXml(RAMenu.strProjectPath + "myProject.xml");
@@ -836,14 +855,15 @@ namespace RateAnalysis
             DataView dv3 = dsData3.Tables["Data"].DefaultView;
             int p1 = 0, p2 = 0, p3 = 0, p4 = 0;
             // The grand total sums from the first row after the header row, so it covers every
-            // item and subtotal cell in column J below it.
-            p4 = cntRow + 2;
+            // item in column J below it (a header row's J is empty). If the report starts with
+            // cntRow at 4, the total covers J5 down to the row above the Total line.
+            p4 = cntRow + 1;
             foreach (DataRowView dr in dv)
             {
+                // Rows with no SubRoot have no group header. They are written directly, with no
+                // subtotal, so they keep their own columns C and D.
                 if (dr["SubRoot"].ToString().Trim() == "")
                 {
-                    if (p1 == 0)
-                        p1 = cntRow + 1;
                     WriteRows(ref r, dr);
                 }
                 if (Subtitles.Contains(dr["SubRoot"].ToString()) == false && dr["SubRoot"].ToString().Trim() != "")
@@ -862,7 +882,8 @@ namespace RateAnalysis
                     rg = r.get_Range("A" + cntRow.ToString(), Type.Missing);
                     rg.Value2 = dr["SubRoot"].ToString();
                     Subtitles.Add(dr["SubRoot"].ToString());
-                    dv1.RowFilter = "SubRoot='" + dr["SubRoot"].ToString() + "'";
+                    Hsubtitles.Clear();
+                    dv1.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "'";
                     dv1.Sort = "Head Asc";
                     foreach (DataRowView ndr in dv1)
                     {
@@ -887,7 +908,8 @@ namespace RateAnalysis
                             rg.InsertIndent(2);
                             rg.Value2 = ndr["Head"].ToString();
                             Hsubtitles.Add(ndr["Head"].ToString());
-                            dv2.RowFilter = "SubRoot='" + dr["SubRoot"].ToString() + "' and Head='" + ndr["Head"].ToString() + "'";
+                            SubHsubtitles.Clear();
+                            dv2.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "' and Head='" + ndr["Head"].ToString().Replace("'", "''") + "'";
                             dv2.Sort = "SubHead asc";
                             foreach (DataRowView nndr in dv2)
                             {
@@ -908,7 +930,7 @@ namespace RateAnalysis
                                     rg.InsertIndent(4);
                                     rg.Value2 = nndr["SubHead"].ToString();
                                     SubHsubtitles.Add(nndr["SubHead"].ToString());
-                                    dv3.RowFilter = "SubRoot='" + dr["SubRoot"].ToString() + "' and Head='" + ndr["Head"].ToString() + "' and SubHead='" + nndr["SubHead"].ToString() + "'";
+                                    dv3.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "' and Head='" + ndr["Head"].ToString().Replace("'", "''") + "' and SubHead='" + nndr["SubHead"].ToString().Replace("'", "''") + "'";
                                     dv3.Sort = "SubSubHead Asc";
                                     foreach (DataRowView nnndr in dv3)
                                     {
@@ -970,8 +992,8 @@ namespace RateAnalysis
                         }
                     }
                 }
-                // The top-level subtotal is written after each data row, so the formula is
-                // rewritten until its group's last row sets the final range.
+                // This runs for every source row. A zero marker skips it, so the top-level
+                // subtotal is written once, after a new SubRoot header has set the marker.
                 if (p1 > 0)
                 {
                     int pos = p1 - 1;

@@ -83,6 +83,7 @@ namespace RateAnalysis
                     // children are written.
                     rg.Value2 = drv["SubRoot"].ToString();
                     colRoot.Add(drv["SubRoot"].ToString());
+                    colHead.Clear();
 
 
                     //...HEAD...
@@ -99,8 +100,8 @@ namespace RateAnalysis
                         {
                             WriteRows(ref rxlWS, drvHead); // ### main thing : for single node
                         }
-                        // Head names are tracked in one list for the whole report, so each Head
-                        // name gets a header only the first time it is seen.
+                        // Head names are tracked per SubRoot, so each Head name gets a header
+                        // once under each SubRoot it appears in.
                         if (!colHead.Contains(drvHead["Head"].ToString()) && drvHead["Head"].ToString().Trim() != "")
                         {
                             cntRow++;
@@ -118,6 +119,7 @@ namespace RateAnalysis
                             rg.InsertIndent(2);
                             rg.Value2 = drvHead["Head"].ToString();
                             colHead.Add(drvHead["Head"].ToString());
+                            colSubHead.Clear();
 
                             //...SUBHEAD
 
@@ -399,8 +401,7 @@ namespace RateAnalysis
                             tsLabelStatus.Text = "Wait! Data Synchronized from MS Project...";
                             tsProgress.Visible = true;
                             SyncMSPPath = ofd.FileName;
-                            // The sync runs on the background worker, so it may not be finished
-                            // when the method call below runs.
+                            // The sync runs on the background worker; the call below waits for it.
                             bgwSyncMSP.RunWorkerAsync();
                         }
                         else
@@ -408,8 +409,14 @@ namespace RateAnalysis
                             wMsgBox("Wait! This process is already running...");
                         }
                     }
+                    // The sync is waited for, so the methodology is built from its durations.
                     // Calling again brings the user back to the first question. Answering No to
                     // both questions ends the cycle.
+                    while (bgwSyncMSP.IsBusy)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
                     Methodology();
                 }
             }
@@ -448,9 +455,9 @@ namespace RateAnalysis
                 Excel.Sheets objSHs = wb.Worksheets;
 
                 Excel.Worksheet objWS = (Excel.Worksheet)objSHs.get_Item("Formatted BOQ Data");
-                // Values are read from whichever sheet is active after opening, so the looked-up
-                // sheet is replaced here.
-                objWS = ((Excel.Worksheet)objXL.ActiveSheet);
+                // Values are read from the looked-up sheet. It is made the active one, whichever
+                // sheet the workbook opened on, so its cells can be selected too.
+                ((Excel._Worksheet)objWS).Activate();
 
                 DataView dv = FilterBoq.dsProj.Tables["BOQ"].DefaultView;
                 // Rows are matched to sheet rows by position in MySrNo order, so the sheet must
@@ -520,6 +527,9 @@ namespace RateAnalysis
 
 
             }
+            // Excel is quit whether the file was imported or the dialog cancelled, so no hidden
+            // Excel is left running.
+            objXL.Quit();
 
 
         }
