@@ -20,26 +20,26 @@ namespace calculator
             switch (Category)
             {
                 case "Areas":
-                    areacalculate();
+                    CalculateArea();
 
                     break;
                 case "Volumes":
-                    vcalculate();
+                    CalculateVolume();
 
                     break;
                 case "Surface Areas":
-                    scalculate();
+                    CalculateSurfaceArea();
 
                     break;
                 case "Perimeters":
-                    Perimeter();
+                    CalculatePerimeter();
                     break;
             }
 
         }
 
 
-        private void SurfaceCalculate(object sender, EventArgs e)
+        private void SurfaceArea_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
             if (tb.Text.Length == 1 && tb.Text == ".")
@@ -51,14 +51,14 @@ namespace calculator
                 tb.Text.PadRight(2);
                 tb.SelectionStart = 2;
             }
-            scalculate();
+            CalculateSurfaceArea();
 
         }
         /// <summary>
-        /// Same "." to "0." rewrite as SurfaceCalculate, for area inputs. Any exception from the
+        /// Same "." to "0." rewrite as SurfaceArea_TextChanged, for area inputs. Any exception from the
         /// cast or the edit is swallowed, so the area is still recalculated.
         /// </summary>
-        private void CalculateArea(object sender, EventArgs e)
+        private void Area_TextChanged(object sender, EventArgs e)
         {
             try
             {
@@ -75,7 +75,7 @@ namespace calculator
             }
             catch { }
 
-            areacalculate();
+            CalculateArea();
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace calculator
         /// reads depends on which alias its formula uses: txtA1 feeds b, c, p, d, r1, mj, h1, h2;
         /// txtA2 feeds a, h, w, r, a1, r2, l, mn; txtA3 feeds n, s1, a2.
         /// </summary>
-        private void areacalculate()
+        private void CalculateArea()
         {
             double a = 1, b = 1, c = 1, d = 1, p = 1, l = 1, w = 1, h = 1,
                 r = 1, r1 = 1, r2 = 1, n = 1, mj = 1, mn = 1, s1 = 1, s2 = 1,
@@ -268,12 +268,12 @@ namespace calculator
 
         }
         /// <summary>
-        /// Same defaults as areacalculate: empty counts as 1, unparseable text is reset to "0".
+        /// Same defaults as CalculateArea: empty counts as 1, unparseable text is reset to "0".
         /// Aliases: txtA1 feeds q, u, v, y, p, h1, ab, a, aj, d, bb, bc; txtA2 feeds s, z, x, ae,
         /// ac, ai, ap, ak, an, l, m, ar, l1, bd, am, a1; txtA3 feeds aa, w, ad, af, bh, h, bf;
         /// txtA4 feeds o, be; txtA5 feeds bg.
         /// </summary>
-        private void vcalculate()
+        private void CalculateVolume()
         {
             double a = 1, d = 1, h = 1, l = 1, m = 1, n = 1, o = 1, p = 1, q = 1, s = 1, u = 1, v = 1, w = 1, x = 1,
                 y = 1, z = 1, h1 = 1, a1 = 1, l1 = 1, i = 1, j = 1, q1 = 1, aa = 1, ab = 1, ac = 1, ad = 1, ae = 1,
@@ -532,7 +532,7 @@ namespace calculator
                     break;
             }
         }
-        private void VolumeCalc(object sender, EventArgs e)
+        private void Volume_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
             if (tb.Text.Length == 1 && tb.Text == ".")
@@ -546,14 +546,14 @@ namespace calculator
             }
 
 
-            vcalculate();
+            CalculateVolume();
         }
         /// <summary>
         /// Same defaults as the other calculations. Aliases: txtA1 feeds a, u, r, t, w, s, ac;
         /// txtA2 feeds p, q, o, x, h1, z, aa; txtA3 feeds n, v, y, ad, ab; txtA4 and txtA5 feed ae
         /// and af.
         /// </summary>
-        private void scalculate()
+        private void CalculateSurfaceArea()
         {
             double a = 1, b = 1, c = 1, d = 1, p = 1, l = 1, w = 1, h = 1,
                 r = 1, r1 = 1, r2 = 1, n = 1, s = 1, mj = 1, mn = 1, s1 = 1, s2 = 1, s3 = 1,
@@ -709,7 +709,7 @@ namespace calculator
                     break;
             }
         }
-        private void Pcalculate(object sender, EventArgs e)
+        private void Perimeter_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
             if (tb.Text.Length == 1 && tb.Text == ".")
@@ -722,14 +722,14 @@ namespace calculator
                 tb.SelectionStart = 2;
             }
 
-            Perimeter();
+            CalculatePerimeter();
         }
         /// <summary>
         /// Same defaults as the other calculations. txtA1 feeds b, a, q; txtA2 feeds c, r; txtA3
         /// feeds d; txtA4 feeds p. The zero tests compare text, so they match only the exact entry
         /// "0".
         /// </summary>
-        private void Perimeter()
+        private void CalculatePerimeter()
         {
             double a = 1, b = 1, c = 1, d = 1, p = 1, l = 1, w = 1, h = 1,
                 r = 1, r1 = 1, r2 = 1, n = 1, s = 1, mj = 1, mn = 1, s1 = 1, s2 = 1, s3 = 1,

@@ -49,7 +49,7 @@ namespace calculator
                             // Nothing in this method removes earlier subscriptions, so running
                             // Draw again for the same box makes the handler run once for each
                             // call.
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
                             break;
 
                         // With L = 3 and W = 4, the area is 12.
@@ -68,8 +68,8 @@ namespace calculator
                             lblA1.Visible = true;
                             lblA2.Text = "Width";
                             lblA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);
                             break;
 
                         // With radius r = 3, the area is 9π ≈ 28.27.
@@ -83,7 +83,7 @@ namespace calculator
                             txtA1.Visible = true;
                             lblA1.Text = "Radius";
                             lblA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);                           
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);                           
                             break;
 
                         // a and b are the half-axes of the 100 by 50 ellipse centred at (51, 45).
@@ -109,8 +109,8 @@ namespace calculator
                             lblA2.Text = "Radius 2";
                             lblA1.Visible = true;
                             lblA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);                            
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);                            
                             break;
 
                         // With side a = 2, the area is √3/4 * 4 ≈ 1.732.
@@ -125,7 +125,7 @@ namespace calculator
                             lblA1.Text = "Side";
                             txtA1.Visible = true;
                             lblA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);                            
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);                            
                             break;
 
                         // With side L = 2, the area is 3√3/2 * 4 ≈ 10.39.
@@ -138,7 +138,7 @@ namespace calculator
                             lblA1.Text = "Length";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);     
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);     
                             break;
 
                         // Box 1 is the base a and box 2 is the equal side b. The height comes from
@@ -168,8 +168,8 @@ namespace calculator
                             lblA2.Text = "Side";
                             txtA2.Visible = true;
                             lblA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);                            
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);                            
                             break;
 
                         // With width 6 and length 4, the area is 2 * 24 / 3 = 16.
@@ -187,8 +187,8 @@ namespace calculator
                             lblA2.Text = "Parabola Length";
                             lblA2.Visible = true;
                             txtA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);                            
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);                            
                             break;
 
                         // The label is spelled "paralellogram", and the shape value must lowercase
@@ -211,8 +211,8 @@ namespace calculator
                             lblA2.Visible = true;
                             lblA1.Text = "Height";
                             lblA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);                             
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);                             
                             break;
 
                         // Only h and p enter the shown formula. With h = 4 and p = 20, the area is
@@ -231,9 +231,9 @@ namespace calculator
                             lblA3.Text = "Perimeter Of Pentagon";
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA3.TextChanged += new EventHandler(this.CalculateArea);                               
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Area_TextChanged);                               
                             break;
 
                      
@@ -257,9 +257,9 @@ namespace calculator
                             lblA3.Text = "Side c";
                             txtA3.Visible = true;
                             lblA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA3.TextChanged += new EventHandler(this.CalculateArea);                               
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Area_TextChanged);                               
                             break;
 
                         // The two area formulas agree when the angle is given in matching units.
@@ -303,9 +303,9 @@ namespace calculator
                             // txtA4 and txtA5 are made visible below but get no handler, so typing
                             // in them starts no recalculation. Only Radius, Angle and Arc Length
                             // do.
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA3.TextChanged += new EventHandler(this.CalculateArea);                               
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Area_TextChanged);                               
                             break;
 
                         // The area is the outer disc minus the inner disc. With Ro = 5 and Ri = 3,
@@ -338,9 +338,9 @@ namespace calculator
                             lblA4.Visible = true;
                             txtA4.Visible = true;
                             // txtA3 and txtA4 are shown with area labels but are not subscribed,
-                            // so only the two radius boxes start CalculateArea.
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);
+                            // so only the two radius boxes start Area_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);
                             break;
 
                         case "trapezium":
@@ -363,9 +363,9 @@ namespace calculator
                             lblA1.Visible = true;
                             lblA3.Text = "Base";
                             lblA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA3.TextChanged += new EventHandler(this.CalculateArea);                               
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Area_TextChanged);                               
                             break;
 
                         // With base 6 and height 4, the area is 12.
@@ -388,8 +388,8 @@ namespace calculator
                             txtA2.Visible = true;
                             lblA1.Visible = true;
                             lblA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.CalculateArea);
-                            txtA2.TextChanged += new EventHandler(this.CalculateArea);
+                            txtA1.TextChanged += new EventHandler(this.Area_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Area_TextChanged);
                             break;
                     }
 
@@ -435,9 +435,9 @@ namespace calculator
                             lblA3.Text = "Height(H)";
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // With r = 3 and h = 4, the volume is π/3 * 9 * 4 = 12π ≈ 37.70.
@@ -461,8 +461,8 @@ namespace calculator
                             lblA2.Text = "Height";
                             lblA2.Visible = true;
                             txtA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // The front face is the 80 pixel square, and the back face is the same
@@ -483,7 +483,7 @@ namespace calculator
                             lblA1.Text = "Side";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // The polygon traces the outer silhouette. The lines that follow add the
@@ -513,9 +513,9 @@ namespace calculator
                             lblA3.Text = "Depth";
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // With r = 2 and h = 5, the volume is 20π ≈ 62.83.
@@ -537,8 +537,8 @@ namespace calculator
                             lblA2.Text = "Height(h)";
                             lblA2.Visible = true;
                             txtA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // The volume is the cylinder πR²L plus a whole sphere 4/3 πR³, because the
@@ -578,9 +578,9 @@ namespace calculator
                             lblA4.Visible = true;
                             txtA4.Visible = true;
                             // VolumeOfCylinder and VolumeOfSphere are shown in txtA3 and txtA4 but
-                            // get no handler. Only Radius and Length start VolumeCalc.
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);                       
+                            // get no handler. Only Radius and Length start Volume_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);                       
                             break;
 
                         // One dome is half a sphere, so the volume is πR²L + 2/3 πR³. With R = 1
@@ -614,9 +614,9 @@ namespace calculator
                             lblA4.Visible = true;
                             txtA4.Visible = true;
                             // As in the two-dome case, only Radius and Length are subscribed.
-                            // txtA3 and txtA4 are shown but do not start VolumeCalc.
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);                           
+                            // txtA3 and txtA4 are shown but do not start Volume_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);                           
                             break;
 
                         // The volume is the area between the two circles times the height. With Ro
@@ -648,9 +648,9 @@ namespace calculator
                             lblA3.Text = "Height";
                             txtA3.Visible = true;
                             lblA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);                            
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);                            
                             break;
 
                         // With edge L = 1, the volume is (15 + 7 * 2.2361) / 4 ≈ 7.663. Each
@@ -672,7 +672,7 @@ namespace calculator
                             lblA1.Text = "EdgeLength";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);                          
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);                          
                             break;
 
                         // With r1 = 1, r2 = 2 and r3 = 3, the volume is 4/3 * π * 6 = 8π ≈ 25.13.
@@ -695,9 +695,9 @@ namespace calculator
                             lblA3.Text = "r3";
                             txtA3.Visible = true;
                             lblA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // With R = 3, r = 2 and h = 3, the volume is π * 3 * (9 + 6 + 4) / 3 = 19π
@@ -726,9 +726,9 @@ namespace calculator
                             lblA3.Text = "Height";
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // With radius 3 and height 4, the shown formula gives 1/3 * π * 9 * 4 =
@@ -753,8 +753,8 @@ namespace calculator
                             lblA2.Text = "Height";
                             lblA2.Visible = true;
                             txtA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);                         
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);                         
                             break;
                             
                         // With r = 3, the volume is 2/3 * π * 27 = 18π ≈ 56.55, which is half of
@@ -774,7 +774,7 @@ namespace calculator
                             lblA1.Text = "Radius";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // With edge L = 1, the volume is 5 * (3 + 2.2361) / 12 ≈ 2.182.
@@ -790,7 +790,7 @@ namespace calculator
                             lblA1.Text = "EdgeLength";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // With edge L = 3, the volume is √2/3 * 27 ≈ 12.73.
@@ -806,7 +806,7 @@ namespace calculator
                             lblA1.Text = "EdgeLength";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
 
@@ -835,8 +835,8 @@ namespace calculator
                             lblA2.Text = "Height(h)";
                             lblA2.Visible = true;
                             txtA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);                          
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);                          
                             break;
 
                         // The base area is five triangles of side times apothem over 2. With side
@@ -870,10 +870,10 @@ namespace calculator
                             lblA4.Visible = true;
                             txtA4.Visible = true;
                             // txtA4, labelled BaseArea, is shown but not subscribed. Only the
-                            // first three boxes start VolumeCalc.
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);                            
+                            // first three boxes start Volume_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);                            
                             break;
 
                         // The shown formula is N side-triangles times the height. With N = 4, S =
@@ -901,9 +901,9 @@ namespace calculator
                             lblA3.Text = "Height";
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // The volume is the base area times the length. With base area 6 and
@@ -933,10 +933,10 @@ namespace calculator
                             lblA4.Visible = true;
                             txtA4.Visible = true;
                             // txtA4, labelled BaseArea, is shown without a handler. Length, Base
-                            // and Height start VolumeCalc.
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);                            
+                            // and Height start Volume_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);                            
                             break;
 
                         // With L = 2, B = 3 and H = 4, the volume is 24.
@@ -963,9 +963,9 @@ namespace calculator
                             txtA2.Visible = true;
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);                            
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);                            
                             break;
 
                         // With L = 3, W = 4 and H = 5, the volume is 60 / 3 = 20.
@@ -993,9 +993,9 @@ namespace calculator
                             lblA3.Text = "Height";
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // With r = 3, the volume is 4/3 * π * 27 = 36π ≈ 113.1.
@@ -1016,7 +1016,7 @@ namespace calculator
                             formGraphics.DrawString("Volume : 4/3 * π * r ", this.Font, brush1, 150, 20);
                             formGraphics.DrawString("Radius :  r", this.Font, brush1, 150, 40);
                             lblA1.Text = "Radius";
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
                             lblA1.Visible = true;
                             txtA1.Visible = true;
                             break;
@@ -1044,9 +1044,9 @@ namespace calculator
                             lblA3.Visible = true;
                             txtA3.Visible = true;
                             // txtA3, labelled Base Area, is shown but gets no handler. Only side
-                            // and Height start VolumeCalc.
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
+                            // and Height start Volume_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // With edge L = 2, the volume is √2/12 * 8 ≈ 0.943.
@@ -1061,7 +1061,7 @@ namespace calculator
                             lblA1.Text = "EdgeLength";
                             txtA1.Visible = true;
                             lblA1.Visible = true;
-                            txtA1.TextChanged+=new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged+=new EventHandler(this.Volume_TextChanged);
                             break;
 
                         
@@ -1102,8 +1102,8 @@ namespace calculator
                             lblA2.Text = "Outer Radius(r)";
                             txtA2.Visible = true;
                             lblA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
                             break;
 
                         // All five boxes are subscribed. The long formula is drawn under the
@@ -1144,11 +1144,11 @@ namespace calculator
                             lblA5.Text = "Length(L)";
                             lblA5.Visible = true;
                             txtA5.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA4.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA5.TextChanged += new EventHandler(this.VolumeCalc);                       
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA4.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA5.TextChanged += new EventHandler(this.Volume_TextChanged);                       
                             break;
 
                         // The two formula lines agree. With b = 6, a = 4 and h = 5, 1/3 * (1/2 * 6
@@ -1179,10 +1179,10 @@ namespace calculator
                             lblA4.Visible = true;
                             txtA4.Visible = true;
                             // txtA4, labelled BaseArea, is shown but not subscribed. Height, Base
-                            // and Triangleheight start VolumeCalc.
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);                            
+                            // and Triangleheight start Volume_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);                            
                             break;
 
                         // With A = 4, C = 2, B = 3 and H = 6, the volume is (8 + 2) * 3 * 6 / 6 =
@@ -1213,10 +1213,10 @@ namespace calculator
                             lblA4.Text = "Toplength(C)";
                             lblA4.Visible = true;
                             txtA4.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA2.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA3.TextChanged += new EventHandler(this.VolumeCalc);
-                            txtA4.TextChanged += new EventHandler(this.VolumeCalc);                       
+                            txtA1.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Volume_TextChanged);
+                            txtA4.TextChanged += new EventHandler(this.Volume_TextChanged);                       
                             break;
                     }
 
@@ -1247,7 +1247,7 @@ namespace calculator
                             lblA1.Text = "Radius";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With a = 3, the surface area is 6 * 9 = 54.
@@ -1267,7 +1267,7 @@ namespace calculator
                             lblA1.Text = "Side";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With r = 2 and h = 5, the surface area is 2 * π * 2 * 7 = 28π ≈ 87.96.
@@ -1288,8 +1288,8 @@ namespace calculator
                             lblA2.Text = "Height(h)";
                             txtA2.Visible = true;
                             lblA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With l = 2, b = 3 and h = 4, the surface area is 12 + 24 + 16 = 52.
@@ -1316,9 +1316,9 @@ namespace calculator
                             lblA3.Text = "Height";
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA3.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // 2πR² + 2πRh is the same total as the cylinder case. With R = 2 and h =
@@ -1342,12 +1342,12 @@ namespace calculator
                             lblA2.Text = "Height(h)";
                             lblA2.Visible = true;
                             txtA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // Five boxes are used: base, height and the three sides s1, s2 and s3, and
-                        // all of them start SurfaceCalculate.
+                        // all of them start SurfaceArea_TextChanged.
                         case "triangular prism":
                             formGraphics.DrawPolygon(myPen, new[] { new Point(10, 60), new Point(60, 20), new Point(100, 60), new Point(100, 100), new Point(10, 100) });
                             formGraphics.DrawLine(myPen, 10, 60, 100, 60);
@@ -1379,11 +1379,11 @@ namespace calculator
                             lblA5.Text = "Side3(s3)";
                             lblA5.Visible = true;
                             txtA5.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA3.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA4.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA5.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA4.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA5.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // The exponent row raises π, so the area is 4π²Rr. With R = 3 and r = 1,
@@ -1411,8 +1411,8 @@ namespace calculator
                             lblA2.Text = "InRadius(R)";
                             lblA2.Visible = true;
                             txtA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // The formula covers the slanted side only, without the base disc. With r
@@ -1435,8 +1435,8 @@ namespace calculator
                             lblA2.Text = "Height";
                             lblA2.Visible = true;
                             txtA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With edge L = 2, the surface area is √3 * 4 ≈ 6.93.
@@ -1451,7 +1451,7 @@ namespace calculator
                             lblA1.Text = "EdgeLength(L)";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With edge L = 1, the surface area is 2√3 ≈ 3.464.
@@ -1467,7 +1467,7 @@ namespace calculator
                             lblA1.Text = "EdgeLength(L)";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With edge L = 1, √(25 + 22.36) ≈ 6.882, so the surface area is about
@@ -1489,7 +1489,7 @@ namespace calculator
                             lblA1.Text = "EdgeLength(L)";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With edge L = 1, the surface area is 5√3 ≈ 8.660.
@@ -1505,7 +1505,7 @@ namespace calculator
                             lblA1.Text = "EdgeLength(L)";
                             lblA1.Visible = true;
                             txtA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With H = 2, W = 3 and D = 4, the surface area is 2 * (12 + 8 + 6) = 52.
@@ -1533,9 +1533,9 @@ namespace calculator
                             lblA3.Text = "Depth";
                             lblA3.Visible = true;
                             txtA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA3.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // Both formula lines give the same total, because 4 * (1/2 * S * L) = 2 *
@@ -1569,9 +1569,9 @@ namespace calculator
                             lblA3.Visible = true;
                             txtA3.Visible = true;
                             // txtA3, labelled BaseArea, is shown but gets no handler. Only Side
-                            // and SlantHeight start SurfaceCalculate.
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            // and SlantHeight start SurfaceArea_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                         // With a = 2, S = 6 and L = 5, the base is 6 and the three faces add 3 *
@@ -1605,10 +1605,10 @@ namespace calculator
                             lblA4.Visible = true;
                             txtA4.Visible = true;
                             // txtA4, labelled BaseArea, is shown but not subscribed. The first
-                            // three boxes start SurfaceCalculate.
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA3.TextChanged += new EventHandler(this.SurfaceCalculate);                          
+                            // three boxes start SurfaceArea_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);                          
                             break;
 
                         // The base counts five triangles of apothem times side. With a = 2.75, S =
@@ -1649,16 +1649,16 @@ namespace calculator
                             lblA4.Visible = true;
                             txtA4.Visible = true;
                             // txtA4, labelled BaseArea, is shown without a handler. Side, Height
-                            // and SlantHeight start SurfaceCalculate.
-                            txtA1.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA2.TextChanged += new EventHandler(this.SurfaceCalculate);
-                            txtA3.TextChanged += new EventHandler(this.SurfaceCalculate);
+                            // and SlantHeight start SurfaceArea_TextChanged.
+                            txtA1.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.SurfaceArea_TextChanged);
                             break;
 
                     }
                     break;
 
-                // As in the other categories, the boxes shown here only feed Pcalculate, and no
+                // As in the other categories, the boxes shown here only feed Perimeter_TextChanged, and no
                 // box is hidden in this switch.
                 case "Perimeters":
 
@@ -1681,9 +1681,9 @@ namespace calculator
                             lblA3.Text = "Side3(c)";
                             txtA3.Visible = true;
                             lblA3.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA2.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA3.TextChanged += new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Perimeter_TextChanged);
                             break;
 
                         // With L = 3 and W = 4, the perimeter is 14.
@@ -1700,8 +1700,8 @@ namespace calculator
                             lblA2.Text = "Width";
                             txtA2.Visible = true;
                             lblA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA2.TextChanged += new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Perimeter_TextChanged);
                             break;
 
                         case "square":
@@ -1715,7 +1715,7 @@ namespace calculator
                             lblA1.Text = "Side";
                             txtA1.Visible = true;
                             lblA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged += new EventHandler(this.Perimeter_TextChanged);
                             break;
 
                         // Box 1 is the base b and box 2 is the side c. The height a is drawn but
@@ -1737,8 +1737,8 @@ namespace calculator
                             lblA2.Text = "Side2(c)";
                             txtA2.Visible = true;
                             lblA2.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA2.TextChanged += new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Perimeter_TextChanged);
                             break;
 
                         case "rhombus":
@@ -1752,7 +1752,7 @@ namespace calculator
                             lblA1.Text = "Side";
                             txtA1.Visible = true;
                             lblA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged += new EventHandler(this.Perimeter_TextChanged);
                             break;
 
                         // Box 1 is the base b1, box 2 is the top b2, and boxes 3 and 4 are the
@@ -1781,10 +1781,10 @@ namespace calculator
                             lblA4.Text = "Side4(d)";
                             txtA4.Visible = true;
                             lblA4.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA2.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA3.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA4.TextChanged += new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA4.TextChanged += new EventHandler(this.Perimeter_TextChanged);
                             break;
 
                         // Four boxes a, b, c and d feed the sum. With 2, 3, 4 and 5, the perimeter
@@ -1811,10 +1811,10 @@ namespace calculator
                             lblA4.Text = "Side4(d)";
                             txtA4.Visible = true;
                             lblA4.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA2.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA3.TextChanged += new EventHandler(this.Pcalculate);
-                            txtA4.TextChanged += new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA2.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA3.TextChanged += new EventHandler(this.Perimeter_TextChanged);
+                            txtA4.TextChanged += new EventHandler(this.Perimeter_TextChanged);
                             break;
 
                         // The case is matched as "regularpolygon" with no space. With N = 6 and S
@@ -1836,8 +1836,8 @@ namespace calculator
                             lblA2.Text = "SideLength";
                             txtA2.Visible = true;
                             lblA2.Visible = true;
-                            txtA1.TextChanged+=new EventHandler(this.Pcalculate);
-                            txtA2.TextChanged+=new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged+=new EventHandler(this.Perimeter_TextChanged);
+                            txtA2.TextChanged+=new EventHandler(this.Perimeter_TextChanged);
                             break;
 
                         // With L = 2, the perimeter is 12. The height h appears in the legend but
@@ -1851,7 +1851,7 @@ namespace calculator
                             lblA1.Text = "SideLength";
                             txtA1.Visible = true;
                             lblA1.Visible = true;
-                            txtA1.TextChanged += new EventHandler(this.Pcalculate);
+                            txtA1.TextChanged += new EventHandler(this.Perimeter_TextChanged);
                             break;
                     }
 

@@ -27,31 +27,31 @@ namespace calculator
      private void Defaults() // Если пользователь выби ет нужную ему фигуру то все предыдущие события убриаются и программа снов начинается как с чистого листа
         {
             //Функции
-            txtA1.TextChanged  -= CalculateArea;
+            txtA1.TextChanged  -= Area_TextChanged;
             // Removing a handler that was never attached does nothing, so every hook can be
             // detached whatever shape was chosen before. Each removal takes off one subscription
             // only, so a hook attached twice would still fire once.
-            txtA2.TextChanged  -= CalculateArea;
-            txtA3.TextChanged  -= CalculateArea;
-            txtA4.TextChanged  -= CalculateArea;
-            txtA5.TextChanged  -= CalculateArea;
+            txtA2.TextChanged  -= Area_TextChanged;
+            txtA3.TextChanged  -= Area_TextChanged;
+            txtA4.TextChanged  -= Area_TextChanged;
+            txtA5.TextChanged  -= Area_TextChanged;
             //Объем
-            txtA1.TextChanged -= VolumeCalc;
-            txtA2.TextChanged -= VolumeCalc;
-            txtA3.TextChanged -= VolumeCalc;
-            txtA4.TextChanged -= VolumeCalc;
-            txtA5.TextChanged -= VolumeCalc;
+            txtA1.TextChanged -= Volume_TextChanged;
+            txtA2.TextChanged -= Volume_TextChanged;
+            txtA3.TextChanged -= Volume_TextChanged;
+            txtA4.TextChanged -= Volume_TextChanged;
+            txtA5.TextChanged -= Volume_TextChanged;
             //Площадь поверхности
-            txtA1.TextChanged  -= SurfaceCalculate;
-            txtA2.TextChanged  -= SurfaceCalculate;
-            txtA3.TextChanged  -= SurfaceCalculate;
-            txtA4.TextChanged  -= SurfaceCalculate;
-            txtA5.TextChanged  -= SurfaceCalculate;
+            txtA1.TextChanged  -= SurfaceArea_TextChanged;
+            txtA2.TextChanged  -= SurfaceArea_TextChanged;
+            txtA3.TextChanged  -= SurfaceArea_TextChanged;
+            txtA4.TextChanged  -= SurfaceArea_TextChanged;
+            txtA5.TextChanged  -= SurfaceArea_TextChanged;
             //Периметр
-            txtA1.TextChanged  -= Pcalculate;
-            txtA2.TextChanged  -= Pcalculate;
-            txtA3.TextChanged  -= Pcalculate;
-            txtA4.TextChanged  -= Pcalculate;
+            txtA1.TextChanged  -= Perimeter_TextChanged;
+            txtA2.TextChanged  -= Perimeter_TextChanged;
+            txtA3.TextChanged  -= Perimeter_TextChanged;
+            txtA4.TextChanged  -= Perimeter_TextChanged;
 
             txtResult.Text = "";// Очищение текста в строке
             // Все окна пропадают
