@@ -48,7 +48,6 @@ namespace calculator
             }
             else if (tb.Text.Length == 2 && tb.Text == "0.")
             {
-                tb.Text.PadRight(2);
                 tb.SelectionStart = 2;
             }
             CalculateSurfaceArea();
@@ -69,7 +68,6 @@ namespace calculator
                 }
                 else if (tb.Text.Length == 2 && tb.Text == "0.")
                 {
-                    tb.Text.PadRight(2);
                     tb.SelectionStart = 2;
                 }
             }
@@ -81,21 +79,21 @@ namespace calculator
         /// <summary>
         /// Every dimension starts at 1, so an empty box counts as 1. Text that fails to parse is
         /// replaced by "0" and counts as 0. Each box feeds several aliases, so the box a shape
-        /// reads depends on which alias its formula uses: txtA1 feeds b, c, p, d, r1, mj, h1, h2;
+        /// reads depends on which alias its formula uses: txtA1 feeds b, c, p, d, mj, h1, h2;
         /// txtA2 feeds a, h, w, r, a1, r2, l, mn; txtA3 feeds n, s1, a2.
         /// </summary>
         private void CalculateArea()
         {
             double a = 1, b = 1, c = 1, d = 1, p = 1, l = 1, w = 1, h = 1,
-                r = 1, r1 = 1, r2 = 1, n = 1, mj = 1, mn = 1, s1 = 1, s2 = 1,
-                s3 = 1, h1 = 1, a1 = 1, a2 = 1, h2 = 1, maj = 0, min = 0;
+                r = 1, r2 = 1, n = 1, mj = 1, mn = 1, s1 = 1,
+                h1 = 1, a1 = 1, a2 = 1, h2 = 1, maj = 0, min = 0;
 
 
             try
             {
                 if (txtA2.Text.Trim().Length > 0) a = Convert.ToDouble(txtA2.Text);
             }
-            catch { txtA2.Text = (0).ToString(); a = 0; }
+            catch { txtA2.Text = "0"; a = 0; }
             h = a; w = a; r = a;
             a1 = a; r2 = a; l = a; mn = a;
 
@@ -103,8 +101,8 @@ namespace calculator
             {
                 if (txtA1.Text.Trim().Length > 0) b = Convert.ToDouble(txtA1.Text);
             }
-            catch { txtA1.Text = (0).ToString(); b = 0; }
-            c = b; p = b; d = b; r1 = b; mj = b; h1 = b; h2 = b;
+            catch { txtA1.Text = "0"; b = 0; }
+            c = b; p = b; d = b; mj = b; h1 = b; h2 = b;
              
 
 
@@ -112,7 +110,7 @@ namespace calculator
             {
                 if (txtA3.Text.Trim().Length > 0) n = Convert.ToDouble(txtA3.Text);
             }
-            catch { txtA3.Text = (0).ToString(); n = 0; }
+            catch { txtA3.Text = "0"; n = 0; }
             // The shape is lowercased before matching, so every case label must be lowercase.
             s1 = n; a2 = n; switch (shape.ToLower())
             {
@@ -179,7 +177,7 @@ namespace calculator
                 // Radius p from txtA1, angle in degrees from txtA2, arc length from txtA3. Results
                 // go to txtA4 and txtA5, not txtResult.
                 case "sector":
-                    r = Convert.ToDouble(a1);
+                    r = a1;
                     try
                     {
                         if (r > 360)
@@ -193,12 +191,12 @@ namespace calculator
 
                         // Arc length over radius is the angle in radians. A zero radius yields
                         // infinity or NaN here, not an exception.
-                        double arcAngle = Convert.ToDouble(a2) / p;
+                        double arcAngle = a2 / p;
                         // Example: radius 2, arc length 3 gives 4*1.5/2 = 3.
                         txtA4.Text = (Math.Pow(p, 2) * arcAngle / 2).ToString();
                         // Example: radius 2, angle 90 gives 0.25*pi*4 = pi.
                         txtA5.Text = ((r / 360) * pi * p * p).ToString();
-                        txtResult.Text = ("");
+                        txtResult.Text = "";
                         txtA5.ReadOnly = true;
                         txtA4.ReadOnly = true;
                     }
@@ -290,27 +288,27 @@ namespace calculator
             {
                 if (txtA1.Text.Trim().Length > 0) q = Convert.ToDouble(txtA1.Text);
             }
-            catch { txtA1.Text = (0).ToString(); q = 0; }
+            catch { txtA1.Text = "0"; q = 0; }
             u = q; v = q; y = q; p = q; h1 = q; ab = q; a = q; aj = q; d = q; bb = q; bc = q;
 
             try
             {
                 if (txtA2.Text.Trim().Length > 0) q1 = Convert.ToDouble(txtA2.Text);
             }
-            catch { txtA2.Text = (0).ToString(); q1 = 0; }
+            catch { txtA2.Text = "0"; q1 = 0; }
             s = q1; z = q1; x = q1; ae = q1; ac = q1; ai = q1; ap = q1; ak = q1; an = q1; l = q1; m = q1; ar = q1; l1 = q1; bd = q1; am = q1; a1 = q1;
             try
             {
                 if (txtA3.Text.Trim().Length > 0) n = Convert.ToDouble(txtA3.Text);
             }
-            catch { txtA3.Text = (0).ToString(); n = 0; }
+            catch { txtA3.Text = "0"; n = 0; }
             aa = n; w = n; ad = n; af = n; bh = n; h = n; bf = n;
 
             try
             {
                 if (txtA4.Text.Trim().Length > 0) i = Convert.ToDouble(txtA4.Text);
             }
-            catch { txtA4.Text = (0).ToString(); i = 0; }
+            catch { txtA4.Text = "0"; i = 0; }
             o = i; be = i;
 
 
@@ -318,7 +316,7 @@ namespace calculator
             {
                 if (txtA5.Text.Trim().Length > 0) j = Convert.ToDouble(txtA5.Text);
             }
-            catch { txtA5.Text = (0).ToString(); j = 0; }
+            catch { txtA5.Text = "0"; j = 0; }
             bg = j;
 
 
@@ -541,7 +539,6 @@ namespace calculator
             }
             else if (tb.Text.Length == 2 && tb.Text == "0.")
             {
-                tb.Text.PadRight(2);
                 tb.SelectionStart = 2;
             }
 
@@ -549,18 +546,14 @@ namespace calculator
             CalculateVolume();
         }
         /// <summary>
-        /// Same defaults as the other calculations. Aliases: txtA1 feeds a, u, r, t, w, s, ac;
-        /// txtA2 feeds p, q, o, x, h1, z, aa; txtA3 feeds n, v, y, ad, ab; txtA4 and txtA5 feed ae
+        /// Same defaults as the other calculations. Aliases: txtA1 feeds a, u, r, t, w, ac;
+        /// txtA2 feeds p, q, o, x, z, aa; txtA3 feeds n, v, ad, ab; txtA4 and txtA5 feed ae
         /// and af.
         /// </summary>
         private void CalculateSurfaceArea()
         {
-            double a = 1, b = 1, c = 1, d = 1, p = 1, l = 1, w = 1, h = 1,
-                r = 1, r1 = 1, r2 = 1, n = 1, s = 1, mj = 1, mn = 1, s1 = 1, s2 = 1, s3 = 1,
-                h1 = 1, a1 = 1,
-                a2 = 1, h2 = 1, maj = 0, min = 0, i = 1, j = 1, l1 = 1, m = 1, k = 1,
-                me = 1, o = 1, po = 1, q = 1, q1 = 1, q2 = 1, s4 = 1, t = 1, u = 1,
-                v = 1, x = 1, y = 1, z = 1, aa = 1, ab = 1, ac = 1, ad = 1, ae = 1, af = 1;
+            double a = 1, p = 1, w = 1, r = 1, n = 1, o = 1, q = 1, t = 1, u = 1,
+                v = 1, x = 1, z = 1, aa = 1, ab = 1, ac = 1, ad = 1, ae = 1, af = 1;
 
 
 
@@ -570,34 +563,34 @@ namespace calculator
             {
                 if (txtA1.Text.Trim().Length > 0) a = Convert.ToDouble(txtA1.Text);
             }
-            catch { txtA1.Text = (0).ToString(); a = 0; }
-            u = a; r = a; t = a; w = a; s = a; ac = a;
+            catch { txtA1.Text = "0"; a = 0; }
+            u = a; r = a; t = a; w = a; ac = a;
 
             try
             {
                 if (txtA3.Text.Trim().Length > 0) n = Convert.ToDouble(txtA3.Text);
             }
-            catch { n = 0; txtA3.Text = (0).ToString(); n = 0; }
-             v = n; y = n; ad = n;ab=n;
+            catch { txtA3.Text = "0"; n = 0; }
+             v = n; ad = n;ab=n;
 
             try
             {
                 if (txtA2.Text.Trim().Length > 0) p = Convert.ToDouble(txtA2.Text);
             }
-            catch { p = 0; txtA2.Text = (0).ToString(); }
-            q = p; o = p; x = p; h1 = p; z = p; aa = p;
+            catch { p = 0; txtA2.Text = "0"; }
+            q = p; o = p; x = p; z = p; aa = p;
             try
             {
                 if (txtA4.Text.Trim().Length > 0) ae = Convert.ToDouble(txtA4.Text);
             }
-            catch { ae = 0; txtA4.Text = (0).ToString(); }
+            catch { ae = 0; txtA4.Text = "0"; }
 
 
             try
             {
                 if (txtA5.Text.Trim().Length > 0) af = Convert.ToDouble(txtA5.Text);
             }
-            catch { af = 0; txtA5.Text = (0).ToString(); }
+            catch { af = 0; txtA5.Text = "0"; }
 
 
 
@@ -718,7 +711,6 @@ namespace calculator
             }
             else if (tb.Text.Length == 2 && tb.Text == "0.")
             {
-                tb.Text.PadRight(2);
                 tb.SelectionStart = 2;
             }
 
@@ -731,16 +723,14 @@ namespace calculator
         /// </summary>
         private void CalculatePerimeter()
         {
-            double a = 1, b = 1, c = 1, d = 1, p = 1, l = 1, w = 1, h = 1,
-                r = 1, r1 = 1, r2 = 1, n = 1, s = 1, mj = 1, mn = 1, s1 = 1, s2 = 1, s3 = 1,
-                h1 = 1, a1 = 1, a2 = 1, h2 = 1, maj = 0, min = 0, i = 1, j = 1,
-                l1 = 1, m = 1, k = 1, me = 1, o = 1, po = 1, q = 1, q1 = 1, q2 = 1, s4 = 1;
+            double a = 1, b = 1, c = 1, d = 1, p = 1,
+                r = 1, maj = 0, min = 0, q = 1;
 
             try
             {
                 if (txtA1.Text.Trim().Length > 0) b = Convert.ToDouble(txtA1.Text);
             }
-            catch { txtA1.Text = (0).ToString(); b = 0; }
+            catch { txtA1.Text = "0"; b = 0; }
             a = b; q = b;
 
 
@@ -748,20 +738,20 @@ namespace calculator
             {
                 if (txtA2.Text.Trim().Length > 0) c = Convert.ToDouble(txtA2.Text);
             }
-            catch { txtA2.Text = (0).ToString(); c = 0; }
+            catch { txtA2.Text = "0"; c = 0; }
             r = c;
 
             try
             {
                 if (txtA3.Text.Trim().Length > 0) d = Convert.ToDouble(txtA3.Text);
             }
-            catch { txtA3.Text = (0).ToString(); d = 0; }
+            catch { txtA3.Text = "0"; d = 0; }
 
             try
             {
                 if (txtA4.Text.Trim().Length > 0) p = Convert.ToDouble(txtA4.Text);
             }
-            catch { txtA4.Text = (0).ToString(); p = 0; }
+            catch { txtA4.Text = "0"; p = 0; }
 
             switch (shape.ToLower())
             {
@@ -784,9 +774,6 @@ namespace calculator
                     }
                     break;
                 case "rectangle":
-                    lblErrorArea.Text = "";
-                    double bre = b;
-                    double le = c;
                     lblErrorArea.Text = "";
                     if (txtA1.Text == "0" || txtA2.Text == "0")
                     {
