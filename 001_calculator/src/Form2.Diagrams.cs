@@ -1000,7 +1000,7 @@ namespace calculator
 
                         // With r = 3, the volume is 4/3 * π * 27 = 36π ≈ 113.1.
                         case "sphere":
-                            Bitmap bgSphere= Properties.Resources.bgSphre;
+                            Bitmap bgSphere= Properties.Resources.bgSphere;
                             TextureBrush thickBrush = new TextureBrush(bgSphere);
                             // A 100 pixel pen is centred on the outline, so it paints about 50
                             // pixels on each side of the 100 by 10 ellipse. That turns the thin
@@ -1232,7 +1232,7 @@ namespace calculator
                             // because this inner switch is a separate block with its own
                             // declaration space. The torus section below must still use names that
                             // differ from these, for the same reason as in the Volumes switch.
-                            Bitmap bgSphere = Properties.Resources.bgSphre;
+                            Bitmap bgSphere = Properties.Resources.bgSphere;
                             TextureBrush thickBrush = new TextureBrush(bgSphere);
                             Pen spherePen = new Pen(thickBrush, 100);
                             formGraphics.DrawEllipse(spherePen, 38, 60, 100, 10);

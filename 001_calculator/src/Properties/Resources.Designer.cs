@@ -19,9 +19,9 @@ namespace calculator.Properties
             }
         }
 
-        internal static System.Drawing.Bitmap bgSphre
+        internal static System.Drawing.Bitmap bgSphere
         {
-            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("bgSphre"))); }
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("bgSphere"))); }
         }
 
         internal static System.Drawing.Bitmap Torus1
