@@ -1,4 +1,4 @@
-// Stands in for Microsoft SQL Server, database PBM, as Help > "PBD to Sql RefGana" (RAMenu.9.cs) uses it:
+// Stands in for Microsoft SQL Server, database PBM, as Help > "PBD to Sql RefGana" (RAMenu.Workers.cs) uses it:
 // a loopback server speaking the part of TDS (MS-TDS) that Mono's System.Data.SqlClient sends for it:
 // pre-login (no encryption), login (accepted as given), and the RPC call of stored procedure
 // spUpDateImage(@ResId int, @Image varbinary). Each image is kept as <folder>/<ResId>.bin and the call
