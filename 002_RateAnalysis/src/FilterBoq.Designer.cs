@@ -87,7 +87,7 @@ namespace RateAnalysis
         private System.Windows.Forms.TextBox txtFormula;
         private System.Windows.Forms.ContextMenuStrip CalcLead;
         private System.Windows.Forms.ToolStripMenuItem carriageCalculatorToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem outputCalaculatorToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem outputCalculatorToolStripMenuItem;
         private System.Windows.Forms.Label lblResCurrency;
         private System.Windows.Forms.ToolStripButton tstvRefresh;
         private System.Windows.Forms.Timer imgTimer;

@@ -130,7 +130,7 @@ namespace RateAnalysis
             this.dgNorms = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.CalcLead = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.carriageCalculatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.outputCalaculatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.outputCalculatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.uldNRes = new Infragistics.Win.UltraWinGrid.UltraDropDown();
             this.btnFormula = new System.Windows.Forms.Button();
             this.pbResource = new System.Windows.Forms.PictureBox();
@@ -1149,7 +1149,7 @@ namespace RateAnalysis
             // 
             this.CalcLead.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.carriageCalculatorToolStripMenuItem,
-            this.outputCalaculatorToolStripMenuItem});
+            this.outputCalculatorToolStripMenuItem});
             this.CalcLead.Name = "CalcLead";
             this.CalcLead.Size = new System.Drawing.Size(178, 48);
             // 
@@ -1160,12 +1160,12 @@ namespace RateAnalysis
             this.carriageCalculatorToolStripMenuItem.Text = "Carriage Calculator";
             this.carriageCalculatorToolStripMenuItem.Click += new System.EventHandler(this.carriageCalculatorToolStripMenuItem_Click);
             // 
-            // outputCalaculatorToolStripMenuItem
+            // outputCalculatorToolStripMenuItem
             // 
-            this.outputCalaculatorToolStripMenuItem.Name = "outputCalaculatorToolStripMenuItem";
-            this.outputCalaculatorToolStripMenuItem.Size = new System.Drawing.Size(177, 22);
-            this.outputCalaculatorToolStripMenuItem.Text = "Output Calaculator";
-            this.outputCalaculatorToolStripMenuItem.Click += new System.EventHandler(this.outputCalaculatorToolStripMenuItem_Click);
+            this.outputCalculatorToolStripMenuItem.Name = "outputCalculatorToolStripMenuItem";
+            this.outputCalculatorToolStripMenuItem.Size = new System.Drawing.Size(177, 22);
+            this.outputCalculatorToolStripMenuItem.Text = "Output Calaculator";
+            this.outputCalculatorToolStripMenuItem.Click += new System.EventHandler(this.outputCalculatorToolStripMenuItem_Click);
             // 
             // uldNRes
             // 

@@ -549,7 +549,7 @@ namespace RateAnalysis
         /// Sets the selected norm's quantity to the hours its resource needs for RAQty units at
         /// the resource's output per hour.
         /// </summary>
-        private void outputCalaculatorToolStripMenuItem_Click(object sender, EventArgs e)
+        private void outputCalculatorToolStripMenuItem_Click(object sender, EventArgs e)
         {
             double output;
             UltraGridRow row = dgNorms.ActiveRow;
