@@ -179,19 +179,7 @@ namespace RateAnalysis
         private System.Windows.Forms.DataGridViewImageColumn image1DataGridViewImageColumn;
 
         public static int curBoq;
-        public static int tempCurBoq;
         internal static bool isFromFBOQ;
-        protected internal bool isNormEdited;
         internal static dsProject.NewDataSet dsProj;
-        internal static double MarketRate;
-        internal static double LPH;
-        internal static double RAQty;
-        internal static string ResName;
-        internal static string sUnit;
-        private string ImagePath;
-        private bool gotoReport;
-        private System.Random VAL;
-        private string CurResId;
-        private string UpdResId;
     }
 }

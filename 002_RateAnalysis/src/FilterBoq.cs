@@ -468,7 +468,6 @@ namespace RateAnalysis
 
         private void dgNorms_AfterRowUpdate_1(object sender, RowEventArgs e)
         {
-            isNormEdited = false;
             FillResources(CurrentBoq());
             ShowRate();
         }
@@ -481,7 +480,6 @@ namespace RateAnalysis
 
         private void dgNorms_CellChange(object sender, CellEventArgs e)
         {
-            isNormEdited = true;
         }
 
         private void dgNorms_BeforeEnterEditMode(object sender, CancelEventArgs e)
@@ -764,7 +762,6 @@ namespace RateAnalysis
 
         private void dgvResources_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            CurResId = Convert.ToString(dgvResources.Rows[e.RowIndex].Cells["ResId"].Value);
         }
 
         private void dgvResources_DataError(object sender, DataGridViewDataErrorEventArgs e)
