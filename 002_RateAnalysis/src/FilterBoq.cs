@@ -688,7 +688,7 @@ namespace RateAnalysis
         private void txtResitem_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)Keys.Enter)
-                ((Control)(sender == txtResitem ? (object)cmbResource : cmbActivityBrief)).Focus();
+                (sender == txtResitem ? cmbResource : cmbActivityBrief).Focus();
         }
 
         private void txtResitem_Leave(object sender, EventArgs e)
