@@ -18,7 +18,7 @@ namespace RateAnalysis
         private DataGridViewTextBoxColumn Quarry;
         private DataGridViewTextBoxColumn FixedLead;
         private DataGridViewTextBoxColumn Chainage;
-        private Label lblMeterial;
+        private Label lblMaterial;
         private Button btnCancel;
         private TextBox txtMaterial;
         private GroupBox groupBox1;
@@ -58,7 +58,7 @@ namespace RateAnalysis
             this.btnCalc = new Button();
             this.txtRoadLength = new TextBox();
             this.lblDistance = new Label();
-            this.lblMeterial = new Label();
+            this.lblMaterial = new Label();
             this.btnCancel = new Button();
             this.txtMaterial = new TextBox();
             this.groupBox1 = new GroupBox();
@@ -85,7 +85,7 @@ namespace RateAnalysis
             this.dgvLead.TabIndex = 3;
             this.dgvLead.RowsAdded += new DataGridViewRowsAddedEventHandler(this.dgvLead_RowsAdded);
             this.dgvLead.DataError += new DataGridViewDataErrorEventHandler(this.dgvLead_DataError);
-            this.dgvLead.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.dgvLead.CellContentClick += new DataGridViewCellEventHandler(this.dgvLead_CellContentClick);
             // 
             // Quarry
             // 
@@ -146,14 +146,14 @@ namespace RateAnalysis
             this.lblDistance.TabIndex = 11;
             this.lblDistance.Text = "Total Length";
             // 
-            // lblMeterial
+            // lblMaterial
             // 
-            this.lblMeterial.AutoSize = true;
-            this.lblMeterial.Location = new Point(6, 40);
-            this.lblMeterial.Name = "lblMeterial";
-            this.lblMeterial.Size = new Size(44, 13);
-            this.lblMeterial.TabIndex = 13;
-            this.lblMeterial.Text = "Material";
+            this.lblMaterial.AutoSize = true;
+            this.lblMaterial.Location = new Point(6, 40);
+            this.lblMaterial.Name = "lblMaterial";
+            this.lblMaterial.Size = new Size(44, 13);
+            this.lblMaterial.TabIndex = 13;
+            this.lblMaterial.Text = "Material";
             // 
             // btnCancel
             // 
@@ -182,7 +182,7 @@ namespace RateAnalysis
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Controls.Add(this.btnCancel);
             this.groupBox1.Controls.Add(this.dgvLead);
-            this.groupBox1.Controls.Add(this.lblMeterial);
+            this.groupBox1.Controls.Add(this.lblMaterial);
             this.groupBox1.Controls.Add(this.txtRoadLength);
             this.groupBox1.Controls.Add(this.txtMaterial);
             this.groupBox1.Controls.Add(this.btnCalc);
@@ -220,14 +220,14 @@ namespace RateAnalysis
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "LeadCalculator";
             this.FormClosing += new FormClosingEventHandler(this.LeadCalculator_FormClosing);
-            this.Load += new EventHandler(this.LeadClaculator_Load);
+            this.Load += new EventHandler(this.LeadCalculator_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvLead)).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);
         }
 
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvLead_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 
         }
@@ -239,7 +239,7 @@ namespace RateAnalysis
             dgvLead.Rows[e.RowIndex].Cells[0].Value = e.RowIndex + 1;
         }
 
-        private void LeadClaculator_Load(object sender, EventArgs e)
+        private void LeadCalculator_Load(object sender, EventArgs e)
         {
             // Typed columns make the grid reject non-numeric text and raise DataError, so bad
             // entries in Fixed Lead or Chainage never reach the calculation as strings.
