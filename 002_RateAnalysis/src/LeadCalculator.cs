@@ -28,8 +28,7 @@ namespace RateAnalysis
         Excel::Application xlObj = new Excel::Application();
         Excel::Workbooks wbs;
         Excel::Workbook wb;
-        Excel::Sheets s1;
-        Excel::Worksheet xlWS;
+        Excel::Sheets sheets;
         Excel::Worksheet ws1;
         public LeadCalculator()
         {
@@ -254,8 +253,7 @@ namespace RateAnalysis
             string xlPath = RAMenu.SavePath.Substring(0, RAMenu.SavePath.LastIndexOf("\\")) + "\\Lead Statements.xls";
             System.IO.FileInfo f = new System.IO.FileInfo(xlPath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             wbs.Close();
-            System.Diagnostics.Process[] myP = System.Diagnostics.Process.GetProcessesByName("Excel");
-            foreach (System.Diagnostics.Process p in myP)
+            foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcessesByName("Excel"))
             {
                 p.Close();
             }
@@ -271,7 +269,7 @@ namespace RateAnalysis
             }
             // Sheets are taken from whichever workbook was opened or added, so later code works
             // the same either way.
-            s1 = (Excel.Sheets)wb.Worksheets;
+            sheets = wb.Worksheets;
         }
 
         /// <summary>
@@ -304,7 +302,7 @@ namespace RateAnalysis
             }
             points = points.FindAll(x => x >= 0 && x <= length);
             points.Sort();
-            ws1 = (Excel.Worksheet)s1.get_Item(1);
+            ws1 = (Excel.Worksheet)sheets.get_Item(1);
             int n = 1;
             while (ws1.get_Range("A" + n, Type.Missing).Value2 != null)
                 n++;
