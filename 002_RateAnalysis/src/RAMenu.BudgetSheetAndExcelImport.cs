@@ -17,7 +17,6 @@ namespace RateAnalysis
         /// </summary>
         private void WriteReport(ref Excel._Worksheet rxlWS)
         {
-            Hashtable record = new Hashtable();
             // Four copies of the same file are loaded so each DataView has its own filter and
             // sort. The nested loops change the inner views' RowFilter while the outer views are
             // still being enumerated, so they cannot share one table view.
@@ -25,14 +24,14 @@ namespace RateAnalysis
 
             ds.ReadXml(strReportPath + "Budget.xml");
 
-            dsProject.NewDataSet dsRoot = new dsProject.NewDataSet();
-            dsRoot.ReadXml(strReportPath + "Budget.xml");
-
             dsProject.NewDataSet dsHead = new dsProject.NewDataSet();
             dsHead.ReadXml(strReportPath + "Budget.xml");
 
             dsProject.NewDataSet dsSubHead = new dsProject.NewDataSet();
             dsSubHead.ReadXml(strReportPath + "Budget.xml");
+
+            dsProject.NewDataSet dsSubSubHead = new dsProject.NewDataSet();
+            dsSubSubHead.ReadXml(strReportPath + "Budget.xml");
 
 
             ArrayList colRoot = new ArrayList();
@@ -42,16 +41,16 @@ namespace RateAnalysis
             DataView dv = ds.Tables["Data"].DefaultView;
             dv.Sort = "SubRoot Asc";
 
-            DataView dvHead = dsRoot.Tables["Data"].DefaultView;
-            DataView dvSubHead = dsHead.Tables["Data"].DefaultView;
-            DataView dvSubSubHead = dsSubHead.Tables["Data"].DefaultView;
+            DataView dvHead = dsHead.Tables["Data"].DefaultView;
+            DataView dvSubHead = dsSubHead.Tables["Data"].DefaultView;
+            DataView dvSubSubHead = dsSubSubHead.Tables["Data"].DefaultView;
 
             int rootTtlRow = 0; int headTtlRow = 0; int subHeadTtlRow = 0;
 
             // The grand total sums from the row below the starting row, so a root-level first row
             // is counted (a header row's G is empty). If the report starts with cntRow at 4, the
             // total covers G5 down to the row above the Total line.
-            int cntRow1 = 0; cntRow1 = cntRow + 1;
+            int cntRow1 = cntRow + 1;
             foreach (DataRowView drv in dv)
             {
                 // Rows with no SubRoot have no group header. They are written directly, with no
@@ -287,8 +286,8 @@ namespace RateAnalysis
             rg.Value2 = " Of CA";
 
             ds = null;
-            dsHead = null;
             dsSubHead = null;
+            dsSubSubHead = null;
         }
 
 
@@ -480,29 +479,29 @@ namespace RateAnalysis
                     {
                         foreach (DataRowView dr in dv)
                         {
-                            rg = (Excel.Range)objWS.get_Range("B" + j, Type.Missing);
+                            rg = objWS.get_Range("B" + j, Type.Missing);
                             rg.Select();
                             if (rg.Value2 != null)
                                 dr["PriceRef"] = rg.Value2.ToString();
                             else
                                 dr["PriceRef"] = "";
-                            rg = (Excel.Range)objWS.get_Range("C" + j, Type.Missing);
+                            rg = objWS.get_Range("C" + j, Type.Missing);
 
-                            rg = (Excel.Range)objWS.get_Range("D" + j, Type.Missing);
+                            rg = objWS.get_Range("D" + j, Type.Missing);
                             rg.Select();
                             if (rg.Value2 != null)
                                 dr["Unit"] = rg.Value2.ToString();
                             else
                                 dr["Unit"] = "";
 
-                            rg = (Excel.Range)objWS.get_Range("E" + j, Type.Missing);
+                            rg = objWS.get_Range("E" + j, Type.Missing);
                             rg.Select();
                             if (rg.Value2 != null)
                                 dr["Quantity"] = Convert.ToDouble(rg.Value2);
                             else
                                 dr["Quantity"] = 0;
 
-                            rg = (Excel.Range)objWS.get_Range("F" + j, Type.Missing);
+                            rg = objWS.get_Range("F" + j, Type.Missing);
                             rg.Select();
                             if (rg.Value2 != null)
                                 dr["PriceDescription"] = rg.Value2.ToString();
@@ -543,7 +542,7 @@ namespace RateAnalysis
             int sn = 1;
             for (; sn <= ws.Rows.Count; sn++)
             {
-                rg = (Excel.Range)ws.get_Range("A" + sn, Type.Missing);
+                rg = ws.get_Range("A" + sn, Type.Missing);
                 if (rg.Value2 == null) return sn - 2;
                 if (rg.Value2.ToString().Trim() == "") return sn - 2;
             }
@@ -561,14 +560,14 @@ namespace RateAnalysis
         private void ClearAllNormsLinks(string path, BackgroundWorker worker, DoWorkEventArgs e)
         {
             int rowCnt = 0;
-            int RowV = FilterBoq.dsProj.Tables["BOQ"].Rows.Count;
+            int rowTotal = FilterBoq.dsProj.Tables["BOQ"].Rows.Count;
             foreach (System.Data.DataRow dr in FilterBoq.dsProj.Tables["BOQ"].Rows)
             {
                 rowCnt++;
                 // The integer percentage uses the current row number. With 200 rows, row 50
                 // reports 25. An empty table never enters the loop, so there is no division by
                 // zero.
-                worker.ReportProgress((int)Convert.ToInt16((rowCnt * 100) / RowV));
+                worker.ReportProgress(Convert.ToInt16((rowCnt * 100) / rowTotal));
                 dr["LinkStatus"] = "N";
                 dr["LinkTO"] = 0;
             }
