@@ -23,14 +23,13 @@ namespace RateAnalysis
             Excel.Range range;
             Excel.Workbooks workbooks;
             Excel.Sheets xlSheets;
-            int i = 4, inoofrows;
-            double qty, LBasicCost , tqty,tqty2, LLpH, t, totalCost,fuelCost, smallItemCostper;
+            int i = 4;
+            double LBasicCost , tqty,tqty2, LLife, fuelQty;
             DataView Lresview;
-            int c, lresviewcount, lresviewrows;
-            DataRowView lrow;
+            int c, lresviewcount, firstDataRow;
             string opt;
             DataRow[] lnbrows;
-            DataRow lrows,lboqrow;
+            DataRow lboqrow;
             DataRow[] lboqrows;
             //Create COM Objects. Create a COM object for everything that is referenced
 
@@ -44,7 +43,7 @@ namespace RateAnalysis
             workbook = workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
             xlSheets = workbook.Worksheets;
             worker.ReportProgress(15);
-            worksheet = (Excel._Worksheet)xlSheets.get_Item((object)1);
+            worksheet = (Excel._Worksheet)xlSheets.get_Item(1);
             // Execution goes on after the message, so a null sheet would throw on the next line.
             if (worksheet == null)
             {
@@ -147,9 +146,7 @@ namespace RateAnalysis
             i = 4;
                tqty = 0;
                tqty2 = 0;
-               t = 0;
-               totalCost = 0;
-               fuelCost = 0;
+               fuelQty = 0;
                
                // The filter keeps only rows whose ResCat is Machinery, sorted by item name. Sort
                // and RowFilter are set on the table's shared DefaultView, so they stay in force
@@ -160,17 +157,16 @@ namespace RateAnalysis
                c = 0;
                lresviewcount = Lresview.Count;
                // This keeps the first data row, 4, so the SUM below covers every machine row.
-               lresviewrows =i;
+               firstDataRow =i;
                foreach (DataRowView row in Lresview)
                {
                   
-                   // Running figures are reset for each machine. fuelCost alone keeps adding up
+                   // Running figures are reset for each machine. fuelQty alone keeps adding up
                    // across all rows.
                    tqty = 0;
                    tqty2 = 0;
-                   LLpH = 0;
+                   LLife = 0;
                    LBasicCost = 0;
-                   smallItemCostper = 0;
             
                    // Machine rows take progress from 30 up to about 80. Integer division happens
                    // before the conversion, so with 10 rows and c = 3 this reports 30 + 300/10/2 =
@@ -248,8 +244,8 @@ namespace RateAnalysis
                    range.Cells.ColumnWidth = 10;
                    range.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                    range.NumberFormat = "#,#0.00";
-                   LLpH = Convert.ToDouble(row["ResLife"]);
-                   range.Value2 = LLpH.ToString("#,#.00");
+                   LLife = Convert.ToDouble(row["ResLife"]);
+                   range.Value2 = LLife.ToString("#,#.00");
 
                    range = worksheet.get_Range("H" + i.ToString());
                    range.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -273,9 +269,9 @@ namespace RateAnalysis
                    
                   
                    i++;
-                   // This adds to the fuel quantity in litres, not money, even though the variable
-                   // is named fuelCost. That total fills the "Fuel Reqd." row.
-                   if (row["ResCat"].ToString().Trim().ToLower() == "machinery") fuelCost += tqty2;
+                   // This adds to the fuel quantity in litres, not money. That total fills the
+                   // "Fuel Reqd." row.
+                   if (row["ResCat"].ToString().Trim().ToLower() == "machinery") fuelQty += tqty2;
                    c++;
                }
                
@@ -302,7 +298,7 @@ namespace RateAnalysis
                range.NumberFormat = "#,#0.00";
                // When there are no machine rows, i is still 4: SUM(I4:I3) would take in this cell
                // itself (a circular reference), so the total is 0.
-               range.Formula = i > lresviewrows ? "=SUM(I" + lresviewrows + ":I" + (i - 1).ToString() + ")" : "0";
+               range.Formula = i > firstDataRow ? "=SUM(I" + firstDataRow + ":I" + (i - 1).ToString() + ")" : "0";
 
                i++;
                range = worksheet.get_Range("A" + i.ToString(), "I" + i.ToString());
@@ -325,7 +321,7 @@ namespace RateAnalysis
                   
                range.Borders.Weight = 1;
                range.NumberFormat = "#,#0.00";
-               range.Value2 = fuelCost.ToString("#,#.00");
+               range.Value2 = fuelQty.ToString("#,#.00");
 
                i++;
                range = worksheet.get_Range("A" + i.ToString(), "I" + i.ToString());
