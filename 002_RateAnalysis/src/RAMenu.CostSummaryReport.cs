@@ -297,15 +297,15 @@ namespace RateAnalysis
                     {
                         // Running cost per norm: norm quantity times the resource's LPH times the
                         // fuel price.
-                        double resource00 = Convert.ToDouble(normsRow["NormsQty"]) * Convert.ToDouble(resRow["ResLPH"]) * Fuel;
+                        double dblFuelCost = Convert.ToDouble(normsRow["NormsQty"]) * Convert.ToDouble(resRow["ResLPH"]) * Fuel;
                         // Lead cost per unit of resource: lead times lead rate.
-                        double resource02 = Convert.ToDouble(resRow["ResLead"]) * Convert.ToDouble(resRow["ResLeadRate"]);
+                        double dblLeadCost = Convert.ToDouble(resRow["ResLead"]) * Convert.ToDouble(resRow["ResLeadRate"]);
                         // Example: NormsQty 2, ResLPH 3, Fuel 1.5 gives 9. Lead 4 at 0.5 gives 2,
                         // and ResRate 10 then gives 9 + 2 * (2 + 10) = 33.
-                        double resource01 = resource00 + Convert.ToDouble(normsRow["NormsQty"]) * (resource02 + Convert.ToDouble(resRow["ResRate"]));
+                        double dblNormCost = dblFuelCost + Convert.ToDouble(normsRow["NormsQty"]) * (dblLeadCost + Convert.ToDouble(resRow["ResRate"]));
                         // Each norm is rounded to 2 decimals before it is added, so the item cost
                         // is a sum of rounded parts.
-                        dblCost += Math.Round(resource01, 2);
+                        dblCost += Math.Round(dblNormCost, 2);
                     }
                 }
 
@@ -377,8 +377,8 @@ namespace RateAnalysis
                 matrix.ColumnWidth = 8;
                 // This value is in percent (×100), so an item taking more than 1% of the grand
                 // total is shown in red.
-                double myformula = Convert.ToDouble(de.Value) / dblTotalCost * 100;
-                if (myformula > 1)
+                double dblPercent = Convert.ToDouble(de.Value) / dblTotalCost * 100;
+                if (dblPercent > 1)
                 {
                     matrix.Font.ColorIndex = 3;//Red                
                 }
