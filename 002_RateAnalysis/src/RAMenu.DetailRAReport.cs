@@ -41,8 +41,8 @@ namespace RateAnalysis
             ArrayList arLabour, arMach, arMat, arLS;
             double RaQty = 0;
             // Rows 1 and 2 hold the sheet titles, so item blocks start at row 3. i counts
-            // processed BOQ rows and i1 is their total, used only for progress.
-            int currentRow = 3, srNo = 1, i = 0, i1 = FilterBoq.dsProj.Tables[0].Rows.Count;
+            // processed BOQ rows and boqCount is their total, used only for progress.
+            int currentRow = 3, srNo = 1, i = 0, boqCount = FilterBoq.dsProj.Tables[0].Rows.Count;
             // Overheads, contingency and profit are fractions, not percentages (the label below
             // multiplies each by 100). Their sum is applied once to the direct cost per unit. For
             // example 0.10 + 0.05 + 0.10 gives 0.25.
@@ -100,7 +100,7 @@ namespace RateAnalysis
                 // Maps item progress onto the 25 to 50 percent band, using integer division. For
                 // example, with 8 items, item 4 gives 4*100/8 = 50, then 50/4 = 12, so 37 is
                 // reported, and the last item reports 50.
-                worker.ReportProgress(25 + Convert.ToInt16(i * 100 / i1 / 4));
+                worker.ReportProgress(25 + Convert.ToInt16(i * 100 / boqCount / 4));
                 // Group lists are rebuilt for every BOQ item, so resources never carry over
                 // between items.
                 arLabour = new ArrayList();
@@ -388,11 +388,11 @@ namespace RateAnalysis
                     rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                     rg.Value2 = "LumpSum";
                     currentRow++;
-                    foreach (DataRow drML in arLS)
+                    foreach (DataRow drLS in arLS)
                     {
                         // The link row is looked up again to get this item's norms quantity and
                         // remarks for the lump-sum resource.
-                        DataRow[] drBoqResource = FilterBoq.dsProj.Tables[1].Select("Boqid='" + drRA["BoqID"].ToString().Trim() + "' and ResId='" + drML["ResId"].ToString().Trim() + "'");
+                        DataRow[] drBoqResource = FilterBoq.dsProj.Tables[1].Select("Boqid='" + drRA["BoqID"].ToString().Trim() + "' and ResId='" + drLS["ResId"].ToString().Trim() + "'");
                         DataRow drRFinal = drBoqResource[0];
                         rg = worksheet.get_Range("A" + currentRow.ToString(), "J" + currentRow.ToString());
                         rg.Select();
@@ -404,10 +404,10 @@ namespace RateAnalysis
                         rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                         rg = worksheet.get_Range("A" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 30;
-                        rg.Value2 = drML["ResItem"].ToString();
+                        rg.Value2 = drLS["ResItem"].ToString();
                         rg = worksheet.get_Range("B" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 5;
-                        rg.Value2 = drML["ResUnit"].ToString();
+                        rg.Value2 = drLS["ResUnit"].ToString();
                         rg = worksheet.get_Range("C" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 8;
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -417,30 +417,30 @@ namespace RateAnalysis
                         rg.NumberFormat = "#,#0.00";
                         rg.Cells.ColumnWidth = 8;
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
-                        rg.Value2 = Math.Round(Convert.ToDouble(drML["ResRate"]), 2).ToString("#,#.00");
+                        rg.Value2 = Math.Round(Convert.ToDouble(drLS["ResRate"]), 2).ToString("#,#.00");
                         rg = worksheet.get_Range("E" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 10;
                         rg.NumberFormat = "#,#0.00";
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
-                        rg.Value2 = Math.Round(Convert.ToDouble(drML["ResLeadRate"]), 2).ToString("#,#.00");
+                        rg.Value2 = Math.Round(Convert.ToDouble(drLS["ResLeadRate"]), 2).ToString("#,#.00");
                         rg = worksheet.get_Range("F" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 8;
                         rg.NumberFormat = "#,#0.000";
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
-                        rg.Value2 = Math.Round(Convert.ToDouble(drML["ResLead"]), 3).ToString("#,#.000");
+                        rg.Value2 = Math.Round(Convert.ToDouble(drLS["ResLead"]), 3).ToString("#,#.000");
                         rg = worksheet.get_Range("G" + currentRow.ToString(), Type.Missing);
                         rg.Cells.ColumnWidth = 12;
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                         rg.NumberFormat = "#,#0.00";
-                        rg.Value2 = Math.Round(Convert.ToDouble(drML["ResLPH"]), 2).ToString("#,#.00");
+                        rg.Value2 = Math.Round(Convert.ToDouble(drLS["ResLPH"]), 2).ToString("#,#.00");
                         rg = worksheet.get_Range("H" + currentRow.ToString(), Type.Missing);
                         rg.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                         rg.Cells.ColumnWidth = 8;
-                        double ResFuel = Convert.ToDouble(drRFinal["NormsQty"]) * Convert.ToDouble(drML["ResLPH"]) * Fuel;
-                        double ResLeadTotal = Convert.ToDouble(drML["ResLead"]) * Convert.ToDouble(drML["ResLeadRate"]);
+                        double ResFuel = Convert.ToDouble(drRFinal["NormsQty"]) * Convert.ToDouble(drLS["ResLPH"]) * Fuel;
+                        double ResLeadTotal = Convert.ToDouble(drLS["ResLead"]) * Convert.ToDouble(drLS["ResLeadRate"]);
                         // Fuel, carriage and rate are combined exactly as in the labour group, so
                         // lump-sum lines can carry fuel and carriage too.
-                        double TotalCost2 = (ResFuel + (Convert.ToDouble(drRFinal["NormsQty"]) * (ResLeadTotal + Convert.ToDouble(drML["ResRate"]))));
+                        double TotalCost2 = (ResFuel + (Convert.ToDouble(drRFinal["NormsQty"]) * (ResLeadTotal + Convert.ToDouble(drLS["ResRate"]))));
                         TotalCostEquiv += Math.Round(TotalCost2, 2);
                         TotalCostLS += Math.Round(TotalCost2, 2);
                         rg.NumberFormat = "#,#0.00";
