@@ -185,26 +185,20 @@ namespace RateAnalysis
                 oRng = objSheet.get_Range("D" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblRatedr = Convert.ToDouble(dr["ResRate"]);
                 // The value is written as a formatted string, not a number. Excel may then keep it
                 // as text, so the column NumberFormat set above may not apply, and the "#,#" group
                 // separator follows the current culture. A value between 0 and 1 shows without a
                 // leading digit, so 0.5 becomes ".50".
-                string Rate = dblRatedr.ToString("#,#.00");
-                oRng.Value2 = Rate;
+                oRng.Value2 = Convert.ToDouble(dr["ResRate"]).ToString("#,#.00");
                 oRng = objSheet.get_Range("E" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblLeadd = Convert.ToDouble(dr["ResLead"]);
-                string Leadd = dblLeadd.ToString("#,#.00");
-                oRng.Value2 = Leadd;
+                oRng.Value2 = Convert.ToDouble(dr["ResLead"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("F" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblFueld = Convert.ToDouble(dr["ResLPH"]);
-                string Fueld = dblFueld.ToString("#,#.00");
-                oRng.Value2 = Fueld;
+                oRng.Value2 = Convert.ToDouble(dr["ResLPH"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("G" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
@@ -231,8 +225,7 @@ namespace RateAnalysis
                 oRng.NumberFormat = "#,#0.00";
                 // The sum is rounded to two decimals, as shown. With "#,#.00", a zero total shows
                 // as ".00".
-                string Qty = Math.Round(dblQty, 2).ToString("#,#.00");
-                oRng.Value2 = Qty;
+                oRng.Value2 = Math.Round(dblQty, 2).ToString("#,#.00");
 
                 Row++;
             }
@@ -278,23 +271,17 @@ namespace RateAnalysis
                 oRng = objSheet.get_Range("D" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblRatedr = Convert.ToDouble(dr["ResRate"]);
-                string Rate = dblRatedr.ToString("#,#.00");
-                oRng.Value2 = Rate;
+                oRng.Value2 = Convert.ToDouble(dr["ResRate"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("E" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblLeadd = Convert.ToDouble(dr["ResLead"]);
-                string Leadd = dblLeadd.ToString("#,#.00");
-                oRng.Value2 = Leadd;
+                oRng.Value2 = Convert.ToDouble(dr["ResLead"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("F" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblFueld = Convert.ToDouble(dr["ResLPH"]);
-                string Fueld = dblFueld.ToString("#,#.00");
-                oRng.Value2 = Fueld;
+                oRng.Value2 = Convert.ToDouble(dr["ResLPH"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("G" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
@@ -311,8 +298,7 @@ namespace RateAnalysis
                     dblQty = dblQty + (Convert.ToDouble(drBID["Quantity"]) * Convert.ToDouble(drBRA["NormsQty"]) / Convert.ToDouble(drBID["RAQty"]));
                 }
                 oRng.NumberFormat = "#,#0.00";
-                string Qty = Math.Round(dblQty, 2).ToString("#,#.00");
-                oRng.Value2 = Qty;
+                oRng.Value2 = Math.Round(dblQty, 2).ToString("#,#.00");
 
                 Row++;
             }
@@ -358,23 +344,17 @@ namespace RateAnalysis
                 oRng = objSheet.get_Range("D" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblRatedr = Convert.ToDouble(dr["ResRate"]);
-                string Rate = dblRatedr.ToString("#,#.00");
-                oRng.Value2 = Rate;
+                oRng.Value2 = Convert.ToDouble(dr["ResRate"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("E" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblLeadd = Convert.ToDouble(dr["ResLead"]);
-                string Leadd = dblLeadd.ToString("#,#.00");
-                oRng.Value2 = Leadd;
+                oRng.Value2 = Convert.ToDouble(dr["ResLead"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("F" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblFueld = Convert.ToDouble(dr["ResLPH"]);
-                string Fueld = dblFueld.ToString("#,#.00");
-                oRng.Value2 = Fueld;
+                oRng.Value2 = Convert.ToDouble(dr["ResLPH"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("G" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
@@ -391,8 +371,7 @@ namespace RateAnalysis
                     dblQty = dblQty + (Convert.ToDouble(drBID["Quantity"]) * Convert.ToDouble(drBRA["NormsQty"]) / Convert.ToDouble(drBID["RAQty"]));
                 }
                 oRng.NumberFormat = "#,#0.00";
-                string Qty = Math.Round(dblQty, 2).ToString("#,#.00");
-                oRng.Value2 = Qty;
+                oRng.Value2 = Math.Round(dblQty, 2).ToString("#,#.00");
 
                 Row++;
             }
@@ -441,23 +420,17 @@ namespace RateAnalysis
                 oRng = objSheet.get_Range("D" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblRatedr = Convert.ToDouble(dr["ResRate"]);
-                string Rate = dblRatedr.ToString("#,#.00");
-                oRng.Value2 = Rate;
+                oRng.Value2 = Convert.ToDouble(dr["ResRate"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("E" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblLeadd = Convert.ToDouble(dr["ResLead"]);
-                string Leadd = dblLeadd.ToString("#,#.00");
-                oRng.Value2 = Leadd;
+                oRng.Value2 = Convert.ToDouble(dr["ResLead"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("F" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
                 oRng.NumberFormat = "#,#0.00";
-                double dblFueld = Convert.ToDouble(dr["ResLPH"]);
-                string Fueld = dblFueld.ToString("#,#.00");
-                oRng.Value2 = Fueld;
+                oRng.Value2 = Convert.ToDouble(dr["ResLPH"]).ToString("#,#.00");
 
                 oRng = objSheet.get_Range("G" + Row.ToString());
                 oRng.Cells.HorizontalAlignment = XlHAlign.xlHAlignRight;
@@ -474,8 +447,7 @@ namespace RateAnalysis
                     dblQty = dblQty + (Convert.ToDouble(drBID["Quantity"]) * Convert.ToDouble(drBRA["NormsQty"]) / Convert.ToDouble(drBID["RAQty"]));
                 }
                 oRng.NumberFormat = "#,#0.00";
-                string Qty = Math.Round(dblQty, 2).ToString("#,#.00");
-                oRng.Value2 = Qty;
+                oRng.Value2 = Math.Round(dblQty, 2).ToString("#,#.00");
 
                 Row++;
             }
