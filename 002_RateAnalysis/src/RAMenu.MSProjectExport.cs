@@ -142,7 +142,7 @@ namespace RateAnalysis
         }
         private void AddResourcesToProject(ref dsProject.NewDataSet dsProj)
         {
-            DataTable dt = (DataTable)dsProj.Tables[2];
+            DataTable dt = dsProj.Tables[2];
             DataView dv = dt.DefaultView;
             dv.Sort = "ResItem Asc";
 
@@ -165,13 +165,13 @@ namespace RateAnalysis
                 dblLead = Convert.ToDouble(drv["ResLead"]);
                 // The sheet rate is the base rate plus lead distance times the lead rate. Example:
                 // 100 + 5 × 2 gives 110.00.
-                double dbl = dblResRate + (dblLead * dblLeadRate);
+                double dblStandardRate = dblResRate + (dblLead * dblLeadRate);
                 // The cleaned name is written back to the row because the task assignment string
                 // reads ResItem from this same table.
                 string strResItem = drv["ResItem"].ToString().Replace('[', '(').Replace(',', ';');
                 strResItem = strResItem.Replace(']', ')');
                 drv["ResItem"] = strResItem;
-                AddResource(Row, strResItem, "Material", dbl.ToString("##0.00"), drv["ResCat"].ToString(), drv["ResUnit"].ToString());
+                AddResource(Row, strResItem, "Material", dblStandardRate.ToString("##0.00"), drv["ResCat"].ToString(), drv["ResUnit"].ToString());
                 Row++;
             }
 
@@ -196,10 +196,8 @@ namespace RateAnalysis
 		{
 			try
 			{
-                DateTime stDate = this.stDate;
                 int DateOFStartId = 0;
                 
-                object MissingValue = System.Reflection.Missing.Value;
                 objMSP.OptionsView(MissingValue, 1, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue);
                 int iRow = 1;
 
@@ -229,9 +227,9 @@ namespace RateAnalysis
                 // rates together, so the base is recovered by dividing by one plus their sum.
                 // Example: amount 1,150,000 with admin 0.10, contingency 0.03, profit 0.02 gives
                 // base 1,000,000 and contingency cost 30,000.
-                double dblAdminFixed = (ContractAmount / (1 + (AdminCharges + Contingency + ContProfit))) * (Contingency);
+                double dblFixedCost = (ContractAmount / (1 + (AdminCharges + Contingency + ContProfit))) * (Contingency);
                 objMSP.SelectTaskField(iRow, "Fixed Cost", false);
-                objMSP.SetTaskField("Fixed Cost", dblAdminFixed.ToString(), MissingValue, MissingValue, iRow);
+                objMSP.SetTaskField("Fixed Cost", dblFixedCost.ToString(), MissingValue, MissingValue, iRow);
                 objMSP.SelectTaskField(iRow, "Duration", false);
                 objMSP.SetTaskField("Duration", AdminFixedDuration.ToString(), MissingValue, MissingValue, iRow);
                 iRow++;
@@ -239,9 +237,9 @@ namespace RateAnalysis
                 // Enter Admin Running Task
                 objMSP.SelectTaskField(iRow, "Name", false);
                 objMSP.SetTaskField("Name", "AdminRunning", MissingValue, MissingValue, iRow);
-                dblAdminFixed = (ContractAmount / (1 + (AdminCharges + Contingency + ContProfit))) * (AdminCharges);
+                dblFixedCost = (ContractAmount / (1 + (AdminCharges + Contingency + ContProfit))) * (AdminCharges);
                 objMSP.SelectTaskField(iRow, "Fixed Cost", false);
-                objMSP.SetTaskField("Fixed Cost", dblAdminFixed.ToString(), MissingValue, MissingValue, iRow);
+                objMSP.SetTaskField("Fixed Cost", dblFixedCost.ToString(), MissingValue, MissingValue, iRow);
                 objMSP.SelectTaskField(iRow, "Duration", false);
                 // Running admin spans the rest of the contract after the fixed part, with a month
                 // counted as 30 days. Example: 12 months and 60 fixed days give 300.
@@ -265,9 +263,9 @@ namespace RateAnalysis
 
                 objMSP.SelectTaskField(iRow, "Name", false);
                 objMSP.SetTaskField("Name", "Operating Profit", MissingValue, MissingValue, iRow);
-                dblAdminFixed = (ContractAmount / (1 + (AdminCharges + Contingency + ContProfit))) * (ContProfit);
+                dblFixedCost = (ContractAmount / (1 + (AdminCharges + Contingency + ContProfit))) * (ContProfit);
                 objMSP.SelectTaskField(iRow, "Fixed Cost", false);
-                objMSP.SetTaskField("Fixed Cost", dblAdminFixed.ToString(), MissingValue, MissingValue, iRow);
+                objMSP.SetTaskField("Fixed Cost", dblFixedCost.ToString(), MissingValue, MissingValue, iRow);
                 objMSP.SelectTaskField(iRow, "Duration", false);
                 objMSP.SetTaskField("Duration", ((Duration * 30) - AdminFixedDuration).ToString(), MissingValue, MissingValue, iRow);
                 iRow++;
@@ -289,7 +287,6 @@ namespace RateAnalysis
         private void BeforeSynchronization(ref int iRow, int iDateOFStartId)
         {
             string strHeading = "!";
-            object MissingValue = System.Reflection.Missing.Value;
             int iNewGroupRow = iRow;
             // Prepare Tasks List from RateAnalysis DataTable, Pass each Task to Insert Task function
             foreach (DataRow dr in FilterBoq.dsProj.Tables[0].Rows)
@@ -343,32 +340,32 @@ namespace RateAnalysis
                 DataRow[] drrNorms = FilterBoq.dsProj.Tables[1].Select("BoqID='" + dr["BoqId"].ToString() + "'");
 
                 string strResNames = "";
-                bool isM = false;
+                bool haveMachinery = false;
                 double dblFL = 0;
                 foreach (DataRow drNorms in drrNorms)
                 {
                     DataRow[] drr = FilterBoq.dsProj.Tables[2].Select("ResID='" + drNorms["ResID"].ToString() + "'");
                     if (drr.Length > 0)
                     {
-                        DataRow drRA = drr[0];
+                        DataRow drRes = drr[0];
                         // Resource quantity is scaled from the rate-analysis quantity to the bill
                         // quantity. Example: norm 4 per 10 RAQty on a bill quantity of 25 gives
                         // 10. Zero RAQty divides to infinity or NaN rather than throwing, because
                         // the operands are floats.
-                        strResNames = strResNames + drRA["ResItem"].ToString() + "[" + Math.Abs(Math.Round(Convert.ToSingle(drNorms["NormsQty"]) * Convert.ToSingle(dr["Quantity"]) / Convert.ToSingle(dr["RAQty"]), 2)) + "],";
+                        strResNames = strResNames + drRes["ResItem"].ToString() + "[" + Math.Abs(Math.Round(Convert.ToSingle(drNorms["NormsQty"]) * Convert.ToSingle(dr["Quantity"]) / Convert.ToSingle(dr["RAQty"]), 2)) + "],";
 
-                        if (drRA["ResCat"].ToString().Trim().ToLower() == "machinery" && Convert.ToSingle(drRA["ResLPH"]) != 0)
+                        if (drRes["ResCat"].ToString().Trim().ToLower() == "machinery" && Convert.ToSingle(drRes["ResLPH"]) != 0)
                         {
                             // Fuel in litres is norm hours times litres per hour, scaled like the
                             // resource quantity above. It is summed over all machinery on the item
                             // and only added when at least one machine has a nonzero rate.
-                            dblFL += Math.Abs(Math.Round(Convert.ToDouble(drNorms["NormsQty"]) * Convert.ToDouble(drRA["ResLPH"]) * Convert.ToSingle(dr["Quantity"]) / Convert.ToSingle(dr["RAQty"]), 2));
-                            isM = true;
+                            dblFL += Math.Abs(Math.Round(Convert.ToDouble(drNorms["NormsQty"]) * Convert.ToDouble(drRes["ResLPH"]) * Convert.ToSingle(dr["Quantity"]) / Convert.ToSingle(dr["RAQty"]), 2));
+                            haveMachinery = true;
                         }
                     }
                 }
                 dblFL = Math.Round(dblFL, 2);
-                if (isM)
+                if (haveMachinery)
                 {
                     strResNames = strResNames + "Fuel[" + dblFL + "],";
                 }
