@@ -27,8 +27,7 @@ namespace RateAnalysis
             string strResources;
             DataRow drRes;
             bool HaveMachinery;
-            double MachineryQty;
-            DataRow dr;
+            double FuelQty;
             DataRow[] drRess;
             
             // Added tasks are placed by inserting a blank row at iRow. Ordinary tasks overwrite
@@ -90,10 +89,9 @@ namespace RateAnalysis
             drs = FilterBoq.dsProj.Tables[1].Select("BoqID='" + drBOQ["BoqId"].ToString().Replace("'", "''") + "'");
             strResources = "";
             HaveMachinery = false;
-            MachineryQty = 0;
-            foreach (DataRow dr_loopVariable in drs)
+            FuelQty = 0;
+            foreach (DataRow dr in drs)
             {
-                dr = dr_loopVariable;
                 drRess = FilterBoq.dsProj.Tables[2].Select("ResID='" + dr["ResID"].ToString().Replace("'", "''") + "'");
                 if (drRess.Length > 0)
                 {
@@ -115,7 +113,7 @@ namespace RateAnalysis
                         // The fuel figure multiplies the scaled norm by the resource's ResLPH.
                         // With NormsQty 2, ResLPH 8, Quantity 50 and RAQty 10, this adds 80. Only
                         // machinery rows with a non-zero ResLPH add to the fuel total.
-                        MachineryQty += Math.Abs(Math.Round(Convert.ToSingle(dr["NormsQty"]) * Convert.ToDouble(drRes["ResLPH"]) * Convert.ToSingle(drBOQ["Quantity"]) / Convert.ToSingle(drBOQ["RAQty"]), 2));
+                        FuelQty += Math.Abs(Math.Round(Convert.ToSingle(dr["NormsQty"]) * Convert.ToDouble(drRes["ResLPH"]) * Convert.ToSingle(drBOQ["Quantity"]) / Convert.ToSingle(drBOQ["RAQty"]), 2));
                         HaveMachinery = true;
                     }
                 }
@@ -128,7 +126,7 @@ namespace RateAnalysis
                 strResources = string.Concat(
                     strResources, 
                     "Fuel[", 
-                    Math.Round(MachineryQty, 2), 
+                    Math.Round(FuelQty, 2), 
                     "],");
             }
 
@@ -230,7 +228,7 @@ namespace RateAnalysis
             }
         }
 
-        private void FormatReourceSheet()
+        private void FormatResourceSheet()
         {
             objMSP.ViewApply("&Gantt Chart", this.MissingValue, this.MissingValue);
             objMSP.FilePageSetupHeader(System.Reflection.Missing.Value, MSProject.PjAlignment.pjCenter, (strProjName + "\nMonthly Schedule"));
@@ -258,7 +256,6 @@ namespace RateAnalysis
             
             worker.ReportProgress(10);
 
-            object VNULL = System.Reflection.Missing.Value;
             objFilterBoq = (FilterBoq)this.ActiveMdiChild;
             
             objMSP = new MSProject.ApplicationClass();
@@ -275,12 +272,12 @@ namespace RateAnalysis
 
             worker.ReportProgress(15);
 
-            objMSP.FileOpen(SyncMSPPath, false, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, MSProject.PjPoolOpen.pjPoolReadWrite, VNULL, VNULL, VNULL, VNULL);
+            objMSP.FileOpen(SyncMSPPath, false, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MSProject.PjPoolOpen.pjPoolReadWrite, MissingValue, MissingValue, MissingValue, MissingValue);
             
             worker.ReportProgress(18);
 
-            objMSP.OptionsView(VNULL, 1, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL, VNULL);
-            objMSP.ViewApply("Gantt Chart", VNULL, VNULL);
+            objMSP.OptionsView(MissingValue, 1, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue, MissingValue);
+            objMSP.ViewApply("Gantt Chart", MissingValue, MissingValue);
             objMSP.TableApply("Entry");
             
             worker.ReportProgress(20);
@@ -298,8 +295,7 @@ namespace RateAnalysis
             alyzMSP.GetValues alyzMSP;
             string Units;
             int i = 0;
-            int resCnt; 
-            resCnt = FilterBoq.dsProj.Tables[0].Rows.Count;
+            int resCnt = FilterBoq.dsProj.Tables[0].Rows.Count;
             int p;
 
 
@@ -311,16 +307,16 @@ namespace RateAnalysis
                 // never enters the loop, so resCnt is never zero here.
                 p = Convert.ToInt16((i * 100 / resCnt / 2));
                 worker.ReportProgress(22 + p);
-                string zz = dr["Section"].ToString().ToUpper().Trim();
-                if ((zz == null) || (zz == ""))
+                string strCurrSec = dr["Section"].ToString().ToUpper().Trim();
+                if ((strCurrSec == null) || (strCurrSec == ""))
                 {
-                    zz = "Blank Section";
+                    strCurrSec = "Blank Section";
                 }
 
-                if (zz != strSec)
+                if (strCurrSec != strSec)
                 {
                     I++;
-                    strSec = zz;
+                    strSec = strCurrSec;
                 }
 
                     // MS project is not refreshing properly. so just selectin the row to refresh
@@ -456,15 +452,12 @@ namespace RateAnalysis
                     string[] unitItems = Units.Split(Convert.ToChar(";"));
 
                     resCnt = 0;
-                    int totRow; 
-                    totRow = unitItems.Length;
-                    string j;
-                    string[] p1;
+                    int totRow = unitItems.Length;
+                    string[] itemParts;
                     DataRow[] drres;
 
-                    foreach (string j_loopVariable in unitItems)
+                    foreach (string unitItem in unitItems)
                     {
-                        j = j_loopVariable;
                         resCnt++;
                         // The peak-units pass reports from 68 up, and the value is capped at 99 so
                         // 100 is only reported once the work has finished. The last item gives
@@ -483,11 +476,11 @@ namespace RateAnalysis
                         // rest of the list.
                         try
                         {
-                            p1 = j.Split(Convert.ToChar("#"));
-                            drres = FilterBoq.dsProj.Tables[2].Select("ResItem='" + p1[0].Trim().Replace("'", "''") + "'");
+                            itemParts = unitItem.Split(Convert.ToChar("#"));
+                            drres = FilterBoq.dsProj.Tables[2].Select("ResItem='" + itemParts[0].Trim().Replace("'", "''") + "'");
                             if (drres.Length > 0)
                             {
-                                drres[0]["Number1"] = Convert.ToDouble(p1[1]);
+                                drres[0]["Number1"] = Convert.ToDouble(itemParts[1]);
                             }
                         }
                         catch
