@@ -315,27 +315,27 @@ namespace RateAnalysis
 
                 // With a unit cost of 100 and a markup of 0.25, the rate is 100 * 0.25 + 100 =
                 // 125.
-                double dblUnitCost01 = Math.Round(dblUnitCost * dblCondMarkUp + dblUnitCost, 2);
-                double dblCost01 = Math.Round(dblUnitCost01 * Convert.ToDouble(dr["Quantity"]), 2);
+                double dblRate = Math.Round(dblUnitCost * dblCondMarkUp + dblUnitCost, 2);
+                double dblItemCost = Math.Round(dblRate * Convert.ToDouble(dr["Quantity"]), 2);
                 // The grand total adds the same rounded value written to column H, so it matches
                 // the item rows.
-                dblTotalCost += Math.Round(dblUnitCost01 * Convert.ToDouble(dr["Quantity"]), 2);
+                dblTotalCost += Math.Round(dblRate * Convert.ToDouble(dr["Quantity"]), 2);
 
                 matrix = workSheet.get_Range("G" + intRowNo, System.Reflection.Missing.Value);
                 matrix.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                 matrix.NumberFormat = "#,#0.00";
                 matrix.ColumnWidth = 10;
-                matrix.Value2 = dblUnitCost01;
+                matrix.Value2 = dblRate;
 
                 matrix = workSheet.get_Range("H" + intRowNo, System.Reflection.Missing.Value);
                 matrix.Cells.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                 matrix.ColumnWidth = 15;
                 matrix.NumberFormat = "#,#0";
-                matrix.Value2 = dblCost01;
+                matrix.Value2 = dblItemCost;
 
                 // The key is the sheet row of the item and the value is its marked-up cost. Row
                 // numbers only increase, so no key repeats.
-                htblSecVals.Add(intRowNo, dblCost01);
+                htblSecVals.Add(intRowNo, dblItemCost);
                 // Holds the closing cell of the current range, so the next section change or the
                 // end of the loop can finish the formula.
                 strCost = ("H" + intRowNo + ")");
