@@ -54,7 +54,7 @@ namespace RateAnalysis
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.calculatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.leadConvverterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.leadCalculatorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.converterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.steelTableToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.areaVolumeSurfaceAreaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -105,10 +105,10 @@ namespace RateAnalysis
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
             this.aboutRAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.visibleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aaaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.raQuantityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.quantityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.marketRateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.linkAssisgnmentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.linkAssignmentsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newBOQToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsNavigator = new System.Windows.Forms.ToolStrip();
             this.tsbtnFirst = new System.Windows.Forms.ToolStripButton();
@@ -411,7 +411,7 @@ namespace RateAnalysis
             this.lockToolbarsTool.Name = "lockToolbarsTool";
             this.lockToolbarsTool.Size = new System.Drawing.Size(197, 22);
             this.lockToolbarsTool.Text = "Lock Toolbars";
-            this.lockToolbarsTool.Click += new System.EventHandler(this.hideToolbarsToolStripMenuItem_Click);
+            this.lockToolbarsTool.Click += new System.EventHandler(this.lockToolbarsTool_Click);
             // 
             // viewToolStripMenuItem1
             // 
@@ -581,7 +581,7 @@ namespace RateAnalysis
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.calculatorToolStripMenuItem,
-            this.leadConvverterToolStripMenuItem,
+            this.leadCalculatorToolStripMenuItem,
             this.converterToolStripMenuItem,
             this.steelTableToolStripMenuItem,
             this.areaVolumeSurfaceAreaToolStripMenuItem});
@@ -600,16 +600,16 @@ namespace RateAnalysis
             this.calculatorToolStripMenuItem.Text = "&Calculator";
             this.calculatorToolStripMenuItem.Click += new System.EventHandler(this.calculatorToolStripMenuItem_Click);
             // 
-            // leadConvverterToolStripMenuItem
+            // leadCalculatorToolStripMenuItem
             // 
-            this.leadConvverterToolStripMenuItem.Image = global::RateAnalysis.Properties.Resources.RadialChartHS;
-            this.leadConvverterToolStripMenuItem.Name = "leadConvverterToolStripMenuItem";
-            this.leadConvverterToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.ShiftKey) 
+            this.leadCalculatorToolStripMenuItem.Image = global::RateAnalysis.Properties.Resources.RadialChartHS;
+            this.leadCalculatorToolStripMenuItem.Name = "leadCalculatorToolStripMenuItem";
+            this.leadCalculatorToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.ShiftKey) 
             | System.Windows.Forms.Keys.Space) 
             | System.Windows.Forms.Keys.Control)));
-            this.leadConvverterToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
-            this.leadConvverterToolStripMenuItem.Text = "&Lead Calculator";
-            this.leadConvverterToolStripMenuItem.Click += new System.EventHandler(this.leadConvverterToolStripMenuItem_Click);
+            this.leadCalculatorToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
+            this.leadCalculatorToolStripMenuItem.Text = "&Lead Calculator";
+            this.leadCalculatorToolStripMenuItem.Click += new System.EventHandler(this.leadCalculatorToolStripMenuItem_Click);
             // 
             // converterToolStripMenuItem
             // 
@@ -1083,10 +1083,10 @@ namespace RateAnalysis
             // visibleToolStripMenuItem
             // 
             this.visibleToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.aaaToolStripMenuItem,
+            this.raQuantityToolStripMenuItem,
             this.quantityToolStripMenuItem,
             this.marketRateToolStripMenuItem,
-            this.linkAssisgnmentsToolStripMenuItem,
+            this.linkAssignmentsToolStripMenuItem,
             this.newBOQToolStripMenuItem});
             this.visibleToolStripMenuItem.Name = "visibleToolStripMenuItem";
             this.visibleToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.L | System.Windows.Forms.Keys.Alt)));
@@ -1094,13 +1094,13 @@ namespace RateAnalysis
             this.visibleToolStripMenuItem.Text = "InViisible";
             this.visibleToolStripMenuItem.Visible = false;
             // 
-            // aaaToolStripMenuItem
+            // raQuantityToolStripMenuItem
             // 
-            this.aaaToolStripMenuItem.Name = "aaaToolStripMenuItem";
-            this.aaaToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Y | System.Windows.Forms.Keys.Alt)));
-            this.aaaToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
-            this.aaaToolStripMenuItem.Text = "RA Quantity";
-            this.aaaToolStripMenuItem.Click += new System.EventHandler(this.aaaToolStripMenuItem_Click);
+            this.raQuantityToolStripMenuItem.Name = "raQuantityToolStripMenuItem";
+            this.raQuantityToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Y | System.Windows.Forms.Keys.Alt)));
+            this.raQuantityToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
+            this.raQuantityToolStripMenuItem.Text = "RA Quantity";
+            this.raQuantityToolStripMenuItem.Click += new System.EventHandler(this.raQuantityToolStripMenuItem_Click);
             // 
             // quantityToolStripMenuItem
             // 
@@ -1118,13 +1118,13 @@ namespace RateAnalysis
             this.marketRateToolStripMenuItem.Text = "Market Rate";
             this.marketRateToolStripMenuItem.Visible = false;
             // 
-            // linkAssisgnmentsToolStripMenuItem
+            // linkAssignmentsToolStripMenuItem
             // 
-            this.linkAssisgnmentsToolStripMenuItem.Name = "linkAssisgnmentsToolStripMenuItem";
-            this.linkAssisgnmentsToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.L | System.Windows.Forms.Keys.Alt)));
-            this.linkAssisgnmentsToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
-            this.linkAssisgnmentsToolStripMenuItem.Text = "Link Assisgnments";
-            this.linkAssisgnmentsToolStripMenuItem.Click += new System.EventHandler(this.linkAssisgnmentsToolStripMenuItem_Click);
+            this.linkAssignmentsToolStripMenuItem.Name = "linkAssignmentsToolStripMenuItem";
+            this.linkAssignmentsToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.L | System.Windows.Forms.Keys.Alt)));
+            this.linkAssignmentsToolStripMenuItem.Size = new System.Drawing.Size(204, 22);
+            this.linkAssignmentsToolStripMenuItem.Text = "Link Assisgnments";
+            this.linkAssignmentsToolStripMenuItem.Click += new System.EventHandler(this.linkAssignmentsToolStripMenuItem_Click);
             // 
             // newBOQToolStripMenuItem
             // 

@@ -57,7 +57,7 @@ namespace RateAnalysis
                 converterToolStripMenuItem.Checked = false; 
            
         }
-        private void leadConvverterToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void leadCalculatorToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
             // ActiveMdiChild is null when no child form is open (a menu's shortcut still works
@@ -66,7 +66,7 @@ namespace RateAnalysis
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
-                    if (leadConvverterToolStripMenuItem.Checked == false)
+                    if (leadCalculatorToolStripMenuItem.Checked == false)
                     {
                         LeadCalculator frm1 = new LeadCalculator();
                         frm1.Show(objFilterBoq);
@@ -782,7 +782,7 @@ namespace RateAnalysis
                 objAbt.Show(this.ActiveMdiChild);
         }
 
-		private void aaaToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void raQuantityToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
             switch (actForm?.Name)
@@ -795,7 +795,7 @@ namespace RateAnalysis
             objCompose = actForm as Compose;
         }
 
-        private void linkAssisgnmentsToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void linkAssignmentsToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
             switch (actForm?.Name)

@@ -102,7 +102,7 @@ namespace RateAnalysis
         protected internal ToolStripButton tsbbtnNext;
         protected internal ToolStripButton tsbbtnLast;
         protected internal ToolStripTextBox tsGo;
-        private ToolStripMenuItem leadConvverterToolStripMenuItem;
+        private ToolStripMenuItem leadCalculatorToolStripMenuItem;
         private ToolStripMenuItem viewToolStripMenuItem;
         private ToolStripMenuItem toolBarsToolStripMenuItem;
         private System.Windows.Forms.Timer tmLogin;
@@ -176,10 +176,10 @@ namespace RateAnalysis
         private ToolStripSeparator toolStripMenuItem8;
         private ToolStripSeparator toolStripMenuItem9;
         private ToolStripMenuItem visibleToolStripMenuItem;
-        private ToolStripMenuItem aaaToolStripMenuItem;
+        private ToolStripMenuItem raQuantityToolStripMenuItem;
         private ToolStripMenuItem quantityToolStripMenuItem;
         private ToolStripMenuItem marketRateToolStripMenuItem;
-        private ToolStripMenuItem linkAssisgnmentsToolStripMenuItem;
+        private ToolStripMenuItem linkAssignmentsToolStripMenuItem;
         private ToolStripMenuItem newBOQToolStripMenuItem;
         private ToolStripMenuItem windowToolStripMenuItem;
         protected internal ToolStripMenuItem startUpToolStripMenuItem;
@@ -739,7 +739,7 @@ namespace RateAnalysis
         /// When the lock is checked the grips on all four toolbars are hidden so they cannot be
         /// dragged; unchecking shows the grips again.
         /// </summary>
-        private void hideToolbarsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void lockToolbarsTool_Click(object sender, EventArgs e)
         {
             if (lockToolbarsTool.Checked)
             {
