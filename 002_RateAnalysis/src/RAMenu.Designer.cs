@@ -166,7 +166,7 @@ namespace RateAnalysis
             this.bgwSyncMSP = new System.ComponentModel.BackgroundWorker();
             this.bgwClearLinks = new System.ComponentModel.BackgroundWorker();
             this.bgwXlCostSummary = new System.ComponentModel.BackgroundWorker();
-            this.bgwXlMechinerySummary = new System.ComponentModel.BackgroundWorker();
+            this.bgwXlMachinerySummary = new System.ComponentModel.BackgroundWorker();
             this.bgwXlResourceSummary = new System.ComponentModel.BackgroundWorker();
             this.bgwXlDetailRA = new System.ComponentModel.BackgroundWorker();
             this.pBDToSqlRefGanaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1693,12 +1693,12 @@ namespace RateAnalysis
             this.bgwXlCostSummary.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwXlCostSummary_RunWorkerCompleted);
             this.bgwXlCostSummary.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_ProgressChanged);
             // 
-            // bgwXlMechinerySummary
+            // bgwXlMachinerySummary
             // 
-            this.bgwXlMechinerySummary.WorkerReportsProgress = true;
-            this.bgwXlMechinerySummary.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwXlMechinerySummary_DoWork);
-            this.bgwXlMechinerySummary.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwXlMechinerySummary_RunWorkerCompleted);
-            this.bgwXlMechinerySummary.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_ProgressChanged);
+            this.bgwXlMachinerySummary.WorkerReportsProgress = true;
+            this.bgwXlMachinerySummary.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwXlMachinerySummary_DoWork);
+            this.bgwXlMachinerySummary.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwXlMachinerySummary_RunWorkerCompleted);
+            this.bgwXlMachinerySummary.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgw_ProgressChanged);
             // 
             // bgwXlResourceSummary
             // 

@@ -472,7 +472,7 @@ namespace RateAnalysis
         }
 
 
-        private void bgwXlMechinerySummary_DoWork(object sender, DoWorkEventArgs e)
+        private void bgwXlMachinerySummary_DoWork(object sender, DoWorkEventArgs e)
         {
 
             BackgroundWorker worker = sender as BackgroundWorker;
@@ -486,7 +486,7 @@ namespace RateAnalysis
                 e.Cancel = true;
             }
         }
-        private void bgwXlMechinerySummary_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bgwXlMachinerySummary_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Cancelled == true)
             {

@@ -351,12 +351,12 @@ namespace RateAnalysis
                 case "FilterBoq":
                     // Also waits on the cost summary worker, since both reports are produced
                     // through Excel.
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMachinerySummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
                     tsLabelStatus.Text = "Wait! Report generating....";
-                    bgwXlMechinerySummary.RunWorkerAsync();
+                    bgwXlMachinerySummary.RunWorkerAsync();
                     break;
             }//switch End  
             
@@ -372,7 +372,7 @@ namespace RateAnalysis
             switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlResourceSummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMachinerySummary.IsBusy || bgwXlResourceSummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
@@ -393,7 +393,7 @@ namespace RateAnalysis
             switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlDetailRA.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMachinerySummary.IsBusy || bgwXlDetailRA.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar

@@ -233,7 +233,7 @@ namespace RateAnalysis
         protected internal BackgroundWorker bgwSyncMSP;
         private BackgroundWorker bgwClearLinks;
         private BackgroundWorker bgwXlCostSummary;
-        private BackgroundWorker bgwXlMechinerySummary;
+        private BackgroundWorker bgwXlMachinerySummary;
         private BackgroundWorker bgwXlResourceSummary;
         private BackgroundWorker bgwXlDetailRA;
         private ToolStripMenuItem pBDToSqlRefGanaToolStripMenuItem;
