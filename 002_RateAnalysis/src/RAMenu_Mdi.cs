@@ -571,16 +571,16 @@ namespace RateAnalysis
         {
             // The active child is told apart by its Name only: "FilterBoq" refreshes the filter
             // screen and "Compose" builds; the start page is left as it is. With no child open
-            // (the button is off then), tmp is null and reading Name throws.
-            Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            // (the button is off then), actForm is null and reading Name throws.
+            Form actForm = ActiveMdiChild;
+            switch (actForm.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RARefresh();
                     break;
                 case "Compose":
-                    objCompose = (Compose)tmp;
+                    objCompose = (Compose)actForm;
                     objCompose.GoToBuild();
                     break;
             }
@@ -604,11 +604,11 @@ namespace RateAnalysis
         /// </summary>
         private void tsSaveAs_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.btnSaveas();
                     break;
                 default:
@@ -624,15 +624,15 @@ namespace RateAnalysis
         /// </summary>
         private void tsSave_Click_1(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RARefresh();
                     break;
                 case "Compose":
-                    objCompose = (Compose)tmp;
+                    objCompose = (Compose)actForm;
                     objCompose.GoToBuild();
                     break;
             }
@@ -654,8 +654,8 @@ namespace RateAnalysis
         /// </summary>
         private void formatBOQToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                      Map_Excel objMap = new Map_Excel();
@@ -674,8 +674,8 @@ namespace RateAnalysis
         /// </summary>
         private void importDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     ExcelToRA();
@@ -769,8 +769,8 @@ namespace RateAnalysis
         /// </summary>
         private void gridViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq.viewBOQGrid();
@@ -782,8 +782,8 @@ namespace RateAnalysis
 
         private void formViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq.viewBOQFrom();
@@ -798,22 +798,22 @@ namespace RateAnalysis
         /// </summary>
         private void treeViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     break;
             }
         }
 
         private void bOQTasksToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.SetFocusToBOQ();
                     break;
             }
@@ -821,11 +821,11 @@ namespace RateAnalysis
 
         private void normsAssignmentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.SetFocusToNorm();
                     break;
             }
@@ -833,11 +833,11 @@ namespace RateAnalysis
 
         private void resourcesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.SetFocusToRes();
                     break; 
             }
@@ -867,8 +867,8 @@ namespace RateAnalysis
         /// </summary>
         private void firstToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     MoveFirst();
@@ -880,8 +880,8 @@ namespace RateAnalysis
 
         private void previousToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     MovePrevious();
@@ -893,8 +893,8 @@ namespace RateAnalysis
 
         private void nextToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     MoveNext();
@@ -906,8 +906,8 @@ namespace RateAnalysis
 
         private void lastToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     MoveLast();
@@ -924,8 +924,8 @@ namespace RateAnalysis
         /// </summary>
         private void tsbtnGo_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm.Name)
             {
                 case "FilterBoq":
                     // The key filter lets other numerals in, a paste anything, and a long digit
@@ -1005,15 +1005,15 @@ namespace RateAnalysis
         /// </summary>
         private void searchToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.SetFocusSearch();
                     break;
                 case "Compose":
-                   objCompose = (Compose)tmp;
+                   objCompose = (Compose)actForm;
                    objCompose.txtActivity.Focus();
                     break;
             }
@@ -1028,8 +1028,8 @@ namespace RateAnalysis
         /// </summary>
         private void deleteToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     switch (DeleteMode)
