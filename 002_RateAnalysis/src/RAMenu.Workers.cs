@@ -575,7 +575,6 @@ namespace RateAnalysis
         {
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Properties.Settings.Default.PBM_Connection);
             
-            int i=conn.ConnectionTimeout;
             // Open throws when the server cannot be reached; uncaught, Mono ends the program, so
             // the message is shown as the upload's own errors are below.
             try
@@ -599,7 +598,6 @@ namespace RateAnalysis
                 {
 
                     int Resid = Convert.ToInt32(row["ResId"]);
-                    string LeafLet = row["LeafLet"].ToString();
 
                     Byte[] bTest = row["LeafLet"] as Byte[];
                    

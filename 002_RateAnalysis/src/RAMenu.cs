@@ -30,10 +30,7 @@ namespace RateAnalysis
             }
             if (calculatorToolStripMenuItem.Checked == false)
             {
-                System.Diagnostics.Process Pr1 = new System.Diagnostics.Process();
-                // The Process created on the line above is replaced by the one returned from
-                // Start.
-                Pr1 = System.Diagnostics.Process.Start("C:/WINDOWS/system32/Calc.exe");
+                System.Diagnostics.Process.Start("C:/WINDOWS/system32/Calc.exe");
                 calculatorToolStripMenuItem.Checked = true;
             }
             else
@@ -49,8 +46,7 @@ namespace RateAnalysis
             }
             if (converterToolStripMenuItem.Checked == false)
             {
-                System.Diagnostics.Process Pr1 = new System.Diagnostics.Process();
-                Pr1 = System.Diagnostics.Process.Start(strProjectPath + "cou.exe");
+                System.Diagnostics.Process.Start(strProjectPath + "cou.exe");
                 converterToolStripMenuItem.Checked = true;
             }
             else
@@ -81,9 +77,7 @@ namespace RateAnalysis
 
             Excel.Application objXl;
             Excel.Workbooks objWbs;
-            Excel.Worksheet objWs;
             Excel.Workbook objWb;
-            Excel.Sheets objShts;
 
             objXl = new Excel.ApplicationClass();
             objWbs = objXl.Workbooks;
@@ -110,8 +104,7 @@ namespace RateAnalysis
             }
             if (areaVolumeSurfaceAreaToolStripMenuItem.Checked == false)
             {
-                System.Diagnostics.Process Pr1 = new System.Diagnostics.Process();
-                Pr1 = System.Diagnostics.Process.Start(strProjectPath + "calculator.exe");           
+                System.Diagnostics.Process.Start(strProjectPath + "calculator.exe");           
                 areaVolumeSurfaceAreaToolStripMenuItem.Checked = true;
             }
             else
@@ -516,7 +509,6 @@ namespace RateAnalysis
         /// </summary>
         private void MachineryMobilization()
         {            
-            System.Collections.Hashtable ht = new System.Collections.Hashtable();
             OpenFileDialog openFile = new OpenFileDialog();
             object objnull = System.Reflection.Missing.Value;           
             MSProject.Application App = new MSProject.ApplicationClass();
@@ -535,7 +527,6 @@ namespace RateAnalysis
                 // Adds up ResReqd across every norm row for this machine. When no norm row
                 // matches, ResReq is left as DBNull.
                 DataRow[] drArr = Rds.Tables[0].Select("ResItem='" + drv["ResItem"].ToString().Replace("'", "''") + "'");
-                DataRow drTemp = null;
                 Drow = dt.NewRow();
                 Drow["ResId"] = drv["ResId"];
                 Drow["ResItem"] = drv["ResItem"];
@@ -554,7 +545,6 @@ namespace RateAnalysis
                 }
                 dt.Rows.Add(Drow);
             }
-            String startStr = "";
             if (openFile.ShowDialog(this) == DialogResult.OK)
             {             
                 // A second ApplicationClass is created here. The one created at declaration is
@@ -577,14 +567,11 @@ namespace RateAnalysis
                 App.OptionsView(objnull, 1, objnull, objnull, objnull, objnull, objnull, objnull, objnull, objnull, objnull, objnull,
                 objnull, objnull, objnull, objnull, objnull, objnull, objnull, objnull);
                 App.ViewApply("Resource &Sheet", objnull, objnull);
-                ht = new System.Collections.Hashtable();
                 // Runs one row past the resource count, so a sheet holding one more row than the
                 // dataset (for example a blank row) is still covered. Rows whose name does not
                 // match a MachSch item are skipped.
                 for (int i = 1; i <= FilterBoq.dsProj.Tables["Resources"].Rows.Count+1; i++)
                 {
-                    String Name = "";
-                    String Ms = "";
                     try
                     {
                         // If the Name field can't be selected, the Entry table is edited to add a
@@ -600,8 +587,8 @@ namespace RateAnalysis
                     }
                     // Each field is read through the active cell, so every SelectResourceField
                     // must succeed before ActiveCell.Text is used.
-                    Name = App.ActiveCell.Text;
-                    DataRow[] drArr = dt.Select("ResItem='" + Name.Replace("'", "''") + "'");
+                    String resName = App.ActiveCell.Text;
+                    DataRow[] drArr = dt.Select("ResItem='" + resName.Replace("'", "''") + "'");
                     if (drArr.Length > 0)
                     {
                         Drow = drArr[0];

@@ -42,7 +42,6 @@ namespace RateAnalysis
         public static int pbAmount;
         public static string var;
         int AddCnt;
-        double CA = 0, duration = 0;
         public static int BoqCnt = 0;
         public int go = 0;
         public int SrNo = 0;
