@@ -458,8 +458,8 @@ namespace RateAnalysis
                 // The report form reads its data from this XML file, so the file must be written
                 // before the form is shown.
                 ds.WriteXml(strReportPath + "TPR.xml");
-                frmTPR objFrmRA = new frmTPR();
-                objFrmRA.Show();
+                frmTPR objFrmTPR = new frmTPR();
+                objFrmTPR.Show();
 
             }
             catch (Exception excp) { eMsgBox(excp.Message); }             
