@@ -76,7 +76,7 @@ namespace RateAnalysis
 
         private static BrameNexFile PBFDeserialize(String path)
         {
-            BrameNexFile af = new BrameNexFile();
+            BrameNexFile af;
             System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             bf.Binder = new PBFBinder();
@@ -101,7 +101,7 @@ namespace RateAnalysis
 
         private static BrameNexMasterFile PMFDeserialize(String path)
         {
-            BrameNexMasterFile mf = new BrameNexMasterFile();
+            BrameNexMasterFile mf;
             System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             bf.Binder = new PBFBinder();
