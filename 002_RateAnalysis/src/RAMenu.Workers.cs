@@ -599,14 +599,14 @@ namespace RateAnalysis
 
                     int Resid = Convert.ToInt32(row["ResId"]);
 
-                    Byte[] bTest = row["LeafLet"] as Byte[];
+                    Byte[] bLeafLet = row["LeafLet"] as Byte[];
                    
 
-                    if (bTest != null && bTest.Length >= 2 )
+                    if (bLeafLet != null && bLeafLet.Length >= 2 )
                     {
 
                         prmSqlParameter[0] = new System.Data.SqlClient.SqlParameter("@ResId", Resid);
-                        prmSqlParameter[1] = new System.Data.SqlClient.SqlParameter("@Image", bTest);
+                        prmSqlParameter[1] = new System.Data.SqlClient.SqlParameter("@Image", bLeafLet);
 
                         PBMBusinessLayer.ExecuteNonQuery(Properties.Settings.Default.PBM_Connection, "spUpDateImage", prmSqlParameter);
                         
