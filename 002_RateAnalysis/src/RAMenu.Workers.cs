@@ -76,7 +76,7 @@ namespace RateAnalysis
 
         private static BrameNexFile PBFDeserialize(String path)
         {
-            BrameNexFile af = new BrameNexFile();
+            BrameNexFile af;
             System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             bf.Binder = new PBFBinder();
@@ -101,7 +101,7 @@ namespace RateAnalysis
 
         private static BrameNexMasterFile PMFDeserialize(String path)
         {
-            BrameNexMasterFile mf = new BrameNexMasterFile();
+            BrameNexMasterFile mf;
             System.IO.FileStream fs = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate);
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             bf.Binder = new PBFBinder();
@@ -472,7 +472,7 @@ namespace RateAnalysis
         }
 
 
-        private void bgwXlMechinerySummary_DoWork(object sender, DoWorkEventArgs e)
+        private void bgwXlMachinerySummary_DoWork(object sender, DoWorkEventArgs e)
         {
 
             BackgroundWorker worker = sender as BackgroundWorker;
@@ -486,7 +486,7 @@ namespace RateAnalysis
                 e.Cancel = true;
             }
         }
-        private void bgwXlMechinerySummary_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bgwXlMachinerySummary_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Cancelled == true)
             {
@@ -575,7 +575,6 @@ namespace RateAnalysis
         {
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Properties.Settings.Default.PBM_Connection);
             
-            int i=conn.ConnectionTimeout;
             // Open throws when the server cannot be reached; uncaught, Mono ends the program, so
             // the message is shown as the upload's own errors are below.
             try
@@ -599,16 +598,15 @@ namespace RateAnalysis
                 {
 
                     int Resid = Convert.ToInt32(row["ResId"]);
-                    string LeafLet = row["LeafLet"].ToString();
 
-                    Byte[] bTest = row["LeafLet"] as Byte[];
+                    Byte[] bLeafLet = row["LeafLet"] as Byte[];
                    
 
-                    if (bTest != null && bTest.Length >= 2 )
+                    if (bLeafLet != null && bLeafLet.Length >= 2 )
                     {
 
                         prmSqlParameter[0] = new System.Data.SqlClient.SqlParameter("@ResId", Resid);
-                        prmSqlParameter[1] = new System.Data.SqlClient.SqlParameter("@Image", bTest);
+                        prmSqlParameter[1] = new System.Data.SqlClient.SqlParameter("@Image", bLeafLet);
 
                         PBMBusinessLayer.ExecuteNonQuery(Properties.Settings.Default.PBM_Connection, "spUpDateImage", prmSqlParameter);
                         

@@ -30,10 +30,7 @@ namespace RateAnalysis
             }
             if (calculatorToolStripMenuItem.Checked == false)
             {
-                System.Diagnostics.Process Pr1 = new System.Diagnostics.Process();
-                // The Process created on the line above is replaced by the one returned from
-                // Start.
-                Pr1 = System.Diagnostics.Process.Start("C:/WINDOWS/system32/Calc.exe");
+                System.Diagnostics.Process.Start("C:/WINDOWS/system32/Calc.exe");
                 calculatorToolStripMenuItem.Checked = true;
             }
             else
@@ -49,15 +46,14 @@ namespace RateAnalysis
             }
             if (converterToolStripMenuItem.Checked == false)
             {
-                System.Diagnostics.Process Pr1 = new System.Diagnostics.Process();
-                Pr1 = System.Diagnostics.Process.Start(strProjectPath + "cou.exe");
+                System.Diagnostics.Process.Start(strProjectPath + "cou.exe");
                 converterToolStripMenuItem.Checked = true;
             }
             else
                 converterToolStripMenuItem.Checked = false; 
            
         }
-        private void leadConvverterToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void leadCalculatorToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
             // ActiveMdiChild is null when no child form is open (a menu's shortcut still works
@@ -66,7 +62,7 @@ namespace RateAnalysis
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
-                    if (leadConvverterToolStripMenuItem.Checked == false)
+                    if (leadCalculatorToolStripMenuItem.Checked == false)
                     {
                         LeadCalculator frm1 = new LeadCalculator();
                         frm1.Show(objFilterBoq);
@@ -81,9 +77,7 @@ namespace RateAnalysis
 
             Excel.Application objXl;
             Excel.Workbooks objWbs;
-            Excel.Worksheet objWs;
             Excel.Workbook objWb;
-            Excel.Sheets objShts;
 
             objXl = new Excel.ApplicationClass();
             objWbs = objXl.Workbooks;
@@ -110,8 +104,7 @@ namespace RateAnalysis
             }
             if (areaVolumeSurfaceAreaToolStripMenuItem.Checked == false)
             {
-                System.Diagnostics.Process Pr1 = new System.Diagnostics.Process();
-                Pr1 = System.Diagnostics.Process.Start(strProjectPath + "calculator.exe");           
+                System.Diagnostics.Process.Start(strProjectPath + "calculator.exe");           
                 areaVolumeSurfaceAreaToolStripMenuItem.Checked = true;
             }
             else
@@ -351,12 +344,12 @@ namespace RateAnalysis
                 case "FilterBoq":
                     // Also waits on the cost summary worker, since both reports are produced
                     // through Excel.
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMachinerySummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
                     tsLabelStatus.Text = "Wait! Report generating....";
-                    bgwXlMechinerySummary.RunWorkerAsync();
+                    bgwXlMachinerySummary.RunWorkerAsync();
                     break;
             }//switch End  
             
@@ -372,7 +365,7 @@ namespace RateAnalysis
             switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlResourceSummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMachinerySummary.IsBusy || bgwXlResourceSummary.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
@@ -393,7 +386,7 @@ namespace RateAnalysis
             switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    if (bgwXlCostSummary.IsBusy || bgwXlMechinerySummary.IsBusy || bgwXlDetailRA.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
+                    if (bgwXlCostSummary.IsBusy || bgwXlMachinerySummary.IsBusy || bgwXlDetailRA.IsBusy) { wMsgBox("Wait! This process is already running...");return; }
                     objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RASave();
                     tsProgress.Visible = true; //Tool Strip Progress Bar
@@ -465,8 +458,8 @@ namespace RateAnalysis
                 // The report form reads its data from this XML file, so the file must be written
                 // before the form is shown.
                 ds.WriteXml(strReportPath + "TPR.xml");
-                frmTPR objFrmRA = new frmTPR();
-                objFrmRA.Show();
+                frmTPR objFrmTPR = new frmTPR();
+                objFrmTPR.Show();
 
             }
             catch (Exception excp) { eMsgBox(excp.Message); }             
@@ -516,7 +509,6 @@ namespace RateAnalysis
         /// </summary>
         private void MachineryMobilization()
         {            
-            System.Collections.Hashtable ht = new System.Collections.Hashtable();
             OpenFileDialog openFile = new OpenFileDialog();
             object objnull = System.Reflection.Missing.Value;           
             MSProject.Application App = new MSProject.ApplicationClass();
@@ -535,7 +527,6 @@ namespace RateAnalysis
                 // Adds up ResReqd across every norm row for this machine. When no norm row
                 // matches, ResReq is left as DBNull.
                 DataRow[] drArr = Rds.Tables[0].Select("ResItem='" + drv["ResItem"].ToString().Replace("'", "''") + "'");
-                DataRow drTemp = null;
                 Drow = dt.NewRow();
                 Drow["ResId"] = drv["ResId"];
                 Drow["ResItem"] = drv["ResItem"];
@@ -554,7 +545,6 @@ namespace RateAnalysis
                 }
                 dt.Rows.Add(Drow);
             }
-            String startStr = "";
             if (openFile.ShowDialog(this) == DialogResult.OK)
             {             
                 // A second ApplicationClass is created here. The one created at declaration is
@@ -577,14 +567,11 @@ namespace RateAnalysis
                 App.OptionsView(objnull, 1, objnull, objnull, objnull, objnull, objnull, objnull, objnull, objnull, objnull, objnull,
                 objnull, objnull, objnull, objnull, objnull, objnull, objnull, objnull);
                 App.ViewApply("Resource &Sheet", objnull, objnull);
-                ht = new System.Collections.Hashtable();
                 // Runs one row past the resource count, so a sheet holding one more row than the
                 // dataset (for example a blank row) is still covered. Rows whose name does not
                 // match a MachSch item are skipped.
                 for (int i = 1; i <= FilterBoq.dsProj.Tables["Resources"].Rows.Count+1; i++)
                 {
-                    String Name = "";
-                    String Ms = "";
                     try
                     {
                         // If the Name field can't be selected, the Entry table is edited to add a
@@ -600,8 +587,8 @@ namespace RateAnalysis
                     }
                     // Each field is read through the active cell, so every SelectResourceField
                     // must succeed before ActiveCell.Text is used.
-                    Name = App.ActiveCell.Text;
-                    DataRow[] drArr = dt.Select("ResItem='" + Name.Replace("'", "''") + "'");
+                    String resName = App.ActiveCell.Text;
+                    DataRow[] drArr = dt.Select("ResItem='" + resName.Replace("'", "''") + "'");
                     if (drArr.Length > 0)
                     {
                         Drow = drArr[0];
@@ -782,7 +769,7 @@ namespace RateAnalysis
                 objAbt.Show(this.ActiveMdiChild);
         }
 
-		private void aaaToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void raQuantityToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
             switch (actForm?.Name)
@@ -795,7 +782,7 @@ namespace RateAnalysis
             objCompose = actForm as Compose;
         }
 
-        private void linkAssisgnmentsToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void linkAssignmentsToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form actForm = this.ActiveMdiChild;
             switch (actForm?.Name)

@@ -42,7 +42,6 @@ namespace RateAnalysis
         public static int pbAmount;
         public static string var;
         int AddCnt;
-        double CA = 0, duration = 0;
         public static int BoqCnt = 0;
         public int go = 0;
         public int SrNo = 0;
@@ -102,7 +101,7 @@ namespace RateAnalysis
         protected internal ToolStripButton tsbbtnNext;
         protected internal ToolStripButton tsbbtnLast;
         protected internal ToolStripTextBox tsGo;
-        private ToolStripMenuItem leadConvverterToolStripMenuItem;
+        private ToolStripMenuItem leadCalculatorToolStripMenuItem;
         private ToolStripMenuItem viewToolStripMenuItem;
         private ToolStripMenuItem toolBarsToolStripMenuItem;
         private System.Windows.Forms.Timer tmLogin;
@@ -176,10 +175,10 @@ namespace RateAnalysis
         private ToolStripSeparator toolStripMenuItem8;
         private ToolStripSeparator toolStripMenuItem9;
         private ToolStripMenuItem visibleToolStripMenuItem;
-        private ToolStripMenuItem aaaToolStripMenuItem;
+        private ToolStripMenuItem raQuantityToolStripMenuItem;
         private ToolStripMenuItem quantityToolStripMenuItem;
         private ToolStripMenuItem marketRateToolStripMenuItem;
-        private ToolStripMenuItem linkAssisgnmentsToolStripMenuItem;
+        private ToolStripMenuItem linkAssignmentsToolStripMenuItem;
         private ToolStripMenuItem newBOQToolStripMenuItem;
         private ToolStripMenuItem windowToolStripMenuItem;
         protected internal ToolStripMenuItem startUpToolStripMenuItem;
@@ -233,7 +232,7 @@ namespace RateAnalysis
         protected internal BackgroundWorker bgwSyncMSP;
         private BackgroundWorker bgwClearLinks;
         private BackgroundWorker bgwXlCostSummary;
-        private BackgroundWorker bgwXlMechinerySummary;
+        private BackgroundWorker bgwXlMachinerySummary;
         private BackgroundWorker bgwXlResourceSummary;
         private BackgroundWorker bgwXlDetailRA;
         private ToolStripMenuItem pBDToSqlRefGanaToolStripMenuItem;
@@ -571,16 +570,16 @@ namespace RateAnalysis
         {
             // The active child is told apart by its Name only: "FilterBoq" refreshes the filter
             // screen and "Compose" builds; the start page is left as it is. With no child open
-            // (the button is off then), tmp is null and reading Name throws.
-            Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            // (the button is off then), actForm is null and reading Name throws.
+            Form actForm = ActiveMdiChild;
+            switch (actForm.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RARefresh();
                     break;
                 case "Compose":
-                    objCompose = (Compose)tmp;
+                    objCompose = (Compose)actForm;
                     objCompose.GoToBuild();
                     break;
             }
@@ -604,11 +603,11 @@ namespace RateAnalysis
         /// </summary>
         private void tsSaveAs_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.btnSaveas();
                     break;
                 default:
@@ -624,15 +623,15 @@ namespace RateAnalysis
         /// </summary>
         private void tsSave_Click_1(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.RARefresh();
                     break;
                 case "Compose":
-                    objCompose = (Compose)tmp;
+                    objCompose = (Compose)actForm;
                     objCompose.GoToBuild();
                     break;
             }
@@ -654,8 +653,8 @@ namespace RateAnalysis
         /// </summary>
         private void formatBOQToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                      Map_Excel objMap = new Map_Excel();
@@ -674,8 +673,8 @@ namespace RateAnalysis
         /// </summary>
         private void importDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     ExcelToRA();
@@ -739,7 +738,7 @@ namespace RateAnalysis
         /// When the lock is checked the grips on all four toolbars are hidden so they cannot be
         /// dragged; unchecking shows the grips again.
         /// </summary>
-        private void hideToolbarsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void lockToolbarsTool_Click(object sender, EventArgs e)
         {
             if (lockToolbarsTool.Checked)
             {
@@ -769,8 +768,8 @@ namespace RateAnalysis
         /// </summary>
         private void gridViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq.viewBOQGrid();
@@ -782,8 +781,8 @@ namespace RateAnalysis
 
         private void formViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     objFilterBoq.viewBOQFrom();
@@ -798,22 +797,22 @@ namespace RateAnalysis
         /// </summary>
         private void treeViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     break;
             }
         }
 
         private void bOQTasksToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.SetFocusToBOQ();
                     break;
             }
@@ -821,11 +820,11 @@ namespace RateAnalysis
 
         private void normsAssignmentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.SetFocusToNorm();
                     break;
             }
@@ -833,11 +832,11 @@ namespace RateAnalysis
 
         private void resourcesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.SetFocusToRes();
                     break; 
             }
@@ -867,8 +866,8 @@ namespace RateAnalysis
         /// </summary>
         private void firstToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     MoveFirst();
@@ -880,8 +879,8 @@ namespace RateAnalysis
 
         private void previousToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     MovePrevious();
@@ -893,8 +892,8 @@ namespace RateAnalysis
 
         private void nextToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     MoveNext();
@@ -906,8 +905,8 @@ namespace RateAnalysis
 
         private void lastToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     MoveLast();
@@ -924,8 +923,8 @@ namespace RateAnalysis
         /// </summary>
         private void tsbtnGo_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm.Name)
             {
                 case "FilterBoq":
                     // The key filter lets other numerals in, a paste anything, and a long digit
@@ -1005,15 +1004,15 @@ namespace RateAnalysis
         /// </summary>
         private void searchToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq = (FilterBoq)tmp;
+                    objFilterBoq = (FilterBoq)actForm;
                     objFilterBoq.SetFocusSearch();
                     break;
                 case "Compose":
-                   objCompose = (Compose)tmp;
+                   objCompose = (Compose)actForm;
                    objCompose.txtActivity.Focus();
                     break;
             }
@@ -1028,8 +1027,8 @@ namespace RateAnalysis
         /// </summary>
         private void deleteToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            Form tmp = ActiveMdiChild;
-            switch (tmp?.Name)
+            Form actForm = ActiveMdiChild;
+            switch (actForm?.Name)
             {
                 case "FilterBoq":
                     switch (DeleteMode)
