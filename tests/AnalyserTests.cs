@@ -91,7 +91,7 @@ namespace Tests
                 Ui.Until(() => app.Menu.ActiveMdiChild is Compose);
                 Assert.False(app.MenuItem("&File", "Open").Enabled);
                 // Build with no item, then with one and Project Info cancelled: nothing is built.
-                Ui.Answer(Ui.Press(DialogResult.OK), info => Ui.Find<Button>(info, "btnCancle").PerformClick());
+                Ui.Answer(Ui.Press(DialogResult.OK), info => Ui.Find<Button>(info, "btnCancel").PerformClick());
                 app.Find<Button>("btnCompose").PerformClick();
                 app.Find<ListView>("lstBOQ").Items[0].Selected = true;
                 app.Find<Button>("btnAdd").PerformClick();

@@ -27,7 +27,7 @@ namespace RateAnalysis
 		private System.Windows.Forms.Label label17;
 		private System.Windows.Forms.DateTimePicker dtpSumDate;
 		private System.Windows.Forms.DateTimePicker dtpStartDate;
-		private System.Windows.Forms.Button btnBrose;
+		private System.Windows.Forms.Button btnBrowse;
 		private System.Windows.Forms.TextBox txtDeffectLiablityPeriod;
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.Label label10;
@@ -54,7 +54,7 @@ namespace RateAnalysis
 		private System.Windows.Forms.TextBox txtSpecialCondition;
 		private System.Windows.Forms.Label label13;
 		private System.Windows.Forms.Button btnNext;
-		private System.Windows.Forms.Button btnCancle;
+		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.TextBox txtPriceBrief;
 		private System.Windows.Forms.Label label14;
 		private System.Windows.Forms.Label label15;
@@ -262,7 +262,7 @@ namespace RateAnalysis
             if (RAMenu.isNameset)
             {
                 this.txtNameofProject.Enabled = false;
-                this.btnBrose.Enabled = false;
+                this.btnBrowse.Enabled = false;
                 this.txtUserPrjFolderPath.Enabled = false;
                 DataRow[] drSearch = null;
                
@@ -348,7 +348,7 @@ namespace RateAnalysis
            
         }
                 
-		private void btnBrose_Click(object sender, System.EventArgs e)
+		private void btnBrowse_Click(object sender, System.EventArgs e)
 		{
 		    FolderBrowserDialog folderbrowessFile1= new FolderBrowserDialog();
             folderbrowessFile1.SelectedPath = RAMenu.strUserFolderPath;
@@ -360,7 +360,7 @@ namespace RateAnalysis
                 // folder fields open disabled.
                 RAMenu.isNameset = true;
             }
-            // In the designer, btnBrose has DialogResult Cancel, which would close the modal form
+            // In the designer, btnBrowse has DialogResult Cancel, which would close the modal form
             // after this click. Resetting the result to None keeps the dialog open.
             this.DialogResult = DialogResult.None;
 		}
@@ -375,7 +375,7 @@ namespace RateAnalysis
             this.dtpSumDate.Value = this.dtpStartDate.Value.AddDays(10); 
 		}
 
-		private void btnCancle_Click(object sender, System.EventArgs e)
+		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
             this.DialogResult = DialogResult.Cancel;
             this.Close();
@@ -470,7 +470,7 @@ namespace RateAnalysis
             this.label17 = new System.Windows.Forms.Label();
             this.dtpSumDate = new System.Windows.Forms.DateTimePicker();
             this.dtpStartDate = new System.Windows.Forms.DateTimePicker();
-            this.btnBrose = new System.Windows.Forms.Button();
+            this.btnBrowse = new System.Windows.Forms.Button();
             this.txtDeffectLiablityPeriod = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
@@ -503,7 +503,7 @@ namespace RateAnalysis
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnNext = new System.Windows.Forms.Button();
-            this.btnCancle = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.grbProjTenderSuggestion.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.tabControl1.SuspendLayout();
@@ -530,7 +530,7 @@ namespace RateAnalysis
             this.grbProjTenderSuggestion.Controls.Add(this.label17);
             this.grbProjTenderSuggestion.Controls.Add(this.dtpSumDate);
             this.grbProjTenderSuggestion.Controls.Add(this.dtpStartDate);
-            this.grbProjTenderSuggestion.Controls.Add(this.btnBrose);
+            this.grbProjTenderSuggestion.Controls.Add(this.btnBrowse);
             this.grbProjTenderSuggestion.Controls.Add(this.txtDeffectLiablityPeriod);
             this.grbProjTenderSuggestion.Controls.Add(this.label11);
             this.grbProjTenderSuggestion.Controls.Add(this.label10);
@@ -697,20 +697,20 @@ namespace RateAnalysis
             this.dtpStartDate.TabIndex = 4;
             this.dtpStartDate.Value = new System.DateTime(2006, 12, 13, 0, 0, 0, 0);
             // 
-            // btnBrose
+            // btnBrowse
             // 
-            this.btnBrose.CausesValidation = false;
-            this.btnBrose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.helpProvider1.SetHelpKeyword(this.btnBrose, "2032");
-            this.helpProvider1.SetHelpNavigator(this.btnBrose, System.Windows.Forms.HelpNavigator.TopicId);
-            this.btnBrose.Location = new System.Drawing.Point(636, 66);
-            this.btnBrose.Name = "btnBrose";
-            this.helpProvider1.SetShowHelp(this.btnBrose, true);
-            this.btnBrose.Size = new System.Drawing.Size(86, 23);
-            this.btnBrose.TabIndex = 70;
-            this.btnBrose.Text = "C&hange Folder";
-            this.btnBrose.UseVisualStyleBackColor = true;
-            this.btnBrose.Click += new System.EventHandler(this.btnBrose_Click);
+            this.btnBrowse.CausesValidation = false;
+            this.btnBrowse.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.helpProvider1.SetHelpKeyword(this.btnBrowse, "2032");
+            this.helpProvider1.SetHelpNavigator(this.btnBrowse, System.Windows.Forms.HelpNavigator.TopicId);
+            this.btnBrowse.Location = new System.Drawing.Point(636, 66);
+            this.btnBrowse.Name = "btnBrowse";
+            this.helpProvider1.SetShowHelp(this.btnBrowse, true);
+            this.btnBrowse.Size = new System.Drawing.Size(86, 23);
+            this.btnBrowse.TabIndex = 70;
+            this.btnBrowse.Text = "C&hange Folder";
+            this.btnBrowse.UseVisualStyleBackColor = true;
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // txtDeffectLiablityPeriod
             // 
@@ -1113,7 +1113,7 @@ namespace RateAnalysis
             // panel1
             // 
             this.panel1.Controls.Add(this.btnNext);
-            this.panel1.Controls.Add(this.btnCancle);
+            this.panel1.Controls.Add(this.btnCancel);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.helpProvider1.SetHelpKeyword(this.panel1, "2224");
             this.helpProvider1.SetHelpNavigator(this.panel1, System.Windows.Forms.HelpNavigator.TopicId);
@@ -1136,20 +1136,20 @@ namespace RateAnalysis
             this.btnNext.UseVisualStyleBackColor = true;
             this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
             // 
-            // btnCancle
+            // btnCancel
             // 
-            this.btnCancle.CausesValidation = false;
-            this.btnCancle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.helpProvider1.SetHelpKeyword(this.btnCancle, "2033");
-            this.helpProvider1.SetHelpNavigator(this.btnCancle, System.Windows.Forms.HelpNavigator.TopicId);
-            this.btnCancle.Location = new System.Drawing.Point(655, 9);
-            this.btnCancle.Name = "btnCancle";
-            this.helpProvider1.SetShowHelp(this.btnCancle, true);
-            this.btnCancle.Size = new System.Drawing.Size(75, 23);
-            this.btnCancle.TabIndex = 25;
-            this.btnCancle.Text = "&Close";
-            this.btnCancle.UseVisualStyleBackColor = true;
-            this.btnCancle.Click += new System.EventHandler(this.btnCancle_Click);
+            this.btnCancel.CausesValidation = false;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.helpProvider1.SetHelpKeyword(this.btnCancel, "2033");
+            this.helpProvider1.SetHelpNavigator(this.btnCancel, System.Windows.Forms.HelpNavigator.TopicId);
+            this.btnCancel.Location = new System.Drawing.Point(655, 9);
+            this.btnCancel.Name = "btnCancel";
+            this.helpProvider1.SetShowHelp(this.btnCancel, true);
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 25;
+            this.btnCancel.Text = "&Close";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // TenderInformation
             // 
