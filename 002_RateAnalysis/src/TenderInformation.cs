@@ -15,7 +15,6 @@ namespace RateAnalysis
 	/// </summary>
 	public class TenderInformation : System.Windows.Forms.Form
 	{
-        string FName;
        
         protected internal System.Windows.Forms.HelpProvider helpProvider1;
 		private System.Windows.Forms.TabControl tabControl1;
@@ -61,7 +60,6 @@ namespace RateAnalysis
 		private System.Windows.Forms.Label label12;
 		private System.Windows.Forms.Label label16;
 
-        string NewPath = "";
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.TextBox txtUserPrjFolderPath;
         private System.Windows.Forms.Label label20;
@@ -99,12 +97,11 @@ namespace RateAnalysis
                     this.txtNameofProject.Focus();
                     return;
                 }
-                DirectoryInfo Fd;
                 // The project folder is created and AppConfig.xml is rewritten only after the date
                 // and name checks above, so a rejected save changes neither.
                 // The folder is made with the system's own separator (Mono maps backslashes only
                 // when a file is opened).
-                Fd = new DirectoryInfo((RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text).Replace('\\', Path.DirectorySeparatorChar));
+                DirectoryInfo Fd = new DirectoryInfo((RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text).Replace('\\', Path.DirectorySeparatorChar));
                 if (Fd.Exists == false)
                     Fd.Create();
                 // Made whole and kept in backslashes, as an opened project's path is: Mono finds a
@@ -119,7 +116,7 @@ namespace RateAnalysis
                 dsPath.ReadXml(RAMenu.strProjectPath + "AppConfig.xml");
                 DataRow drPath = dsPath.Tables["Settings"].Rows[0];
 
-                drPath["Path"] = RAMenu.strUserFolderPath.ToString();
+                drPath["Path"] = RAMenu.strUserFolderPath;
 
                 dsPath.WriteXml(RAMenu.strProjectPath + "AppConfig.xml");
 
@@ -223,7 +220,6 @@ namespace RateAnalysis
                 fs.Close();
 
                 FileStream fsProj = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.Create);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bfProj = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bf.Serialize(fsProj, BrameNexObj);
                 fsProj.Close();
                 BrameNexMasterFile BrameNexMstrObj = new BrameNexMasterFile();
@@ -279,9 +275,9 @@ namespace RateAnalysis
                     this.txtNameofProject.Text = RAMenu.strProjName;
                     this.txtProjFullName.Text = drGetProject["NameOfProjectFull"].ToString();
 
-                    string strdiv = drGetProject["DtOfStartOfProj"].ToString();
-                    string[] w = strdiv.Split('\\', '/');
-                    DateTime w1;
+                    string strStartDate = drGetProject["DtOfStartOfProj"].ToString();
+                    string[] startParts = strStartDate.Split('\\', '/');
+                    DateTime dtStart;
                     try
                     {
                         // This reads the "M/D/Y" form written on save, so "3/15/2024" gives year
@@ -289,14 +285,14 @@ namespace RateAnalysis
                         // constructor throws, and the catch retries as D/M/Y ("15/3/2024"). A
                         // value that fails both ways, or has fewer than three parts, propagates
                         // out of Load.
-                        w1 = new DateTime(Convert.ToInt32(w[2]), Convert.ToInt32(w[0]), Convert.ToInt32(w[1]));
+                        dtStart = new DateTime(Convert.ToInt32(startParts[2]), Convert.ToInt32(startParts[0]), Convert.ToInt32(startParts[1]));
                     }
                     catch
                     {
-                        w1 = new DateTime(Convert.ToInt32(w[2]), Convert.ToInt32(w[1]), Convert.ToInt32(w[0]));
+                        dtStart = new DateTime(Convert.ToInt32(startParts[2]), Convert.ToInt32(startParts[1]), Convert.ToInt32(startParts[0]));
                     }
                    
-                    this.dtpStartDate.Value = w1;
+                    this.dtpStartDate.Value = dtStart;
 
                     this.txtDuration.Text = drGetProject["DurationMonths"].ToString();
                     this.txtDeffectLiablityPeriod.Text = drGetProject["DeffectLiablityPeriod"].ToString();
@@ -304,21 +300,21 @@ namespace RateAnalysis
                     this.txtClientAddress.Text = drGetProject["AddressClient"].ToString();
                     this.txtProjectLocation.Text = drGetProject["ProjectLocation"].ToString();
 
-                    string strdiv2 = drGetProject["SubmitionDate"].ToString();
-                    string[] z = strdiv2.Split('\\', '/');
-                    DateTime z1;
+                    string strSubmitDate = drGetProject["SubmitionDate"].ToString();
+                    string[] submitParts = strSubmitDate.Split('\\', '/');
+                    DateTime dtSubmit;
                     try
                     {
-                        z1 = new DateTime(Convert.ToInt32(z[2]), Convert.ToInt32(z[0]), Convert.ToInt32(z[1]));
+                        dtSubmit = new DateTime(Convert.ToInt32(submitParts[2]), Convert.ToInt32(submitParts[0]), Convert.ToInt32(submitParts[1]));
                     }
                     catch
                     {
-                        z1 = new DateTime(Convert.ToInt32(z[2]), Convert.ToInt32(z[1]), Convert.ToInt32(z[0]));
+                        dtSubmit = new DateTime(Convert.ToInt32(submitParts[2]), Convert.ToInt32(submitParts[1]), Convert.ToInt32(submitParts[0]));
                     }
                    
-                    // This must come after line 266. If it ran first, the ValueChanged handler
+                    // This must follow the start date. If it ran first, the ValueChanged handler
                     // would replace the restored submission date with start plus 10 days.
-                    this.dtpSumDate.Value = z1;
+                    this.dtpSumDate.Value = dtSubmit;
 
                     this.txtBidBond.Text = drGetProject["BidBond"].ToString();
 
@@ -350,12 +346,12 @@ namespace RateAnalysis
                 
 		private void btnBrowse_Click(object sender, System.EventArgs e)
 		{
-		    FolderBrowserDialog folderbrowessFile1= new FolderBrowserDialog();
-            folderbrowessFile1.SelectedPath = RAMenu.strUserFolderPath;
-            if (folderbrowessFile1.ShowDialog() == DialogResult.OK)
+		    FolderBrowserDialog folderBrowser= new FolderBrowserDialog();
+            folderBrowser.SelectedPath = RAMenu.strUserFolderPath;
+            if (folderBrowser.ShowDialog() == DialogResult.OK)
             {
-                txtUserPrjFolderPath.Text = folderbrowessFile1.SelectedPath;
-                RAMenu.strUserFolderPath = folderbrowessFile1.SelectedPath;
+                txtUserPrjFolderPath.Text = folderBrowser.SelectedPath;
+                RAMenu.strUserFolderPath = folderBrowser.SelectedPath;
                 // Choosing a folder sets isNameset. The next time this dialog loads, the name and
                 // folder fields open disabled.
                 RAMenu.isNameset = true;
@@ -370,7 +366,7 @@ namespace RateAnalysis
 			
             // Any change to the start date, including the ones made in code during Load, resets
             // the submission date to start plus 10 days. For example, 1 March becomes 11 March.
-            // This is why line 225's value never survives Load. It is also why the stored
+            // This is why the first date Load sets never survives Load. It is also why the stored
             // submission date must be assigned after the start date.
             this.dtpSumDate.Value = this.dtpStartDate.Value.AddDays(10); 
 		}
