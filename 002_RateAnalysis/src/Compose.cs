@@ -94,15 +94,15 @@ namespace RateAnalysis
                 // below above the item. Example: A B C D with B and C selected gives A B D C, then
                 // A D B C.
                 int index = this.lstFilteredItems.SelectedItems[i].Index;
-                int num4 = index + 1;
-                if (num4 >= this.lstFilteredItems.Items.Count)
+                int below = index + 1;
+                if (below >= this.lstFilteredItems.Items.Count)
                 {
                     // The first item checked is the lowest, so an early return happens before any
                     // move. A selection touching the bottom never moves.
                     return;
                 }
-                ListViewItem item = this.lstFilteredItems.Items[num4];
-                this.lstFilteredItems.Items.RemoveAt(num4);
+                ListViewItem item = this.lstFilteredItems.Items[below];
+                this.lstFilteredItems.Items.RemoveAt(below);
                 this.lstFilteredItems.Items.Insert(index, item);
             }
             this.ReorderNumbers();
@@ -117,15 +117,15 @@ namespace RateAnalysis
                 // neighbour above below the item. Example: A B C D with B and C selected gives B A
                 // C D, then B C A D.
                 int index = this.lstFilteredItems.SelectedItems[i].Index;
-                int num4 = index - 1;
-                if (num4 < 0)
+                int above = index - 1;
+                if (above < 0)
                 {
                     // The first item checked is the highest, so a selection touching the top never
                     // moves and nothing needs renumbering.
                     return;
                 }
-                ListViewItem item = this.lstFilteredItems.Items[num4];
-                this.lstFilteredItems.Items.RemoveAt(num4);
+                ListViewItem item = this.lstFilteredItems.Items[above];
+                this.lstFilteredItems.Items.RemoveAt(above);
                 this.lstFilteredItems.Items.Insert(index, item);
             }
             this.ReorderNumbers();
@@ -726,19 +726,18 @@ namespace RateAnalysis
                     RAMenu.iMsgBox("Please provide Unit");
                     return;
                 }
-                int num = 0;
-                bool flag = false;
+                int maxBoqId = 0;
                 // The new BoqId is one above the highest BoqId. Example: ids 3, 7 and 12 give 13;
                 // an empty table gives 1.
                 foreach (DataRow row in RAMenu.dsData.Tables[0].Rows)
                 {
-                    if (num <= Convert.ToInt32(row["BoqId"]))
+                    if (maxBoqId <= Convert.ToInt32(row["BoqId"]))
                     {
-                        num = Convert.ToInt32(row["BoqId"]);
+                        maxBoqId = Convert.ToInt32(row["BoqId"]);
                     }
                 }
                 DataRow row2 = RAMenu.dsData.Tables[0].NewRow();
-                row2["BoqId"] = num + 1;
+                row2["BoqId"] = maxBoqId + 1;
                 row2["ActivityBrief"] = this.txtActivityBrief.Text;
                 row2["PriceDescription"] = this.txtDescription.Text;
                 row2["MySrNo"] = 0;
@@ -771,19 +770,19 @@ namespace RateAnalysis
                 row2["Number3"] = 0;
                 row2["image1"] = null;
                 RAMenu.dsData.Tables[0].Rows.Add(row2);
-                int num2 = 0;
+                int maxNormsId = 0;
                 // NormsId follows the same max-plus-one rule: an empty norms table gives 1.
                 foreach (DataRow row3 in RAMenu.dsData.Tables[1].Rows)
                 {
-                    if (num2 < Convert.ToInt32(row3["NormsId"]))
+                    if (maxNormsId < Convert.ToInt32(row3["NormsId"]))
                     {
-                        num2 = Convert.ToInt32(row3["NormsId"]);
+                        maxNormsId = Convert.ToInt32(row3["NormsId"]);
                     }
                 }
                 // Each new item gets one norm row with quantity 1, pointing at a fixed ResId.
                 DataRow row4 = RAMenu.dsData.Tables[1].NewRow();
-                row4["NormsId"] = num2 + 1;
-                row4["BOQId"] = num + 1;
+                row4["NormsId"] = maxNormsId + 1;
+                row4["BOQId"] = maxBoqId + 1;
                 row4["ResId"] = 0x9b;
                 row4["NormsQty"] = 1;
                 row4["NormsRemarks"] = "";
@@ -794,7 +793,6 @@ namespace RateAnalysis
                 BrameNexMasterFile master = new BrameNexMasterFile();
                 master.Data = RAMenu.dsData;
                 RAMenu.PMFSerialize(RAMenu.strProjectPath + "myData.pbd", master);
-                ListViewItem item = new ListViewItem();
                 ListViewItem item2 = new ListViewItem("", row2["BoqId"].ToString());
                 item2.SubItems.Add(row2["ActivityBrief"].ToString());
                 item2.SubItems.Add(row2["Quantity"].ToString());
@@ -822,7 +820,6 @@ namespace RateAnalysis
             RAMenu.alItems = new ArrayList();
             this.btnCompose.Text = "&Build/ Go to Analyzer";
             this.lstFilteredItems.Items.Clear();
-            RAMenu.alItems = new ArrayList();
             RAMenu.isComposed = false;
             RAMenu.isNameset = false;
             RAMenu.strProjName = null;
@@ -842,8 +839,8 @@ namespace RateAnalysis
             }
             this.lstFilteredItems.Items.Clear();
             RAMenu.alItems = new ArrayList();
-            ListViewItem item = new ListViewItem();
-            ListViewItem item2 = new ListViewItem();
+            ListViewItem item;
+            ListViewItem item2;
             foreach (DataRow row in FilterBoq.dsProj.Tables[0].Rows)
             {
                 RAMenu.alItems.Add(row["BoqId"].ToString());
@@ -872,83 +869,82 @@ namespace RateAnalysis
         /// <summary>
         /// Loads one project setting (a Misc row) into the rates RAMenu computes with.
         /// </summary>
-        internal static void LoadMiscRate(DataRow row8)
+        internal static void LoadMiscRate(DataRow row)
         {
             // MiscId 1 to 3 are percentages and are turned into fractions (a Value of
             // 15 becomes 0.15). MiscId 4 to 8 and the durations 26 to 28 (set in Options)
             // and the risk figures 29 to 33 (set in Risk Analysis) are kept as entered. Other
             // ids are only copied.
-            switch (Convert.ToInt32(row8["MiscId"]))
+            switch (Convert.ToInt32(row["MiscId"]))
             {
                 case 1:
-                    RAMenu.ContProfit = Convert.ToDouble(row8["Value"]) / 100.0;
+                    RAMenu.ContProfit = Convert.ToDouble(row["Value"]) / 100.0;
                     break;
 
                 case 2:
-                    RAMenu.AdminCharges = Convert.ToDouble(row8["Value"]) / 100.0;
+                    RAMenu.AdminCharges = Convert.ToDouble(row["Value"]) / 100.0;
                     break;
 
                 case 3:
-                    RAMenu.Contingency = Convert.ToDouble(row8["Value"]) / 100.0;
+                    RAMenu.Contingency = Convert.ToDouble(row["Value"]) / 100.0;
                     break;
 
                 case 4:
-                    RAMenu.Depriciation = Convert.ToDouble(row8["Value"]);
+                    RAMenu.Depriciation = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 5:
-                    RAMenu.Maintenance = Convert.ToDouble(row8["Value"]);
+                    RAMenu.Maintenance = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 6:
-                    RAMenu.InterestRate = Convert.ToDouble(row8["Value"]);
+                    RAMenu.InterestRate = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 7:
-                    RAMenu.EquipmentLife = Convert.ToDouble(row8["Value"]);
+                    RAMenu.EquipmentLife = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 8:
-                    RAMenu.Fuel = Convert.ToDouble(row8["Value"]);
+                    RAMenu.Fuel = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 26:
-                    RAMenu.LagDays = Convert.ToInt32(row8["Value"]);
+                    RAMenu.LagDays = Convert.ToInt32(row["Value"]);
                     break;
 
                 case 27:
-                    RAMenu.MobDuration = Convert.ToInt32(row8["Value"]);
+                    RAMenu.MobDuration = Convert.ToInt32(row["Value"]);
                     break;
 
                 case 28:
-                    RAMenu.AdminFixedDuration = Convert.ToInt32(row8["Value"]);
+                    RAMenu.AdminFixedDuration = Convert.ToInt32(row["Value"]);
                     break;
 
                 case 29:
-                    RAMenu.ExtraAmt4Risk = Convert.ToDouble(row8["Value"]);
+                    RAMenu.ExtraAmt4Risk = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 30:
-                    RAMenu.BestVChance = Convert.ToDouble(row8["Value"]);
+                    RAMenu.BestVChance = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 31:
-                    RAMenu.NormalVChance = Convert.ToDouble(row8["Value"]);
+                    RAMenu.NormalVChance = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 32:
-                    RAMenu.PoorVChance = Convert.ToDouble(row8["Value"]);
+                    RAMenu.PoorVChance = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 33:
-                    RAMenu.RiskFactor = Convert.ToDouble(row8["Value"]);
+                    RAMenu.RiskFactor = Convert.ToDouble(row["Value"]);
                     break;
             }
         }
 
         protected internal void GoToBuild()
         {
-            Hashtable hashtable = new Hashtable();
             if (this.lstFilteredItems.Items.Count > 0)
             {
                 // An unnamed project asks for tender details first. On Cancel nothing is written
@@ -980,9 +976,9 @@ namespace RateAnalysis
                     FilterBoq.curBoq = 0;
                     foreach (ListViewItem item in this.lstFilteredItems.Items)
                     {
-                        RAMenu.alItems.Add(item.ImageKey.ToString());
+                        RAMenu.alItems.Add(item.ImageKey);
                         DataRow row = FilterBoq.dsProj.Tables[0].NewRow();
-                        DataRow[] rowArray = RAMenu.dsData.Tables[0].Select("BoqId='" + item.ImageKey.ToString().Trim() + "'");
+                        DataRow[] rowArray = RAMenu.dsData.Tables[0].Select("BoqId='" + item.ImageKey.Trim() + "'");
                         if ((rowArray.Length > 0) && (rowArray != null))
                         {
                             DataRow row2 = rowArray[0];
@@ -1033,7 +1029,7 @@ namespace RateAnalysis
                                 row["image1"] = null;
                             }
                             FilterBoq.dsProj.Tables[0].Rows.Add(row);
-                            foreach (DataRow row3 in RAMenu.dsData.Tables[1].Select("BoqId='" + item.ImageKey.ToString().Trim() + "'"))
+                            foreach (DataRow row3 in RAMenu.dsData.Tables[1].Select("BoqId='" + item.ImageKey.Trim() + "'"))
                             {
                                 DataRow[] rowArray2 = RAMenu.dsData.Tables[2].Select("ResId='" + row3["ResId"].ToString().Trim() + "'");
                                 DataRow[] rowArray3 = FilterBoq.dsProj.Tables[2].Select("ResId='" + row3["ResId"].ToString().Trim() + "'");
@@ -1096,7 +1092,6 @@ namespace RateAnalysis
                     BrameNexFile file2 = new BrameNexFile();
                     file2.Data = FilterBoq.dsProj;
                     FileStream stream2 = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.Create);
-                    BinaryFormatter formatter2 = new BinaryFormatter();
                     formatter.Serialize(stream2, file2);
                     stream2.Close();
                     if (RAMenu.alItems.Count > 0)
@@ -1188,7 +1183,6 @@ namespace RateAnalysis
             {
                 RAMenu.alItems.Add(item.ImageKey.Trim());
             }
-            int num = 0;
             DataView defaultView = RAMenu.dsData.Tables[0].DefaultView;
             try
             {
@@ -1206,7 +1200,6 @@ namespace RateAnalysis
                         ListViewItem item2 = new ListViewItem(view["ActivityBrief"].ToString(), view["BoqId"].ToString());
                         item2.ToolTipText = view["PriceDescription"].ToString();
                         item2.SubItems.Add(view["PriceDescription"].ToString());
-                        num++;
                         this.lstBOQ.Items.Add(item2);
                     }
                 }
