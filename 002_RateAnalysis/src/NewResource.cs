@@ -569,7 +569,7 @@ namespace RateAnalysis
                                         maxid = Convert.ToInt32(dr["NormsId"]);
                                 }
 
-                                bool a0 = true;
+                                bool addNorm = true;
                                 // No norm is added if this BOQ item already links to the new
                                 // resource id.
                                 DataRow[] drsp = FilterBoq.dsProj.Tables[1].Select("Boqid='" + parBoqid.Trim() + "'");
@@ -577,11 +577,11 @@ namespace RateAnalysis
                                 {
                                     if (Convert.ToInt32(dr["ResID"]) == (maxresid + 1))
                                     {
-                                        a0 = false;
+                                        addNorm = false;
                                     }
                                 }
 
-                                if (a0)
+                                if (addNorm)
                                 {
                                     dr1["NormsId"] = maxid + 1;
                                     dr1["BoqId"] = Convert.ToInt32(parBoqid);
@@ -605,10 +605,10 @@ namespace RateAnalysis
 
                                 // The lookup tables are keyed by trimmed id and by name, and
                                 // guarded so a key that already exists is never added twice.
-                                if (!FilterBoq.htRes.Contains((string)newRow1["Resid"].ToString().Trim()))
-                                    FilterBoq.htRes.Add((string)newRow1["Resid"].ToString().Trim(), (string)newRow1["ResItem"].ToString().Trim());
-                                if (!FilterBoq.htResItem.Contains((string)newRow1["ResItem"].ToString()))
-                                    FilterBoq.htResItem.Add((string)newRow1["ResItem"].ToString().Trim(), (string)newRow1["Resid"].ToString().Trim());
+                                if (!FilterBoq.htRes.Contains(newRow1["Resid"].ToString().Trim()))
+                                    FilterBoq.htRes.Add(newRow1["Resid"].ToString().Trim(), newRow1["ResItem"].ToString().Trim());
+                                if (!FilterBoq.htResItem.Contains(newRow1["ResItem"].ToString()))
+                                    FilterBoq.htResItem.Add(newRow1["ResItem"].ToString().Trim(), newRow1["Resid"].ToString().Trim());
                                 // The library is written now, as Compose writes it after a new
                                 // item, so the resource and its id stay taken after a restart.
                                 BrameNexMasterFile master = new BrameNexMasterFile();
@@ -679,7 +679,6 @@ namespace RateAnalysis
         {
             try
             {
-                string resImg = "";
                 try
                 {
                     OpenFileDialog fd = new OpenFileDialog();
@@ -726,9 +725,6 @@ namespace RateAnalysis
                 // mapping of backslashes.
                 string imgPath = (System.IO.Path.GetTempPath() + @"\Res\res" + DateTime.Now.ToFileTime() + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
-                // The thumbnail is always re-encoded as JPEG when saved, so the original raw
-                // format is only read here and never applied.
-                ImageFormat imgOrgFormat = bmp.RawFormat;
                 if (bmp.Width <= 90 && bmp.Height <= 90)
                 {
                     oImg = bmp.GetThumbnailImage(bmp.Width, bmp.Height, null, IntPtr.Zero);
@@ -756,13 +752,6 @@ namespace RateAnalysis
 
                 G.SmoothingMode = SmoothingMode.HighSpeed;
                 G.DrawImage(img, new Rectangle(0, 0, width, height), 0, 0, width, height, GraphicsUnit.Pixel);
-                SizeF size = new SizeF();
-                int line_height = (int)(height * 0.5);
-                float line_draw = height - line_height - size.Height / 2;
-                float x = width / 2;
-
-                StringFormat strFormat = new StringFormat();
-                strFormat.Alignment = StringAlignment.Center;
                 Bitmap bmpImage = new Bitmap(newImg);
                 Graphics g = Graphics.FromImage(bmpImage);
                 ImageAttributes imageAttributes = new ImageAttributes();
@@ -786,9 +775,9 @@ namespace RateAnalysis
                 imageAttributes.SetColorMatrix(colorMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
                 // The overlay has the same size as the canvas, so this offset is always zero and
                 // the faded copy lands exactly over the opaque one.
-                int wattermarkX = width - nOriginalWidth;
+                int watermarkX = width - nOriginalWidth;
                 int watermarkY = 0;
-                g.DrawImage(image, new Rectangle(wattermarkX, watermarkY, nOriginalWidth, nOriginalHeight), 0, 0, nOriginalWidth, nOriginalHeight, GraphicsUnit.Pixel, imageAttributes);
+                g.DrawImage(image, new Rectangle(watermarkX, watermarkY, nOriginalWidth, nOriginalHeight), 0, 0, nOriginalWidth, nOriginalHeight, GraphicsUnit.Pixel, imageAttributes);
                 oImg = bmpImage;
                 G.Dispose();
                 newImg.Dispose();
