@@ -71,8 +71,8 @@ namespace RateAnalysis
                     {
                         string boqid = RAMenu.alItems[FilterBoq.curBoq].ToString().Trim();
 
-                       DataRow Newdr11 = FilterBoq.dsProj.Tables[1].NewRow();
-                        DataRow Newdr1 = RAMenu.dsData.Tables[1].NewRow();
+                       DataRow drProjNorm = FilterBoq.dsProj.Tables[1].NewRow();
+                        DataRow drMasterNorm = RAMenu.dsData.Tables[1].NewRow();
 
                         // NormsId becomes the highest id in the master norms table, or 0 when it
                         // is empty. The master row is added inside the loop, so the next ticked
@@ -87,8 +87,8 @@ namespace RateAnalysis
 
                         // A resource already attached to this item in the project clears IsNorms,
                         // so ticking it again adds no duplicate norm row.
-                        DataRow[] drNms11 = FilterBoq.dsProj.Tables[1].Select("Boqid='" + boqid.Trim() + "'");
-                        foreach (DataRow drn in drNms11)
+                        DataRow[] drItemNorms = FilterBoq.dsProj.Tables[1].Select("Boqid='" + boqid.Trim() + "'");
+                        foreach (DataRow drn in drItemNorms)
                         {
                             try
                             {
@@ -145,23 +145,23 @@ namespace RateAnalysis
 
                         // Both norm rows share one NormsId, BoqId and ResID so that the project
                         // and master norms stay matched.
-                        Newdr11["NormsId"] = NormsId + 1;
-                        Newdr11["BoqId"] = Convert.ToInt32(boqid);
-                        Newdr11["ResID"] = Convert.ToInt32(dr.Cells["ResID"].Value);
-                        Newdr11["NormsQty"] = 1;
-                        Newdr11["NormsRemarks"] = "";
+                        drProjNorm["NormsId"] = NormsId + 1;
+                        drProjNorm["BoqId"] = Convert.ToInt32(boqid);
+                        drProjNorm["ResID"] = Convert.ToInt32(dr.Cells["ResID"].Value);
+                        drProjNorm["NormsQty"] = 1;
+                        drProjNorm["NormsRemarks"] = "";
 
 
 
-                        Newdr1["NormsId"] = NormsId + 1;
-                        Newdr1["BoqId"] = Convert.ToInt32(boqid);
-                        Newdr1["ResID"] = Convert.ToInt32(dr.Cells["ResID"].Value);
-                        Newdr1["NormsQty"] = 1;
-                        Newdr1["NormsRemarks"] = "";
-                        RAMenu.dsData.Tables[1].Rows.Add(Newdr1);
+                        drMasterNorm["NormsId"] = NormsId + 1;
+                        drMasterNorm["BoqId"] = Convert.ToInt32(boqid);
+                        drMasterNorm["ResID"] = Convert.ToInt32(dr.Cells["ResID"].Value);
+                        drMasterNorm["NormsQty"] = 1;
+                        drMasterNorm["NormsRemarks"] = "";
+                        RAMenu.dsData.Tables[1].Rows.Add(drMasterNorm);
                         RAMenu.dsData.AcceptChanges();
 
-                        FilterBoq.dsProj.Tables[1].Rows.Add(Newdr11);
+                        FilterBoq.dsProj.Tables[1].Rows.Add(drProjNorm);
                         FilterBoq.dsProj.AcceptChanges();
                         }
                     }
@@ -263,7 +263,6 @@ namespace RateAnalysis
             newResource.Dispose();
             txtResSearch.Text = "";
             txtResSearch.Focus();
-            DataRow[] drs = RAMenu.dsData.Tables[2].Select("ResItem LIKE '%'");
             LoadResources("");
         }
     }
