@@ -84,14 +84,12 @@ namespace RateAnalysis
             }
             public static System.Collections.ArrayList GetArrayList(string Connection, string CommandText, string Value)
             {
-                DataSet ds=new DataSet();
-                ds = PBMBusinessLayer.ExecuteDataSet(Connection, CommandText);
+                DataSet ds = PBMBusinessLayer.ExecuteDataSet(Connection, CommandText);
                 return GetArrayList(ds, Value);
             }
             public static System.Collections.ArrayList GetArrayList(string Connection, string CommandText, System.Data.SqlClient.SqlParameter[] ParameterValues,string Value)
             {
-                DataSet ds=new DataSet();
-                ds = PBMBusinessLayer.ExecuteDataSet(Connection, CommandText, ParameterValues);
+                DataSet ds = PBMBusinessLayer.ExecuteDataSet(Connection, CommandText, ParameterValues);
                 return GetArrayList(ds, Value);
             }
             /// <summary>
@@ -101,9 +99,8 @@ namespace RateAnalysis
             public static void FillComboBox( string strConnection, ref ComboBox ddl, string spName, string strTableName, string TextObject, string ValueObject)
             {
                 ddl.Items.Clear ();
-                DataSet ds = new DataSet();
-                ds = PBMBusinessLayer.ExecuteDataSet(strConnection, spName);
-                DataTable dt = (DataTable) ds.Tables[strTableName];
+                DataSet ds = PBMBusinessLayer.ExecuteDataSet(strConnection, spName);
+                DataTable dt = ds.Tables[strTableName];
                 FillComboBox(ref ddl, dt, TextObject, ValueObject);
             }
             /// <summary>
@@ -112,25 +109,22 @@ namespace RateAnalysis
             /// </summary>
             public static void FillComboBox( string strConnection, ref ComboBox ddl, string spName, string strTableName,System.Data.SqlClient.SqlParameter[] ParameterValues, string TextObject, string ValueObject)
             {
-                DataSet ds = new DataSet();
-                ds = PBMBusinessLayer.ExecuteDataSet(strConnection, spName,ParameterValues);
-                DataTable dt = (DataTable) ds.Tables[strTableName];
+                DataSet ds = PBMBusinessLayer.ExecuteDataSet(strConnection, spName,ParameterValues);
+                DataTable dt = ds.Tables[strTableName];
                 FillComboBox(ref ddl, dt, TextObject, ValueObject);
             }
 
             public static void FillComboBox( string strConnection, ref ComboBox ddl, string spName, string TextObject, string ValueObject)
             {
                 ddl.Items.Clear ();
-                DataSet ds = new DataSet();
-                ds = PBMBusinessLayer.ExecuteDataSet(strConnection, spName);
-                DataTable dt = (DataTable) ds.Tables[0];
+                DataSet ds = PBMBusinessLayer.ExecuteDataSet(strConnection, spName);
+                DataTable dt = ds.Tables[0];
                 FillComboBox(ref ddl, dt, TextObject, ValueObject);
             }
             public static void FillComboBox( string strConnection, ref ComboBox ddl, string spName, System.Data.SqlClient.SqlParameter[] ParameterValues, string TextObject, string ValueObject)
             {
-                DataSet ds = new DataSet();
-                ds = PBMBusinessLayer.ExecuteDataSet(strConnection, spName, ParameterValues);
-                DataTable dt = (DataTable) ds.Tables[0];
+                DataSet ds = PBMBusinessLayer.ExecuteDataSet(strConnection, spName, ParameterValues);
+                DataTable dt = ds.Tables[0];
                 FillComboBox(ref ddl, dt, TextObject, ValueObject);
 
             }
