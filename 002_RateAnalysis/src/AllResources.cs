@@ -109,31 +109,31 @@ namespace RateAnalysis
                         if (drN.Length <= 0)
                         {
 
-                            DataRow[] tempdr = RAMenu.dsData.Tables[2].Select("ResId='" + dr.Cells["ResID"].Value + "'");
+                            DataRow[] drMasterResRows = RAMenu.dsData.Tables[2].Select("ResId='" + dr.Cells["ResID"].Value + "'");
 
-                                DataRow Newtempdr = tempdr[0];
+                                DataRow drMasterRes = drMasterResRows[0];
                                 DataRow dr1 = FilterBoq.dsProj.Tables[2].NewRow();
 
-                                dr1["ResId"] = Convert.ToInt32(Newtempdr["ResId"]);
-                                dr1["ResItem"] = Newtempdr["ResItem"];
-                                dr1["ResCat"] = Newtempdr["ResCat"];
-                                dr1["MakeorBrand"] = Newtempdr["MakeorBrand"];
-                                dr1["ResUnit"] = Newtempdr["ResUnit"];
-                                dr1["ResRate"] = Convert.ToDouble(Newtempdr["ResRate"]);
-                                dr1["ResLPH"] = Convert.ToDouble(Newtempdr["ResLPH"]);
-                                dr1["ResLife"] = Convert.ToDouble(Newtempdr["ResLife"]);
-                                dr1["ResOutPut"] = Newtempdr["ResOutPut"];
-                                dr1["ResLead"] = Convert.ToDouble(Newtempdr["ResLead"]);
-                                dr1["ResLeadRate"] = Convert.ToDouble(Newtempdr["ResLeadRate"]);
-                                dr1["ResBasicCost"] = Convert.ToDouble(Newtempdr["ResBasicCost"]);
-                                dr1["ReCalcRent"] = Convert.ToDouble(Newtempdr["ReCalcRent"]);
-                                dr1["ApplicationOfResource"] = Convert.ToString(Newtempdr["ApplicationOfResource"]);
-                                dr1["ResMaintCost"] = Convert.ToDouble(Newtempdr["ResMaintCost"]);
+                                dr1["ResId"] = Convert.ToInt32(drMasterRes["ResId"]);
+                                dr1["ResItem"] = drMasterRes["ResItem"];
+                                dr1["ResCat"] = drMasterRes["ResCat"];
+                                dr1["MakeorBrand"] = drMasterRes["MakeorBrand"];
+                                dr1["ResUnit"] = drMasterRes["ResUnit"];
+                                dr1["ResRate"] = Convert.ToDouble(drMasterRes["ResRate"]);
+                                dr1["ResLPH"] = Convert.ToDouble(drMasterRes["ResLPH"]);
+                                dr1["ResLife"] = Convert.ToDouble(drMasterRes["ResLife"]);
+                                dr1["ResOutPut"] = drMasterRes["ResOutPut"];
+                                dr1["ResLead"] = Convert.ToDouble(drMasterRes["ResLead"]);
+                                dr1["ResLeadRate"] = Convert.ToDouble(drMasterRes["ResLeadRate"]);
+                                dr1["ResBasicCost"] = Convert.ToDouble(drMasterRes["ResBasicCost"]);
+                                dr1["ReCalcRent"] = Convert.ToDouble(drMasterRes["ReCalcRent"]);
+                                dr1["ApplicationOfResource"] = Convert.ToString(drMasterRes["ApplicationOfResource"]);
+                                dr1["ResMaintCost"] = Convert.ToDouble(drMasterRes["ResMaintCost"]);
 
                                 // An empty LeafLet is not copied, so the project column keeps its
                                 // default.
-                                if (Newtempdr["LeafLet"].ToString().Length > 0)
-                                    dr1["LeafLet"] = Newtempdr["LeafLet"];
+                                if (drMasterRes["LeafLet"].ToString().Length > 0)
+                                    dr1["LeafLet"] = drMasterRes["LeafLet"];
 
                                 FilterBoq.dsProj.Tables[2].Rows.Add(dr1);
 
