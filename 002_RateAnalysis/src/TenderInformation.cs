@@ -15,7 +15,6 @@ namespace RateAnalysis
 	/// </summary>
 	public class TenderInformation : System.Windows.Forms.Form
 	{
-        string FName;
        
         protected internal System.Windows.Forms.HelpProvider helpProvider1;
 		private System.Windows.Forms.TabControl tabControl1;
@@ -27,7 +26,7 @@ namespace RateAnalysis
 		private System.Windows.Forms.Label label17;
 		private System.Windows.Forms.DateTimePicker dtpSumDate;
 		private System.Windows.Forms.DateTimePicker dtpStartDate;
-		private System.Windows.Forms.Button btnBrose;
+		private System.Windows.Forms.Button btnBrowse;
 		private System.Windows.Forms.TextBox txtDeffectLiablityPeriod;
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.Label label10;
@@ -54,14 +53,13 @@ namespace RateAnalysis
 		private System.Windows.Forms.TextBox txtSpecialCondition;
 		private System.Windows.Forms.Label label13;
 		private System.Windows.Forms.Button btnNext;
-		private System.Windows.Forms.Button btnCancle;
+		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.TextBox txtPriceBrief;
 		private System.Windows.Forms.Label label14;
 		private System.Windows.Forms.Label label15;
 		private System.Windows.Forms.Label label12;
 		private System.Windows.Forms.Label label16;
 
-        string NewPath = "";
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.TextBox txtUserPrjFolderPath;
         private System.Windows.Forms.Label label20;
@@ -99,12 +97,11 @@ namespace RateAnalysis
                     this.txtNameofProject.Focus();
                     return;
                 }
-                DirectoryInfo Fd;
                 // The project folder is created and AppConfig.xml is rewritten only after the date
                 // and name checks above, so a rejected save changes neither.
                 // The folder is made with the system's own separator (Mono maps backslashes only
                 // when a file is opened).
-                Fd = new DirectoryInfo((RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text).Replace('\\', Path.DirectorySeparatorChar));
+                DirectoryInfo Fd = new DirectoryInfo((RAMenu.strUserFolderPath + "\\" + txtNameofProject.Text).Replace('\\', Path.DirectorySeparatorChar));
                 if (Fd.Exists == false)
                     Fd.Create();
                 // Made whole and kept in backslashes, as an opened project's path is: Mono finds a
@@ -119,7 +116,7 @@ namespace RateAnalysis
                 dsPath.ReadXml(RAMenu.strProjectPath + "AppConfig.xml");
                 DataRow drPath = dsPath.Tables["Settings"].Rows[0];
 
-                drPath["Path"] = RAMenu.strUserFolderPath.ToString();
+                drPath["Path"] = RAMenu.strUserFolderPath;
 
                 dsPath.WriteXml(RAMenu.strProjectPath + "AppConfig.xml");
 
@@ -223,7 +220,6 @@ namespace RateAnalysis
                 fs.Close();
 
                 FileStream fsProj = new FileStream(RAMenu.strProjectPath + "myProject.pbd", FileMode.Create);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bfProj = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 bf.Serialize(fsProj, BrameNexObj);
                 fsProj.Close();
                 BrameNexMasterFile BrameNexMstrObj = new BrameNexMasterFile();
@@ -262,7 +258,7 @@ namespace RateAnalysis
             if (RAMenu.isNameset)
             {
                 this.txtNameofProject.Enabled = false;
-                this.btnBrose.Enabled = false;
+                this.btnBrowse.Enabled = false;
                 this.txtUserPrjFolderPath.Enabled = false;
                 DataRow[] drSearch = null;
                
@@ -279,9 +275,9 @@ namespace RateAnalysis
                     this.txtNameofProject.Text = RAMenu.strProjName;
                     this.txtProjFullName.Text = drGetProject["NameOfProjectFull"].ToString();
 
-                    string strdiv = drGetProject["DtOfStartOfProj"].ToString();
-                    string[] w = strdiv.Split('\\', '/');
-                    DateTime w1;
+                    string strStartDate = drGetProject["DtOfStartOfProj"].ToString();
+                    string[] startParts = strStartDate.Split('\\', '/');
+                    DateTime dtStart;
                     try
                     {
                         // This reads the "M/D/Y" form written on save, so "3/15/2024" gives year
@@ -289,14 +285,14 @@ namespace RateAnalysis
                         // constructor throws, and the catch retries as D/M/Y ("15/3/2024"). A
                         // value that fails both ways, or has fewer than three parts, propagates
                         // out of Load.
-                        w1 = new DateTime(Convert.ToInt32(w[2]), Convert.ToInt32(w[0]), Convert.ToInt32(w[1]));
+                        dtStart = new DateTime(Convert.ToInt32(startParts[2]), Convert.ToInt32(startParts[0]), Convert.ToInt32(startParts[1]));
                     }
                     catch
                     {
-                        w1 = new DateTime(Convert.ToInt32(w[2]), Convert.ToInt32(w[1]), Convert.ToInt32(w[0]));
+                        dtStart = new DateTime(Convert.ToInt32(startParts[2]), Convert.ToInt32(startParts[1]), Convert.ToInt32(startParts[0]));
                     }
                    
-                    this.dtpStartDate.Value = w1;
+                    this.dtpStartDate.Value = dtStart;
 
                     this.txtDuration.Text = drGetProject["DurationMonths"].ToString();
                     this.txtDeffectLiablityPeriod.Text = drGetProject["DeffectLiablityPeriod"].ToString();
@@ -304,21 +300,21 @@ namespace RateAnalysis
                     this.txtClientAddress.Text = drGetProject["AddressClient"].ToString();
                     this.txtProjectLocation.Text = drGetProject["ProjectLocation"].ToString();
 
-                    string strdiv2 = drGetProject["SubmitionDate"].ToString();
-                    string[] z = strdiv2.Split('\\', '/');
-                    DateTime z1;
+                    string strSubmitDate = drGetProject["SubmitionDate"].ToString();
+                    string[] submitParts = strSubmitDate.Split('\\', '/');
+                    DateTime dtSubmit;
                     try
                     {
-                        z1 = new DateTime(Convert.ToInt32(z[2]), Convert.ToInt32(z[0]), Convert.ToInt32(z[1]));
+                        dtSubmit = new DateTime(Convert.ToInt32(submitParts[2]), Convert.ToInt32(submitParts[0]), Convert.ToInt32(submitParts[1]));
                     }
                     catch
                     {
-                        z1 = new DateTime(Convert.ToInt32(z[2]), Convert.ToInt32(z[1]), Convert.ToInt32(z[0]));
+                        dtSubmit = new DateTime(Convert.ToInt32(submitParts[2]), Convert.ToInt32(submitParts[1]), Convert.ToInt32(submitParts[0]));
                     }
                    
-                    // This must come after line 266. If it ran first, the ValueChanged handler
+                    // This must follow the start date. If it ran first, the ValueChanged handler
                     // would replace the restored submission date with start plus 10 days.
-                    this.dtpSumDate.Value = z1;
+                    this.dtpSumDate.Value = dtSubmit;
 
                     this.txtBidBond.Text = drGetProject["BidBond"].ToString();
 
@@ -348,19 +344,19 @@ namespace RateAnalysis
            
         }
                 
-		private void btnBrose_Click(object sender, System.EventArgs e)
+		private void btnBrowse_Click(object sender, System.EventArgs e)
 		{
-		    FolderBrowserDialog folderbrowessFile1= new FolderBrowserDialog();
-            folderbrowessFile1.SelectedPath = RAMenu.strUserFolderPath;
-            if (folderbrowessFile1.ShowDialog() == DialogResult.OK)
+		    FolderBrowserDialog folderBrowser= new FolderBrowserDialog();
+            folderBrowser.SelectedPath = RAMenu.strUserFolderPath;
+            if (folderBrowser.ShowDialog() == DialogResult.OK)
             {
-                txtUserPrjFolderPath.Text = folderbrowessFile1.SelectedPath;
-                RAMenu.strUserFolderPath = folderbrowessFile1.SelectedPath;
+                txtUserPrjFolderPath.Text = folderBrowser.SelectedPath;
+                RAMenu.strUserFolderPath = folderBrowser.SelectedPath;
                 // Choosing a folder sets isNameset. The next time this dialog loads, the name and
                 // folder fields open disabled.
                 RAMenu.isNameset = true;
             }
-            // In the designer, btnBrose has DialogResult Cancel, which would close the modal form
+            // In the designer, btnBrowse has DialogResult Cancel, which would close the modal form
             // after this click. Resetting the result to None keeps the dialog open.
             this.DialogResult = DialogResult.None;
 		}
@@ -370,12 +366,12 @@ namespace RateAnalysis
 			
             // Any change to the start date, including the ones made in code during Load, resets
             // the submission date to start plus 10 days. For example, 1 March becomes 11 March.
-            // This is why line 225's value never survives Load. It is also why the stored
+            // This is why the first date Load sets never survives Load. It is also why the stored
             // submission date must be assigned after the start date.
             this.dtpSumDate.Value = this.dtpStartDate.Value.AddDays(10); 
 		}
 
-		private void btnCancle_Click(object sender, System.EventArgs e)
+		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
             this.DialogResult = DialogResult.Cancel;
             this.Close();
@@ -470,7 +466,7 @@ namespace RateAnalysis
             this.label17 = new System.Windows.Forms.Label();
             this.dtpSumDate = new System.Windows.Forms.DateTimePicker();
             this.dtpStartDate = new System.Windows.Forms.DateTimePicker();
-            this.btnBrose = new System.Windows.Forms.Button();
+            this.btnBrowse = new System.Windows.Forms.Button();
             this.txtDeffectLiablityPeriod = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
@@ -503,7 +499,7 @@ namespace RateAnalysis
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnNext = new System.Windows.Forms.Button();
-            this.btnCancle = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.grbProjTenderSuggestion.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.tabControl1.SuspendLayout();
@@ -530,7 +526,7 @@ namespace RateAnalysis
             this.grbProjTenderSuggestion.Controls.Add(this.label17);
             this.grbProjTenderSuggestion.Controls.Add(this.dtpSumDate);
             this.grbProjTenderSuggestion.Controls.Add(this.dtpStartDate);
-            this.grbProjTenderSuggestion.Controls.Add(this.btnBrose);
+            this.grbProjTenderSuggestion.Controls.Add(this.btnBrowse);
             this.grbProjTenderSuggestion.Controls.Add(this.txtDeffectLiablityPeriod);
             this.grbProjTenderSuggestion.Controls.Add(this.label11);
             this.grbProjTenderSuggestion.Controls.Add(this.label10);
@@ -697,20 +693,20 @@ namespace RateAnalysis
             this.dtpStartDate.TabIndex = 4;
             this.dtpStartDate.Value = new System.DateTime(2006, 12, 13, 0, 0, 0, 0);
             // 
-            // btnBrose
+            // btnBrowse
             // 
-            this.btnBrose.CausesValidation = false;
-            this.btnBrose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.helpProvider1.SetHelpKeyword(this.btnBrose, "2032");
-            this.helpProvider1.SetHelpNavigator(this.btnBrose, System.Windows.Forms.HelpNavigator.TopicId);
-            this.btnBrose.Location = new System.Drawing.Point(636, 66);
-            this.btnBrose.Name = "btnBrose";
-            this.helpProvider1.SetShowHelp(this.btnBrose, true);
-            this.btnBrose.Size = new System.Drawing.Size(86, 23);
-            this.btnBrose.TabIndex = 70;
-            this.btnBrose.Text = "C&hange Folder";
-            this.btnBrose.UseVisualStyleBackColor = true;
-            this.btnBrose.Click += new System.EventHandler(this.btnBrose_Click);
+            this.btnBrowse.CausesValidation = false;
+            this.btnBrowse.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.helpProvider1.SetHelpKeyword(this.btnBrowse, "2032");
+            this.helpProvider1.SetHelpNavigator(this.btnBrowse, System.Windows.Forms.HelpNavigator.TopicId);
+            this.btnBrowse.Location = new System.Drawing.Point(636, 66);
+            this.btnBrowse.Name = "btnBrowse";
+            this.helpProvider1.SetShowHelp(this.btnBrowse, true);
+            this.btnBrowse.Size = new System.Drawing.Size(86, 23);
+            this.btnBrowse.TabIndex = 70;
+            this.btnBrowse.Text = "C&hange Folder";
+            this.btnBrowse.UseVisualStyleBackColor = true;
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
             // 
             // txtDeffectLiablityPeriod
             // 
@@ -1113,7 +1109,7 @@ namespace RateAnalysis
             // panel1
             // 
             this.panel1.Controls.Add(this.btnNext);
-            this.panel1.Controls.Add(this.btnCancle);
+            this.panel1.Controls.Add(this.btnCancel);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.helpProvider1.SetHelpKeyword(this.panel1, "2224");
             this.helpProvider1.SetHelpNavigator(this.panel1, System.Windows.Forms.HelpNavigator.TopicId);
@@ -1136,20 +1132,20 @@ namespace RateAnalysis
             this.btnNext.UseVisualStyleBackColor = true;
             this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
             // 
-            // btnCancle
+            // btnCancel
             // 
-            this.btnCancle.CausesValidation = false;
-            this.btnCancle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.helpProvider1.SetHelpKeyword(this.btnCancle, "2033");
-            this.helpProvider1.SetHelpNavigator(this.btnCancle, System.Windows.Forms.HelpNavigator.TopicId);
-            this.btnCancle.Location = new System.Drawing.Point(655, 9);
-            this.btnCancle.Name = "btnCancle";
-            this.helpProvider1.SetShowHelp(this.btnCancle, true);
-            this.btnCancle.Size = new System.Drawing.Size(75, 23);
-            this.btnCancle.TabIndex = 25;
-            this.btnCancle.Text = "&Close";
-            this.btnCancle.UseVisualStyleBackColor = true;
-            this.btnCancle.Click += new System.EventHandler(this.btnCancle_Click);
+            this.btnCancel.CausesValidation = false;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.helpProvider1.SetHelpKeyword(this.btnCancel, "2033");
+            this.helpProvider1.SetHelpNavigator(this.btnCancel, System.Windows.Forms.HelpNavigator.TopicId);
+            this.btnCancel.Location = new System.Drawing.Point(655, 9);
+            this.btnCancel.Name = "btnCancel";
+            this.helpProvider1.SetShowHelp(this.btnCancel, true);
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 25;
+            this.btnCancel.Text = "&Close";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // TenderInformation
             // 
