@@ -18,7 +18,6 @@ namespace RateAnalysis
         private System.ComponentModel.IContainer components = null;
         private static string CurrentSelection = "";
         private bool isNewNode = false;
-        private bool isNewChildNode = false;
         private bool isRenaming = false;
         private int cntRow = 0;
         private Excel.Application xlObj = new Excel.ApplicationClass();
@@ -254,7 +253,6 @@ namespace RateAnalysis
                                     drhe["Text"] = BeLabel; //rename Headers
                                 }
                                 l = tvBudget.SelectedNode.Level;
-                                where = "Root=''";
                                 foreach (DataRow dr in drs)
                                 {
                                     switch (l)
@@ -362,11 +360,9 @@ namespace RateAnalysis
                     tvBudget.LabelEdit = true;
                     tn1.BeginEdit();
                     isNewNode = true;
-                    isNewChildNode = true;
                 }
                 else
                 {
-                    isNewChildNode = false;
                     isNewNode = false;
                     RAMenu.iMsgBox("Unable to Add Node here");
                 }
@@ -587,8 +583,6 @@ namespace RateAnalysis
         {
 #region Rename Node
             string[] Paths = tvBudget.SelectedNode.FullPath.Split('\\');
-            string where = "";
-            string Hwhere = "";
             switch (Paths.Length)
             {
                 case 1:
@@ -638,7 +632,6 @@ namespace RateAnalysis
                             drN["Per10Mil"] = System.Convert.ToDouble(r.Cells["Per10Mil"].Value);
                             drN["RatePerCost"] = System.Convert.ToDouble(r.Cells["RatePerCost"].Value);
                             drN["Depreciation"] = System.Convert.ToDouble(r.Cells["Depreciation"].Value);
-                            double Norm = System.Convert.ToDouble(r.Cells["Per10Mil"].Value);
                             // This must match the quantity formula in FillGrid, or edited rows and
                             // reloaded rows disagree.
                             double Qty = Math.Truncate((System.Convert.ToDouble(drN["Per10Mil"]) * RAMenu.ContractAmount) /
@@ -1190,10 +1183,9 @@ namespace RateAnalysis
                 DataRow[] drs = FilterBoq.dsProj.Tables["Data"].Select("Description='" + r.Cells["Description"].Value.ToString().Replace("'", "''") + "'");
                 if (drs.Length == 0)
                 {
-                    int l = 0;
+                    int l = tvBudget.SelectedNode.Level;
 
                     string Root = "Budget", SubRoot = "", Head = "", SubHead = "", SubSubHead = "";
-                    l = tvBudget.SelectedNode.Level;
                     // The selected node's ancestors fill the path columns. Level 0 leaves them all
                     // empty under "Budget".
                     switch (l)
@@ -1291,10 +1283,8 @@ namespace RateAnalysis
                 pro.CloseMainWindow();
             }
 
-            // Prepare the process to run
-            System.Diagnostics.Process Calculator = new Process();
-            
-            Calculator = System.Diagnostics.Process.Start(@"C:/WINDOWS/system32/Calc.exe");
+            // Start a new calculator
+            System.Diagnostics.Process.Start(@"C:/WINDOWS/system32/Calc.exe");
         }
         private void button1_Click(object sender, EventArgs e)
         {
