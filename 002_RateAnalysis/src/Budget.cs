@@ -462,7 +462,7 @@ namespace RateAnalysis
                     // and then plus one, so any non-negative norm gives at least 1. Example: norm
                     // 2, contract amount 250,000,000 and base cost 100,000,000 give 2*2.5 = 5,
                     // truncated 5, plus 1 = 6.
-                    double Qty = Math.Truncate((System.Convert.ToDouble(dr["Per10Mil"]) * RAMenu.ContractAmount) /
+                    double Qty = Math.Truncate((Norm * RAMenu.ContractAmount) /
                                     RAMenu.BudgetNormPerBaseCost) + 1;
                     row[3] = Qty;
                     double Rate = System.Convert.ToDouble(dr["RatePerCost"]);
@@ -473,7 +473,7 @@ namespace RateAnalysis
                     {
                         // An "admin running" item whose norm equals the base cost is costed once;
                         // any other norm under that head is multiplied by the duration in months.
-                        if (System.Convert.ToDouble(dr["Per10Mil"]) == RAMenu.BudgetNormPerBaseCost)
+                        if (Norm == RAMenu.BudgetNormPerBaseCost)
                         {
                             Amt = Qty * Rate * Deprc;
                         }
