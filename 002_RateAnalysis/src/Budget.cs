@@ -846,11 +846,11 @@ namespace RateAnalysis
             DataView dv1 = dsData1.Tables["Data"].DefaultView;
             DataView dv2 = dsData2.Tables["Data"].DefaultView;
             DataView dv3 = dsData3.Tables["Data"].DefaultView;
-            int p1 = 0, p2 = 0, p3 = 0, p4 = 0;
+            int subRootFirstRow = 0, headFirstRow = 0, subHeadFirstRow = 0, firstItemRow = 0;
             // The grand total sums from the first row after the header row, so it covers every
             // item in column J below it (a header row's J is empty). If the report starts with
             // cntRow at 4, the total covers J5 down to the row above the Total line.
-            p4 = cntRow + 1;
+            firstItemRow = cntRow + 1;
             foreach (DataRowView dr in dv)
             {
                 // Rows with no SubRoot have no group header. They are written directly, with no
@@ -862,7 +862,7 @@ namespace RateAnalysis
                 if (Subtitles.Contains(dr["SubRoot"].ToString()) == false && dr["SubRoot"].ToString().Trim() != "")
                 {
                     cntRow++;
-                    p1 = cntRow + 1;
+                    subRootFirstRow = cntRow + 1;
                     rg = r.get_Range("A" + cntRow.ToString(), "J" + cntRow.ToString());
                     rg.Select();
                     rg.Font.Name = "Arial";
@@ -887,7 +887,7 @@ namespace RateAnalysis
                         if (Hsubtitles.Contains(ndr["Head"].ToString()) == false && ndr["Head"].ToString().Trim() != "")
                         {
                             cntRow++;
-                            p2 = cntRow + 1;
+                            headFirstRow = cntRow + 1;
                             rg = r.get_Range("A" + cntRow.ToString(), "J" + cntRow.ToString());
                             rg.Select();
                             rg.Font.Name = "Arial";
@@ -909,7 +909,7 @@ namespace RateAnalysis
                                 if (SubHsubtitles.Contains(nndr["SubHead"].ToString()) == false && nndr["SubHead"].ToString().Trim() != "")
                                 {
                                     cntRow++;
-                                    p3 = cntRow + 1;
+                                    subHeadFirstRow = cntRow + 1;
                                     rg = r.get_Range("A" + cntRow.ToString(), "J" + cntRow.ToString());
                                     rg.Select();
                                     rg.Font.Name = "Arial";
@@ -952,9 +952,9 @@ namespace RateAnalysis
                                 {
                                     WriteRows(ref r, nndr);
                                 }
-                                if (p3 > 0)
+                                if (subHeadFirstRow > 0)
                                 {
-                                    int pos = p3 - 1;
+                                    int pos = subHeadFirstRow - 1;
                                     rg = r.get_Range("C" + pos.ToString(), Type.Missing);
                                     rg.Select();
                                     rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -962,43 +962,43 @@ namespace RateAnalysis
                                     // The subtotal percentage goes in column C of the title row,
                                     // just above the first item of its group, and divides the
                                     // group's J range by the contract amount in D3.
-                                    rg.Value2 = "=(SUM(J" + p3.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
+                                    rg.Value2 = "=(SUM(J" + subHeadFirstRow.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
                                     rg = r.get_Range("D" + pos.ToString(), Type.Missing);
                                     rg.Select();
                                     rg.Value2 = "of CA";
-                                    p3 = 0;
+                                    subHeadFirstRow = 0;
                                 }
                             }
                         }
-                        if (p2 > 0)
+                        if (headFirstRow > 0)
                         {
-                            int pos = p2 - 1;
+                            int pos = headFirstRow - 1;
                             rg = r.get_Range("C" + pos.ToString(), Type.Missing);
                             rg.Select();
                             rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                             rg.NumberFormat = "#0.000%";
-                            rg.Value2 = "=(SUM(J" + p2.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
+                            rg.Value2 = "=(SUM(J" + headFirstRow.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
                             rg = r.get_Range("D" + pos.ToString(), Type.Missing);
                             rg.Select();
                             rg.Value2 = "of CA";
-                            p2 = 0;
+                            headFirstRow = 0;
                         }
                     }
                 }
                 // This runs for every source row. A zero marker skips it, so the top-level
                 // subtotal is written once, after a new SubRoot header has set the marker.
-                if (p1 > 0)
+                if (subRootFirstRow > 0)
                 {
-                    int pos = p1 - 1;
+                    int pos = subRootFirstRow - 1;
                     rg = r.get_Range("C" + pos.ToString(), Type.Missing);
                     rg.Select();
                     rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                     rg.NumberFormat = "#0.000%";
-                    rg.Value2 = "=(SUM(J" + p1.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
+                    rg.Value2 = "=(SUM(J" + subRootFirstRow.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
                     rg = r.get_Range("D" + pos.ToString(), Type.Missing);
                     rg.Select();
                     rg.Value2 = "of CA";
-                    p1 = 0;
+                    subRootFirstRow = 0;
                 }
             }
             #region Write Total Row
@@ -1016,7 +1016,7 @@ namespace RateAnalysis
             rg.Value2 = "Total:";
             rg = r.get_Range("J" + cntRow.ToString(), Type.Missing);
             rg.NumberFormat = "#,#0";
-            rg.Value2 = "=SUM(J" + p4.ToString() + ":J" + (cntRow - 1).ToString() + ")";
+            rg.Value2 = "=SUM(J" + firstItemRow.ToString() + ":J" + (cntRow - 1).ToString() + ")";
             #endregion
             cntRow++;
             cntRow++;
