@@ -201,22 +201,22 @@ namespace RateAnalysis
                 if (isRenaming == true)
                 {
                     string Current = tvBudget.SelectedNode.Text;//get Lable of current node
-                    string BeLabel;
+                    string NewLabel;
                     try
                     {
                         // A cancelled edit gives a null label; Trim then throws and the label
                         // becomes empty, so the edit is cancelled below.
-                        BeLabel = e.Label.Trim();
+                        NewLabel = e.Label.Trim();
                     }
                     catch
                     {
-                        BeLabel = "";
+                        NewLabel = "";
                     }
-                    if (BeLabel.Length > 0)
+                    if (NewLabel.Length > 0)
                     {
-                        if (Current != BeLabel)
+                        if (Current != NewLabel)
                         {
-                            DataRow[] drS = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + BeLabel.Replace("'", "''") + "'");
+                            DataRow[] drS = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + NewLabel.Replace("'", "''") + "'");
 
                             if (drS.Length <= 0)
                             {
@@ -250,7 +250,7 @@ namespace RateAnalysis
                                 if (drh.Length > 0)
                                 {
                                     DataRow drhe = drh[0];
-                                    drhe["Text"] = BeLabel; //rename Headers
+                                    drhe["Text"] = NewLabel; //rename Headers
                                 }
                                 l = tvBudget.SelectedNode.Level;
                                 foreach (DataRow dr in drs)
@@ -258,16 +258,16 @@ namespace RateAnalysis
                                     switch (l)
                                     {
                                         case 1:
-                                            dr["SubRoot"] = BeLabel;
+                                            dr["SubRoot"] = NewLabel;
                                             break;
                                         case 2:
-                                            dr["Head"] = BeLabel;
+                                            dr["Head"] = NewLabel;
                                             break;
                                         case 3:
-                                            dr["SubHead"] = BeLabel;
+                                            dr["SubHead"] = NewLabel;
                                             break;
                                         case 4:
-                                            dr["SubSubHead"] = BeLabel;
+                                            dr["SubSubHead"] = NewLabel;
                                             break;
 
                                     }
