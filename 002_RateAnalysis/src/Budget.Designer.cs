@@ -41,7 +41,7 @@ namespace RateAnalysis
             this.Percent = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cmGrid = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.cToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tvBudget = new System.Windows.Forms.TreeView();
             this.cmTreeView = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -210,17 +210,17 @@ namespace RateAnalysis
             // cmGrid
             // 
             this.cmGrid.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.cToolStripMenuItem,
+            this.deleteToolStripMenuItem,
             this.addToolStripMenuItem});
             this.cmGrid.Name = "cmGrid";
             this.cmGrid.Size = new System.Drawing.Size(117, 48);
             // 
-            // cToolStripMenuItem
+            // deleteToolStripMenuItem
             // 
-            this.cToolStripMenuItem.Name = "cToolStripMenuItem";
-            this.cToolStripMenuItem.Size = new System.Drawing.Size(116, 22);
-            this.cToolStripMenuItem.Text = "Delete";
-            this.cToolStripMenuItem.Click += new System.EventHandler(this.cToolStripMenuItem_Click);
+            this.deleteToolStripMenuItem.Name = "deleteToolStripMenuItem";
+            this.deleteToolStripMenuItem.Size = new System.Drawing.Size(116, 22);
+            this.deleteToolStripMenuItem.Text = "Delete";
+            this.deleteToolStripMenuItem.Click += new System.EventHandler(this.deleteToolStripMenuItem_Click);
             // 
             // addToolStripMenuItem
             // 
@@ -360,7 +360,7 @@ namespace RateAnalysis
             this.btnDeleteRow.TabIndex = 14;
             this.btnDeleteRow.Text = "&Delete";
             this.btnDeleteRow.UseVisualStyleBackColor = true;
-            this.btnDeleteRow.Click += new System.EventHandler(this.cToolStripMenuItem_Click);
+            this.btnDeleteRow.Click += new System.EventHandler(this.deleteToolStripMenuItem_Click);
             // 
             // btnAddRow
             // 
@@ -491,7 +491,7 @@ namespace RateAnalysis
         private System.Windows.Forms.SplitContainer splitContainer2;
         private dsProject.NewDataSet dsBudget;
         private System.Windows.Forms.ContextMenuStrip cmGrid;
-        private System.Windows.Forms.ToolStripMenuItem cToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
         private System.Windows.Forms.CheckBox chkAllowNewRow;
         private System.Windows.Forms.Label lblDuration;

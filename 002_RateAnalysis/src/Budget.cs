@@ -1121,7 +1121,7 @@ namespace RateAnalysis
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void cToolStripMenuItem_Click(object sender, EventArgs e)
+        private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             #region Delete Budget Row
             try
