@@ -385,7 +385,7 @@ namespace RateAnalysis
             0,
             0,
             0});
-            this.nddMbInsPerc3.ValueChanged += new System.EventHandler(this.numericUpDown5_ValueChanged);
+            this.nddMbInsPerc3.ValueChanged += new System.EventHandler(this.nddMbInsPerc3_ValueChanged);
             // 
             // nddMbIns3
             // 
@@ -1224,32 +1224,32 @@ namespace RateAnalysis
 
 				if(ofd.ShowDialog(this)==DialogResult.OK)
 				{
-					MSProject.Application mfn=new MSProject.Application();
-					if(mfn==null)
+					MSProject.Application objMSP=new MSProject.Application();
+					if(objMSP==null)
 					{
 						RAMenu.iMsgBox("MS Project could not loaded!");
 						return;
 					}
 					// Any open projects are closed with saving first. The catch covers the case
 					// where nothing is open.
-					try{mfn.FileCloseAll(PjSaveType.pjSave);}catch{}
+					try{objMSP.FileCloseAll(PjSaveType.pjSave);}catch{}
 
 					PBValue=5;
-					mfn.OptionsView(missing,1,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing);
-					mfn.FileOpen(ofd.FileName, false, missing, missing, missing, missing, missing, missing, missing, missing, missing, PjPoolOpen.pjPoolReadWrite, missing, missing, missing, missing);
+					objMSP.OptionsView(missing,1,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing);
+					objMSP.FileOpen(ofd.FileName, false, missing, missing, missing, missing, missing, missing, missing, missing, missing, PjPoolOpen.pjPoolReadWrite, missing, missing, missing, missing);
 
 					PBValue=7;
-					string pstart=mfn.ActiveProject.Start.ToString();
-					string pfinish=mfn.ActiveProject.Finish.ToString();
+					string pstart=objMSP.ActiveProject.Start.ToString();
+					string pfinish=objMSP.ActiveProject.Finish.ToString();
 					string cumulVals="";
 
 					try
 					{
-						alyzMSP.GetValuesClass X=new alyzMSP.GetValuesClass();
+						alyzMSP.GetValuesClass getValues=new alyzMSP.GetValuesClass();
 						// The result is read as ';'-separated lines with tab-separated fields. The
 						// last element becomes the header row of dates.
-						cumulVals=X.getCumulativeCost(ref pstart,ref pfinish);
-						X=null;
+						cumulVals=getValues.getCumulativeCost(ref pstart,ref pfinish);
+						getValues=null;
 					}
 					catch
 					{
@@ -1722,8 +1722,8 @@ namespace RateAnalysis
 					PBValue=98;
 					xlApp.Visible=true;
 					
-					mfn.FileClose(PjSaveType.pjSave,false);
-					mfn.Quit(PjSaveType.pjDoNotSave);
+					objMSP.FileClose(PjSaveType.pjSave,false);
+					objMSP.Quit(PjSaveType.pjDoNotSave);
 
 					// The old output file is removed before SaveAs writes a file with the same
 					// name.
@@ -1736,7 +1736,7 @@ namespace RateAnalysis
 					PBValue=100;
 					xlApp.ActiveWorkbook.SaveAs(RAMenu.SavePath.Substring(0,RAMenu.SavePath.LastIndexOf(@"\")+1)+"CashFlow.xls",Excel.XlFileFormat.xlWorkbookNormal,missing,missing,false,missing,Excel.XlSaveAsAccessMode.xlExclusive,missing,missing,missing,missing,missing);
 					
-					mfn=null;
+					objMSP=null;
 
 					// TimeData.xls is deleted only after SaveAs, because by then the workbook
 					// refers to CashFlow.xls.
@@ -1957,7 +1957,7 @@ namespace RateAnalysis
 			timer1.Stop();
 		}
 
-		private void numericUpDown5_ValueChanged(object sender, System.EventArgs e)
+		private void nddMbInsPerc3_ValueChanged(object sender, System.EventArgs e)
 		{
 		
 		}
