@@ -1310,8 +1310,6 @@ namespace RateAnalysis
 					Excel.Sheets xlSheets=xlWBook.Worksheets;
 					Excel.Worksheet xlSheet=(Excel.Worksheet)xlSheets["TimeData"];
 					
-					DataView dv=FilterBoq.dsProj.Tables["BOQ"].DefaultView;
-
 					Excel.Range rngX=xlSheet.get_Range(xlSheet.Cells[1,totLen-offsetLength],xlSheet.Cells[1,totLen-offsetLength]);
 					rngX.Select();
 					
@@ -1416,8 +1414,7 @@ namespace RateAnalysis
 					
 					for(int i=System.Convert.ToInt32(nddMbIns1.Value)+2;i<=totLen;i++)
 					{
-						Excel.Range rng;
-						rng=xlSheet.get_Range(xlSheet.Cells[cumArrLen+5,i],xlSheet.Cells[cumArrLen+5,i]);
+						Excel.Range rng=xlSheet.get_Range(xlSheet.Cells[cumArrLen+5,i],xlSheet.Cells[cumArrLen+5,i]);
 						if(rng.Value2==null || rng.Value2.ToString()=="" || rng.Value2.ToString()=="0")
 						{
 							Excel.Range rng1=xlSheet.get_Range(xlSheet.Cells[cumArrLen+5,i-1],xlSheet.Cells[cumArrLen+5,i-1]);
@@ -1597,7 +1594,6 @@ namespace RateAnalysis
 					//Out Flow
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+21,1],xlSheet.Cells[cumArrLen+21,totLen]);
 					rngS.Value2="Out Flow";
-					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+2,2],xlSheet.Cells[cumArrLen+2,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+21,2],xlSheet.Cells[cumArrLen+21,totLen]);
 					rngS.Formula="=B"+((cumArrLen+2).ToString());
 					rngS.FillRight();
@@ -1606,7 +1602,6 @@ namespace RateAnalysis
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+22,1],xlSheet.Cells[cumArrLen+22,totLen]);
 					rngS.Value2="In Flow";
 
-					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+13,2],xlSheet.Cells[cumArrLen+13,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+22,2],xlSheet.Cells[cumArrLen+22,totLen]);
 					rngS.Formula="=B"+((cumArrLen+13).ToString());
 					rngS.FillRight();
@@ -1615,7 +1610,6 @@ namespace RateAnalysis
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+23,1],xlSheet.Cells[cumArrLen+23,totLen]);
 					rngS.Value2="Cash Flow";
 
-					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+14,2],xlSheet.Cells[cumArrLen+14,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+23,2],xlSheet.Cells[cumArrLen+23,totLen]);
 					rngS.Formula="=B"+((cumArrLen+14).ToString());
 					rngS.FillRight();
@@ -1626,7 +1620,6 @@ namespace RateAnalysis
 					rngS.NumberFormat="[$-409]d-mmm-yy;@";
 					rngS.Value2="Months";
 
-					rngS=xlSheet.get_Range(xlSheet.Cells[1,2],xlSheet.Cells[1,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+25,2],xlSheet.Cells[cumArrLen+25,totLen]);
 					rngS.NumberFormat="[$-409]d-mmm-yy;@";
 					rngS.Formula="=B1";
@@ -1636,7 +1629,6 @@ namespace RateAnalysis
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+26,1],xlSheet.Cells[cumArrLen+26,totLen]);
 					rngS.Value2="Total Cumulative Costs";
 
-					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen,2],xlSheet.Cells[cumArrLen,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+26,2],xlSheet.Cells[cumArrLen+26,totLen]);
 					rngS.Formula="=B"+cumArrLen;
 					rngS.FillRight();
