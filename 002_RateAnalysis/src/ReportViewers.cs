@@ -121,11 +121,11 @@ namespace RateAnalysis
             dt.Columns.Add("Quantity", typeof(double));
             dt.Columns.Add("Rate", typeof(double));
             dt.Columns.Add("DirectCost", typeof(double));
-            double m = 1 + RAMenu.AdminCharges + RAMenu.Contingency + RAMenu.ContProfit;
+            double overheadFactor = 1 + RAMenu.AdminCharges + RAMenu.Contingency + RAMenu.ContProfit;
             if (taskBased)
             {
                 foreach (DataRow dr in FilterBoq.dsProj.Tables[0].Select("", "MySrNo"))
-                    dt.Rows.Add(dr["ActivityBrief"], dr["Unit"], dr["Quantity"], Math.Round(FilterBoq.RARate(dr) / m, 2), Math.Round(FilterBoq.Amount(dr) / m, 2));
+                    dt.Rows.Add(dr["ActivityBrief"], dr["Unit"], dr["Quantity"], Math.Round(FilterBoq.RARate(dr) / overheadFactor, 2), Math.Round(FilterBoq.Amount(dr) / overheadFactor, 2));
             }
             else
             {
