@@ -144,7 +144,6 @@ namespace RateAnalysis
                     if (e.Label != null)
                     {
                         #region Add Node
-                        string[] ParPath = e.Node.FullPath.Split('\\'); //get path of new node
                         // The parent is found by its text, not its ID, so header texts must be
                         // unique for the right parent to be chosen. Quotes are doubled so a text
                         // with an apostrophe still forms a valid filter expression.
@@ -824,7 +823,6 @@ namespace RateAnalysis
         /// <param name="r">Excel Interop Object</param>
         private void WriteReport(ref Excel._Worksheet r)
         {
-            Hashtable titles = new Hashtable();
             DataSet dsData = new dsProject.NewDataSet();
             DataSet dsData1 = new dsProject.NewDataSet();
             DataSet dsData2 = new dsProject.NewDataSet();
