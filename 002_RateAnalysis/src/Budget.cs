@@ -835,10 +835,10 @@ namespace RateAnalysis
             dsData1.ReadXml(RAMenu.strProjectPath + "myProject.xml");
             dsData2.ReadXml(RAMenu.strProjectPath + "myProject.xml");
             dsData3.ReadXml(RAMenu.strProjectPath + "myProject.xml");
-            ArrayList Subtitles = new ArrayList();
-            ArrayList Hsubtitles = new ArrayList();
-            ArrayList SubHsubtitles = new ArrayList();
-            ArrayList SubSubtitles = new ArrayList();
+            ArrayList subRootTitles = new ArrayList();
+            ArrayList headTitles = new ArrayList();
+            ArrayList subHeadTitles = new ArrayList();
+            ArrayList subSubHeadTitles = new ArrayList();
             DataView dv = dsData.Tables["Data"].DefaultView;
             dv.Sort = "SubRoot Asc";
             DataView dv1 = dsData1.Tables["Data"].DefaultView;
@@ -857,7 +857,7 @@ namespace RateAnalysis
                 {
                     WriteRows(ref r, dr);
                 }
-                if (Subtitles.Contains(dr["SubRoot"].ToString()) == false && dr["SubRoot"].ToString().Trim() != "")
+                if (subRootTitles.Contains(dr["SubRoot"].ToString()) == false && dr["SubRoot"].ToString().Trim() != "")
                 {
                     cntRow++;
                     subRootFirstRow = cntRow + 1;
@@ -872,8 +872,8 @@ namespace RateAnalysis
                     rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                     rg = r.get_Range("A" + cntRow.ToString(), Type.Missing);
                     rg.Value2 = dr["SubRoot"].ToString();
-                    Subtitles.Add(dr["SubRoot"].ToString());
-                    Hsubtitles.Clear();
+                    subRootTitles.Add(dr["SubRoot"].ToString());
+                    headTitles.Clear();
                     dv1.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "'";
                     dv1.Sort = "Head Asc";
                     foreach (DataRowView ndr in dv1)
@@ -882,7 +882,7 @@ namespace RateAnalysis
                         {
                             WriteRows(ref r, ndr);
                         }
-                        if (Hsubtitles.Contains(ndr["Head"].ToString()) == false && ndr["Head"].ToString().Trim() != "")
+                        if (headTitles.Contains(ndr["Head"].ToString()) == false && ndr["Head"].ToString().Trim() != "")
                         {
                             cntRow++;
                             headFirstRow = cntRow + 1;
@@ -898,13 +898,13 @@ namespace RateAnalysis
                             rg = r.get_Range("A" + cntRow.ToString(), Type.Missing);
                             rg.InsertIndent(2);
                             rg.Value2 = ndr["Head"].ToString();
-                            Hsubtitles.Add(ndr["Head"].ToString());
-                            SubHsubtitles.Clear();
+                            headTitles.Add(ndr["Head"].ToString());
+                            subHeadTitles.Clear();
                             dv2.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "' and Head='" + ndr["Head"].ToString().Replace("'", "''") + "'";
                             dv2.Sort = "SubHead asc";
                             foreach (DataRowView nndr in dv2)
                             {
-                                if (SubHsubtitles.Contains(nndr["SubHead"].ToString()) == false && nndr["SubHead"].ToString().Trim() != "")
+                                if (subHeadTitles.Contains(nndr["SubHead"].ToString()) == false && nndr["SubHead"].ToString().Trim() != "")
                                 {
                                     cntRow++;
                                     subHeadFirstRow = cntRow + 1;
@@ -920,14 +920,14 @@ namespace RateAnalysis
                                     rg = r.get_Range("A" + cntRow.ToString(), Type.Missing);
                                     rg.InsertIndent(4);
                                     rg.Value2 = nndr["SubHead"].ToString();
-                                    SubHsubtitles.Add(nndr["SubHead"].ToString());
+                                    subHeadTitles.Add(nndr["SubHead"].ToString());
                                     dv3.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "' and Head='" + ndr["Head"].ToString().Replace("'", "''") + "' and SubHead='" + nndr["SubHead"].ToString().Replace("'", "''") + "'";
                                     dv3.Sort = "SubSubHead Asc";
                                     foreach (DataRowView nnndr in dv3)
                                     {
-                                        if (SubSubtitles.Contains(nnndr["SubSubHead"].ToString()) == false)
+                                        if (subSubHeadTitles.Contains(nnndr["SubSubHead"].ToString()) == false)
                                         {
-                                            SubSubtitles.Add(nnndr["SubSubHead"].ToString());
+                                            subSubHeadTitles.Add(nnndr["SubSubHead"].ToString());
                                             cntRow++;
                                             rg = r.get_Range("A" + cntRow.ToString(), "J" + cntRow.ToString());
                                             rg.Select();
