@@ -18,7 +18,6 @@ namespace RateAnalysis
         private System.ComponentModel.IContainer components = null;
         private static string CurrentSelection = "";
         private bool isNewNode = false;
-        private bool isNewChildNode = false;
         private bool isRenaming = false;
         private int cntRow = 0;
         private Excel.Application xlObj = new Excel.ApplicationClass();
@@ -145,7 +144,6 @@ namespace RateAnalysis
                     if (e.Label != null)
                     {
                         #region Add Node
-                        string[] ParPath = e.Node.FullPath.Split('\\'); //get path of new node
                         // The parent is found by its text, not its ID, so header texts must be
                         // unique for the right parent to be chosen. Quotes are doubled so a text
                         // with an apostrophe still forms a valid filter expression.
@@ -202,22 +200,22 @@ namespace RateAnalysis
                 if (isRenaming == true)
                 {
                     string Current = tvBudget.SelectedNode.Text;//get Lable of current node
-                    string BeLabel;
+                    string NewLabel;
                     try
                     {
                         // A cancelled edit gives a null label; Trim then throws and the label
                         // becomes empty, so the edit is cancelled below.
-                        BeLabel = e.Label.Trim();
+                        NewLabel = e.Label.Trim();
                     }
                     catch
                     {
-                        BeLabel = "";
+                        NewLabel = "";
                     }
-                    if (BeLabel.Length > 0)
+                    if (NewLabel.Length > 0)
                     {
-                        if (Current != BeLabel)
+                        if (Current != NewLabel)
                         {
-                            DataRow[] drS = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + BeLabel.Replace("'", "''") + "'");
+                            DataRow[] drS = FilterBoq.dsProj.Tables["Headers"].Select("Text='" + NewLabel.Replace("'", "''") + "'");
 
                             if (drS.Length <= 0)
                             {
@@ -251,25 +249,24 @@ namespace RateAnalysis
                                 if (drh.Length > 0)
                                 {
                                     DataRow drhe = drh[0];
-                                    drhe["Text"] = BeLabel; //rename Headers
+                                    drhe["Text"] = NewLabel; //rename Headers
                                 }
                                 l = tvBudget.SelectedNode.Level;
-                                where = "Root=''";
                                 foreach (DataRow dr in drs)
                                 {
                                     switch (l)
                                     {
                                         case 1:
-                                            dr["SubRoot"] = BeLabel;
+                                            dr["SubRoot"] = NewLabel;
                                             break;
                                         case 2:
-                                            dr["Head"] = BeLabel;
+                                            dr["Head"] = NewLabel;
                                             break;
                                         case 3:
-                                            dr["SubHead"] = BeLabel;
+                                            dr["SubHead"] = NewLabel;
                                             break;
                                         case 4:
-                                            dr["SubSubHead"] = BeLabel;
+                                            dr["SubSubHead"] = NewLabel;
                                             break;
 
                                     }
@@ -362,11 +359,9 @@ namespace RateAnalysis
                     tvBudget.LabelEdit = true;
                     tn1.BeginEdit();
                     isNewNode = true;
-                    isNewChildNode = true;
                 }
                 else
                 {
-                    isNewChildNode = false;
                     isNewNode = false;
                     RAMenu.iMsgBox("Unable to Add Node here");
                 }
@@ -466,7 +461,7 @@ namespace RateAnalysis
                     // and then plus one, so any non-negative norm gives at least 1. Example: norm
                     // 2, contract amount 250,000,000 and base cost 100,000,000 give 2*2.5 = 5,
                     // truncated 5, plus 1 = 6.
-                    double Qty = Math.Truncate((System.Convert.ToDouble(dr["Per10Mil"]) * RAMenu.ContractAmount) /
+                    double Qty = Math.Truncate((Norm * RAMenu.ContractAmount) /
                                     RAMenu.BudgetNormPerBaseCost) + 1;
                     row[3] = Qty;
                     double Rate = System.Convert.ToDouble(dr["RatePerCost"]);
@@ -477,7 +472,7 @@ namespace RateAnalysis
                     {
                         // An "admin running" item whose norm equals the base cost is costed once;
                         // any other norm under that head is multiplied by the duration in months.
-                        if (System.Convert.ToDouble(dr["Per10Mil"]) == RAMenu.BudgetNormPerBaseCost)
+                        if (Norm == RAMenu.BudgetNormPerBaseCost)
                         {
                             Amt = Qty * Rate * Deprc;
                         }
@@ -587,8 +582,6 @@ namespace RateAnalysis
         {
 #region Rename Node
             string[] Paths = tvBudget.SelectedNode.FullPath.Split('\\');
-            string where = "";
-            string Hwhere = "";
             switch (Paths.Length)
             {
                 case 1:
@@ -638,7 +631,6 @@ namespace RateAnalysis
                             drN["Per10Mil"] = System.Convert.ToDouble(r.Cells["Per10Mil"].Value);
                             drN["RatePerCost"] = System.Convert.ToDouble(r.Cells["RatePerCost"].Value);
                             drN["Depreciation"] = System.Convert.ToDouble(r.Cells["Depreciation"].Value);
-                            double Norm = System.Convert.ToDouble(r.Cells["Per10Mil"].Value);
                             // This must match the quantity formula in FillGrid, or edited rows and
                             // reloaded rows disagree.
                             double Qty = Math.Truncate((System.Convert.ToDouble(drN["Per10Mil"]) * RAMenu.ContractAmount) /
@@ -831,7 +823,6 @@ namespace RateAnalysis
         /// <param name="r">Excel Interop Object</param>
         private void WriteReport(ref Excel._Worksheet r)
         {
-            Hashtable titles = new Hashtable();
             DataSet dsData = new dsProject.NewDataSet();
             DataSet dsData1 = new dsProject.NewDataSet();
             DataSet dsData2 = new dsProject.NewDataSet();
@@ -844,20 +835,20 @@ namespace RateAnalysis
             dsData1.ReadXml(RAMenu.strProjectPath + "myProject.xml");
             dsData2.ReadXml(RAMenu.strProjectPath + "myProject.xml");
             dsData3.ReadXml(RAMenu.strProjectPath + "myProject.xml");
-            ArrayList Subtitles = new ArrayList();
-            ArrayList Hsubtitles = new ArrayList();
-            ArrayList SubHsubtitles = new ArrayList();
-            ArrayList SubSubtitles = new ArrayList();
+            ArrayList subRootTitles = new ArrayList();
+            ArrayList headTitles = new ArrayList();
+            ArrayList subHeadTitles = new ArrayList();
+            ArrayList subSubHeadTitles = new ArrayList();
             DataView dv = dsData.Tables["Data"].DefaultView;
             dv.Sort = "SubRoot Asc";
             DataView dv1 = dsData1.Tables["Data"].DefaultView;
             DataView dv2 = dsData2.Tables["Data"].DefaultView;
             DataView dv3 = dsData3.Tables["Data"].DefaultView;
-            int p1 = 0, p2 = 0, p3 = 0, p4 = 0;
+            int subRootFirstRow = 0, headFirstRow = 0, subHeadFirstRow = 0, firstItemRow = 0;
             // The grand total sums from the first row after the header row, so it covers every
             // item in column J below it (a header row's J is empty). If the report starts with
             // cntRow at 4, the total covers J5 down to the row above the Total line.
-            p4 = cntRow + 1;
+            firstItemRow = cntRow + 1;
             foreach (DataRowView dr in dv)
             {
                 // Rows with no SubRoot have no group header. They are written directly, with no
@@ -866,10 +857,10 @@ namespace RateAnalysis
                 {
                     WriteRows(ref r, dr);
                 }
-                if (Subtitles.Contains(dr["SubRoot"].ToString()) == false && dr["SubRoot"].ToString().Trim() != "")
+                if (subRootTitles.Contains(dr["SubRoot"].ToString()) == false && dr["SubRoot"].ToString().Trim() != "")
                 {
                     cntRow++;
-                    p1 = cntRow + 1;
+                    subRootFirstRow = cntRow + 1;
                     rg = r.get_Range("A" + cntRow.ToString(), "J" + cntRow.ToString());
                     rg.Select();
                     rg.Font.Name = "Arial";
@@ -881,8 +872,8 @@ namespace RateAnalysis
                     rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignLeft;
                     rg = r.get_Range("A" + cntRow.ToString(), Type.Missing);
                     rg.Value2 = dr["SubRoot"].ToString();
-                    Subtitles.Add(dr["SubRoot"].ToString());
-                    Hsubtitles.Clear();
+                    subRootTitles.Add(dr["SubRoot"].ToString());
+                    headTitles.Clear();
                     dv1.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "'";
                     dv1.Sort = "Head Asc";
                     foreach (DataRowView ndr in dv1)
@@ -891,10 +882,10 @@ namespace RateAnalysis
                         {
                             WriteRows(ref r, ndr);
                         }
-                        if (Hsubtitles.Contains(ndr["Head"].ToString()) == false && ndr["Head"].ToString().Trim() != "")
+                        if (headTitles.Contains(ndr["Head"].ToString()) == false && ndr["Head"].ToString().Trim() != "")
                         {
                             cntRow++;
-                            p2 = cntRow + 1;
+                            headFirstRow = cntRow + 1;
                             rg = r.get_Range("A" + cntRow.ToString(), "J" + cntRow.ToString());
                             rg.Select();
                             rg.Font.Name = "Arial";
@@ -907,16 +898,16 @@ namespace RateAnalysis
                             rg = r.get_Range("A" + cntRow.ToString(), Type.Missing);
                             rg.InsertIndent(2);
                             rg.Value2 = ndr["Head"].ToString();
-                            Hsubtitles.Add(ndr["Head"].ToString());
-                            SubHsubtitles.Clear();
+                            headTitles.Add(ndr["Head"].ToString());
+                            subHeadTitles.Clear();
                             dv2.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "' and Head='" + ndr["Head"].ToString().Replace("'", "''") + "'";
                             dv2.Sort = "SubHead asc";
                             foreach (DataRowView nndr in dv2)
                             {
-                                if (SubHsubtitles.Contains(nndr["SubHead"].ToString()) == false && nndr["SubHead"].ToString().Trim() != "")
+                                if (subHeadTitles.Contains(nndr["SubHead"].ToString()) == false && nndr["SubHead"].ToString().Trim() != "")
                                 {
                                     cntRow++;
-                                    p3 = cntRow + 1;
+                                    subHeadFirstRow = cntRow + 1;
                                     rg = r.get_Range("A" + cntRow.ToString(), "J" + cntRow.ToString());
                                     rg.Select();
                                     rg.Font.Name = "Arial";
@@ -929,14 +920,14 @@ namespace RateAnalysis
                                     rg = r.get_Range("A" + cntRow.ToString(), Type.Missing);
                                     rg.InsertIndent(4);
                                     rg.Value2 = nndr["SubHead"].ToString();
-                                    SubHsubtitles.Add(nndr["SubHead"].ToString());
+                                    subHeadTitles.Add(nndr["SubHead"].ToString());
                                     dv3.RowFilter = "SubRoot='" + dr["SubRoot"].ToString().Replace("'", "''") + "' and Head='" + ndr["Head"].ToString().Replace("'", "''") + "' and SubHead='" + nndr["SubHead"].ToString().Replace("'", "''") + "'";
                                     dv3.Sort = "SubSubHead Asc";
                                     foreach (DataRowView nnndr in dv3)
                                     {
-                                        if (SubSubtitles.Contains(nnndr["SubSubHead"].ToString()) == false)
+                                        if (subSubHeadTitles.Contains(nnndr["SubSubHead"].ToString()) == false)
                                         {
-                                            SubSubtitles.Add(nnndr["SubSubHead"].ToString());
+                                            subSubHeadTitles.Add(nnndr["SubSubHead"].ToString());
                                             cntRow++;
                                             rg = r.get_Range("A" + cntRow.ToString(), "J" + cntRow.ToString());
                                             rg.Select();
@@ -959,9 +950,9 @@ namespace RateAnalysis
                                 {
                                     WriteRows(ref r, nndr);
                                 }
-                                if (p3 > 0)
+                                if (subHeadFirstRow > 0)
                                 {
-                                    int pos = p3 - 1;
+                                    int pos = subHeadFirstRow - 1;
                                     rg = r.get_Range("C" + pos.ToString(), Type.Missing);
                                     rg.Select();
                                     rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
@@ -969,43 +960,43 @@ namespace RateAnalysis
                                     // The subtotal percentage goes in column C of the title row,
                                     // just above the first item of its group, and divides the
                                     // group's J range by the contract amount in D3.
-                                    rg.Value2 = "=(SUM(J" + p3.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
+                                    rg.Value2 = "=(SUM(J" + subHeadFirstRow.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
                                     rg = r.get_Range("D" + pos.ToString(), Type.Missing);
                                     rg.Select();
                                     rg.Value2 = "of CA";
-                                    p3 = 0;
+                                    subHeadFirstRow = 0;
                                 }
                             }
                         }
-                        if (p2 > 0)
+                        if (headFirstRow > 0)
                         {
-                            int pos = p2 - 1;
+                            int pos = headFirstRow - 1;
                             rg = r.get_Range("C" + pos.ToString(), Type.Missing);
                             rg.Select();
                             rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                             rg.NumberFormat = "#0.000%";
-                            rg.Value2 = "=(SUM(J" + p2.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
+                            rg.Value2 = "=(SUM(J" + headFirstRow.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
                             rg = r.get_Range("D" + pos.ToString(), Type.Missing);
                             rg.Select();
                             rg.Value2 = "of CA";
-                            p2 = 0;
+                            headFirstRow = 0;
                         }
                     }
                 }
                 // This runs for every source row. A zero marker skips it, so the top-level
                 // subtotal is written once, after a new SubRoot header has set the marker.
-                if (p1 > 0)
+                if (subRootFirstRow > 0)
                 {
-                    int pos = p1 - 1;
+                    int pos = subRootFirstRow - 1;
                     rg = r.get_Range("C" + pos.ToString(), Type.Missing);
                     rg.Select();
                     rg.HorizontalAlignment = Excel.XlHAlign.xlHAlignRight;
                     rg.NumberFormat = "#0.000%";
-                    rg.Value2 = "=(SUM(J" + p1.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
+                    rg.Value2 = "=(SUM(J" + subRootFirstRow.ToString() + ":J" + cntRow.ToString() + ")/$D$3)";
                     rg = r.get_Range("D" + pos.ToString(), Type.Missing);
                     rg.Select();
                     rg.Value2 = "of CA";
-                    p1 = 0;
+                    subRootFirstRow = 0;
                 }
             }
             #region Write Total Row
@@ -1023,7 +1014,7 @@ namespace RateAnalysis
             rg.Value2 = "Total:";
             rg = r.get_Range("J" + cntRow.ToString(), Type.Missing);
             rg.NumberFormat = "#,#0";
-            rg.Value2 = "=SUM(J" + p4.ToString() + ":J" + (cntRow - 1).ToString() + ")";
+            rg.Value2 = "=SUM(J" + firstItemRow.ToString() + ":J" + (cntRow - 1).ToString() + ")";
             #endregion
             cntRow++;
             cntRow++;
@@ -1128,7 +1119,7 @@ namespace RateAnalysis
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void cToolStripMenuItem_Click(object sender, EventArgs e)
+        private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             #region Delete Budget Row
             try
@@ -1190,10 +1181,9 @@ namespace RateAnalysis
                 DataRow[] drs = FilterBoq.dsProj.Tables["Data"].Select("Description='" + r.Cells["Description"].Value.ToString().Replace("'", "''") + "'");
                 if (drs.Length == 0)
                 {
-                    int l = 0;
+                    int l = tvBudget.SelectedNode.Level;
 
                     string Root = "Budget", SubRoot = "", Head = "", SubHead = "", SubSubHead = "";
-                    l = tvBudget.SelectedNode.Level;
                     // The selected node's ancestors fill the path columns. Level 0 leaves them all
                     // empty under "Budget".
                     switch (l)
@@ -1291,10 +1281,8 @@ namespace RateAnalysis
                 pro.CloseMainWindow();
             }
 
-            // Prepare the process to run
-            System.Diagnostics.Process Calculator = new Process();
-            
-            Calculator = System.Diagnostics.Process.Start(@"C:/WINDOWS/system32/Calc.exe");
+            // Start a new calculator
+            System.Diagnostics.Process.Start(@"C:/WINDOWS/system32/Calc.exe");
         }
         private void button1_Click(object sender, EventArgs e)
         {

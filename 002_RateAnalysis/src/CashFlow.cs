@@ -385,7 +385,7 @@ namespace RateAnalysis
             0,
             0,
             0});
-            this.nddMbInsPerc3.ValueChanged += new System.EventHandler(this.numericUpDown5_ValueChanged);
+            this.nddMbInsPerc3.ValueChanged += new System.EventHandler(this.nddMbInsPerc3_ValueChanged);
             // 
             // nddMbIns3
             // 
@@ -1224,32 +1224,32 @@ namespace RateAnalysis
 
 				if(ofd.ShowDialog(this)==DialogResult.OK)
 				{
-					MSProject.Application mfn=new MSProject.Application();
-					if(mfn==null)
+					MSProject.Application objMSP=new MSProject.Application();
+					if(objMSP==null)
 					{
 						RAMenu.iMsgBox("MS Project could not loaded!");
 						return;
 					}
 					// Any open projects are closed with saving first. The catch covers the case
 					// where nothing is open.
-					try{mfn.FileCloseAll(PjSaveType.pjSave);}catch{}
+					try{objMSP.FileCloseAll(PjSaveType.pjSave);}catch{}
 
 					PBValue=5;
-					mfn.OptionsView(missing,1,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing);
-					mfn.FileOpen(ofd.FileName, false, missing, missing, missing, missing, missing, missing, missing, missing, missing, PjPoolOpen.pjPoolReadWrite, missing, missing, missing, missing);
+					objMSP.OptionsView(missing,1,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing,missing);
+					objMSP.FileOpen(ofd.FileName, false, missing, missing, missing, missing, missing, missing, missing, missing, missing, PjPoolOpen.pjPoolReadWrite, missing, missing, missing, missing);
 
 					PBValue=7;
-					string pstart=mfn.ActiveProject.Start.ToString();
-					string pfinish=mfn.ActiveProject.Finish.ToString();
+					string pstart=objMSP.ActiveProject.Start.ToString();
+					string pfinish=objMSP.ActiveProject.Finish.ToString();
 					string cumulVals="";
 
 					try
 					{
-						alyzMSP.GetValuesClass X=new alyzMSP.GetValuesClass();
+						alyzMSP.GetValuesClass getValues=new alyzMSP.GetValuesClass();
 						// The result is read as ';'-separated lines with tab-separated fields. The
 						// last element becomes the header row of dates.
-						cumulVals=X.getCumulativeCost(ref pstart,ref pfinish);
-						X=null;
+						cumulVals=getValues.getCumulativeCost(ref pstart,ref pfinish);
+						getValues=null;
 					}
 					catch
 					{
@@ -1310,8 +1310,6 @@ namespace RateAnalysis
 					Excel.Sheets xlSheets=xlWBook.Worksheets;
 					Excel.Worksheet xlSheet=(Excel.Worksheet)xlSheets["TimeData"];
 					
-					DataView dv=FilterBoq.dsProj.Tables["BOQ"].DefaultView;
-
 					Excel.Range rngX=xlSheet.get_Range(xlSheet.Cells[1,totLen-offsetLength],xlSheet.Cells[1,totLen-offsetLength]);
 					rngX.Select();
 					
@@ -1416,8 +1414,7 @@ namespace RateAnalysis
 					
 					for(int i=System.Convert.ToInt32(nddMbIns1.Value)+2;i<=totLen;i++)
 					{
-						Excel.Range rng;
-						rng=xlSheet.get_Range(xlSheet.Cells[cumArrLen+5,i],xlSheet.Cells[cumArrLen+5,i]);
+						Excel.Range rng=xlSheet.get_Range(xlSheet.Cells[cumArrLen+5,i],xlSheet.Cells[cumArrLen+5,i]);
 						if(rng.Value2==null || rng.Value2.ToString()=="" || rng.Value2.ToString()=="0")
 						{
 							Excel.Range rng1=xlSheet.get_Range(xlSheet.Cells[cumArrLen+5,i-1],xlSheet.Cells[cumArrLen+5,i-1]);
@@ -1597,7 +1594,6 @@ namespace RateAnalysis
 					//Out Flow
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+21,1],xlSheet.Cells[cumArrLen+21,totLen]);
 					rngS.Value2="Out Flow";
-					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+2,2],xlSheet.Cells[cumArrLen+2,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+21,2],xlSheet.Cells[cumArrLen+21,totLen]);
 					rngS.Formula="=B"+((cumArrLen+2).ToString());
 					rngS.FillRight();
@@ -1606,7 +1602,6 @@ namespace RateAnalysis
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+22,1],xlSheet.Cells[cumArrLen+22,totLen]);
 					rngS.Value2="In Flow";
 
-					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+13,2],xlSheet.Cells[cumArrLen+13,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+22,2],xlSheet.Cells[cumArrLen+22,totLen]);
 					rngS.Formula="=B"+((cumArrLen+13).ToString());
 					rngS.FillRight();
@@ -1615,7 +1610,6 @@ namespace RateAnalysis
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+23,1],xlSheet.Cells[cumArrLen+23,totLen]);
 					rngS.Value2="Cash Flow";
 
-					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+14,2],xlSheet.Cells[cumArrLen+14,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+23,2],xlSheet.Cells[cumArrLen+23,totLen]);
 					rngS.Formula="=B"+((cumArrLen+14).ToString());
 					rngS.FillRight();
@@ -1626,7 +1620,6 @@ namespace RateAnalysis
 					rngS.NumberFormat="[$-409]d-mmm-yy;@";
 					rngS.Value2="Months";
 
-					rngS=xlSheet.get_Range(xlSheet.Cells[1,2],xlSheet.Cells[1,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+25,2],xlSheet.Cells[cumArrLen+25,totLen]);
 					rngS.NumberFormat="[$-409]d-mmm-yy;@";
 					rngS.Formula="=B1";
@@ -1636,7 +1629,6 @@ namespace RateAnalysis
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+26,1],xlSheet.Cells[cumArrLen+26,totLen]);
 					rngS.Value2="Total Cumulative Costs";
 
-					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen,2],xlSheet.Cells[cumArrLen,2]);
 					rngS=xlSheet.get_Range(xlSheet.Cells[cumArrLen+26,2],xlSheet.Cells[cumArrLen+26,totLen]);
 					rngS.Formula="=B"+cumArrLen;
 					rngS.FillRight();
@@ -1722,8 +1714,8 @@ namespace RateAnalysis
 					PBValue=98;
 					xlApp.Visible=true;
 					
-					mfn.FileClose(PjSaveType.pjSave,false);
-					mfn.Quit(PjSaveType.pjDoNotSave);
+					objMSP.FileClose(PjSaveType.pjSave,false);
+					objMSP.Quit(PjSaveType.pjDoNotSave);
 
 					// The old output file is removed before SaveAs writes a file with the same
 					// name.
@@ -1736,7 +1728,7 @@ namespace RateAnalysis
 					PBValue=100;
 					xlApp.ActiveWorkbook.SaveAs(RAMenu.SavePath.Substring(0,RAMenu.SavePath.LastIndexOf(@"\")+1)+"CashFlow.xls",Excel.XlFileFormat.xlWorkbookNormal,missing,missing,false,missing,Excel.XlSaveAsAccessMode.xlExclusive,missing,missing,missing,missing,missing);
 					
-					mfn=null;
+					objMSP=null;
 
 					// TimeData.xls is deleted only after SaveAs, because by then the workbook
 					// refers to CashFlow.xls.
@@ -1957,7 +1949,7 @@ namespace RateAnalysis
 			timer1.Stop();
 		}
 
-		private void numericUpDown5_ValueChanged(object sender, System.EventArgs e)
+		private void nddMbInsPerc3_ValueChanged(object sender, System.EventArgs e)
 		{
 		
 		}
