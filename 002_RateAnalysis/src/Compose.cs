@@ -228,7 +228,7 @@ namespace RateAnalysis
             // so the final selection clear always runs.
             try
             {
-                ((RAMenu) base.MdiParent).eanbleCompose();
+                ((RAMenu) base.MdiParent).EnableCompose();
                 if (RAMenu.isNameset)
                 {
                     this.Text = "Build-" + RAMenu.strProjName;
@@ -890,7 +890,7 @@ namespace RateAnalysis
                     break;
 
                 case 4:
-                    RAMenu.Depriciation = Convert.ToDouble(row["Value"]);
+                    RAMenu.Depreciation = Convert.ToDouble(row["Value"]);
                     break;
 
                 case 5:
@@ -1100,12 +1100,12 @@ namespace RateAnalysis
                         // menu in the no-project state; the analyser's menus are set again after it.
                         RAMenu.FormMode = "RA";
                         RAMenu parentForm = (RAMenu) base.MdiParent;
-                        parentForm.eanbleFBOQ();
+                        parentForm.EnableFBOQ();
                         RAMenu.objFilterBoq = new FilterBoq();
                         RAMenu.objFilterBoq.MdiParent = parentForm;
                         RAMenu.objFilterBoq.Show();
                         base.Close();
-                        parentForm.eanbleFBOQ();
+                        parentForm.EnableFBOQ();
                     }
                 }
             }

@@ -127,7 +127,7 @@ namespace RateAnalysis
 
         private void FilterBoq_Load(object sender, EventArgs e)
         {
-            ((RAMenu)MdiParent).eanbleFBOQ();
+            ((RAMenu)MdiParent).EnableFBOQ();
             this.Text = "Rate Analysis-" + RAMenu.strProjName;
             lblResCurrency.Text = "All Rates in " + RAMenu.CurrencyLabel;
             // The members are set after the sources (setting a source clears the member under
@@ -833,7 +833,7 @@ namespace RateAnalysis
             pnlGridView.Visible = true;
         }
 
-        protected internal void viewBOQFrom()
+        protected internal void viewBOQForm()
         {
             bOQBindingSource.EndEdit();
             pnlGridView.Visible = false;
@@ -917,7 +917,7 @@ namespace RateAnalysis
             }
         }
 
-        protected internal void btnSaveas()
+        protected internal void SaveAs()
         {
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = "Rate Analysis Project(*.pbd)|*.pbd";

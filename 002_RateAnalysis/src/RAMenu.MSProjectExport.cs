@@ -13,7 +13,7 @@ namespace RateAnalysis
 {
 	public partial class RAMenu : System.Windows.Forms.Form
 	{
-        private void ExporttoMSProject(string path, System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
+        private void ExportToMSProject(string path, System.ComponentModel.BackgroundWorker worker, System.ComponentModel.DoWorkEventArgs e)
         {
             worker.ReportProgress(10);
             try

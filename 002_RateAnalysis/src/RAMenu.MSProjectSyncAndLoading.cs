@@ -592,7 +592,7 @@ namespace RateAnalysis
         /// Reads the project file and sets what the analyser and the reports read: the project's
         /// name and duration, its rates (as Compose loads them on Build) and its items in bill order.
         /// </summary>
-        private void _OpenProject(string path, BackgroundWorker worker, DoWorkEventArgs e)
+        private void ReadProject(string path, BackgroundWorker worker, DoWorkEventArgs e)
         {
             worker.ReportProgress(25);
             FilterBoq.dsProj = PBFDeserialize(SavePath).Data;

@@ -284,7 +284,7 @@ namespace RateAnalysis
             BackgroundWorker worker = sender as BackgroundWorker;
 
 
-            ExporttoMSProject(string.Empty,worker, e);
+            ExportToMSProject(string.Empty,worker, e);
 
 
             // If the operation was canceled by the user,
@@ -325,7 +325,7 @@ namespace RateAnalysis
             BackgroundWorker worker = sender as BackgroundWorker;
 
 
-            _OpenProject(string.Empty, worker, e);
+            ReadProject(string.Empty, worker, e);
 
 
             // If the operation was canceled by the user,

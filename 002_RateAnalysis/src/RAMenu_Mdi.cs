@@ -55,7 +55,7 @@ namespace RateAnalysis
         internal static int AdminFixedDuration;
         internal static double AdminCharges;
         internal static double Fuel;
-        internal static double Depriciation;
+        internal static double Depreciation;
         internal static double InterestRate;
         internal static double Maintenance;
         internal static double EquipmentLife;
@@ -245,7 +245,7 @@ namespace RateAnalysis
         /// navigation, reports and project tools are on, while New, Open and the start-up item are
         /// off, so a second project cannot be started from this state.
         /// </summary>
-        protected internal void eanbleFBOQ()
+        protected internal void EnableFBOQ()
         {
             mnuFile.Enabled = true;
             InsertToolStripMenu.Enabled = true;
@@ -324,7 +324,7 @@ namespace RateAnalysis
         /// build, while Save As, New, Open, records, tools and reports are off and the extra
         /// toolbars are hidden.
         /// </summary>
-        protected internal void eanbleCompose()
+        protected internal void EnableCompose()
         {
             startUpToolStripMenuItem.Enabled = false;
             InsertToolStripMenu.Enabled = false;
@@ -426,7 +426,7 @@ namespace RateAnalysis
             if (newProject)
                 objCompose.NewProject();
             FormMode = "RaMenu";
-            eanbleCompose();
+            EnableCompose();
             objCompose.Show();
         }
 
@@ -608,7 +608,7 @@ namespace RateAnalysis
             {
                 case "FilterBoq":
                     objFilterBoq = (FilterBoq)actForm;
-                    objFilterBoq.btnSaveas();
+                    objFilterBoq.SaveAs();
                     break;
                 default:
                     break;
@@ -785,7 +785,7 @@ namespace RateAnalysis
             switch (actForm?.Name)
             {
                 case "FilterBoq":
-                    objFilterBoq.viewBOQFrom();
+                    objFilterBoq.viewBOQForm();
                     break;
                 case "Compose":
                     break;
