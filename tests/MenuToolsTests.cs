@@ -191,10 +191,17 @@ namespace Tests
             File.Delete("Steel Manual Book.xlsx");
             app.MenuItem("T&ools", "Steel Table").PerformClick();
             Assert.True(File.Exists("Steel Manual Book.xlsx"));
+            // The data folder's whole path, as Windows gives it: the started calculator's own
+            // folder is then App_Data, not the current one, and it loads what it needs from there.
+            RAMenu.strProjectPath = Path.GetFullPath("App_Data") + "/";
             app.MenuItem("T&ools", "Area Calculator").PerformClick();
             try
             {
                 Ui.Until(() => Ui.WindowShown("Calculator"), 60000);
+                // Surface Areas > Sphere, clicked: its diagram is a picture resource; it stays open.
+                System.Diagnostics.Process.Start("xdotool", "search --name ^Calculator$ mousemove --window %1 214 15 click 1 sleep 1 mousemove --window %1 219 150 click 1").WaitForExit();
+                Ui.Wait(3000);
+                Assert.True(Ui.WindowShown("Calculator"));
             }
             finally
             {
