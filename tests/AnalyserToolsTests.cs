@@ -88,18 +88,34 @@ namespace Tests
             DataGridView quarries = Ui.Find<DataGridView>(lead, "dgvLead");
             quarries.Rows.Add(null, 2.0, 0.0);
             quarries.Rows.Add(null, 3.0, 20.0);
-            // The leads 2 + x and 23 - x meet at 10.5: (76.125 + 73.625) / 20 = 7.4875.
+            // A word typed as a fixed lead, kept by Mono's grid as text: "Invalid input", no
+            // statement, and the form stays open.
+            quarries.Rows[0].Cells[1].Value = "two";
             List<string> messages = new List<string>();
             Ui.Answer(Ui.Press(DialogResult.OK, messages));
             Ui.Find<Button>(lead, "btnCalc").PerformClick();
             Ui.Until(() => messages.Count == 1);
-            Assert.Equal("Lead of Aggregate : 7.488 Km", messages[0]);
+            Assert.Equal("Invalid input", messages[0]);
+            Assert.Contains(lead, Application.OpenForms.Cast<Form>());
+            Assert.False(File.Exists("Projects/Lead Statements.xls"));
+            quarries.Rows[0].Cells[1].Value = 2.0;
+            // The leads 2 + x and 23 - x meet at 10.5: (76.125 + 73.625) / 20 = 7.4875.
+            // Go twice: the second statement starts below the first one's "Lead :" row.
+            for (int go = 2; go <= 3; go++)
+            {
+                Ui.Answer(Ui.Press(DialogResult.OK, messages));
+                Ui.Find<Button>(lead, "btnCalc").PerformClick();
+                Ui.Until(() => messages.Count == go);
+                Assert.Equal("Lead of Aggregate : 7.488 Km", messages[go - 1]);
+            }
             lead.Close();
             using (FileStream file = File.OpenRead("Projects/Lead Statements.xls"))
             {
                 IXLWorksheet ws = new XLWorkbook(file).Worksheet(1);
                 Assert.Equal(new[] { 7.25, 7.75 }, new[] { ws.Cell("E3").GetDouble(), ws.Cell("E4").GetDouble() });
                 Assert.Equal(7.488, ws.Cell("E5").GetDouble());
+                Assert.StartsWith("Lead statement", ws.Cell("A6").GetString());
+                Assert.Equal(7.488, ws.Cell("E10").GetDouble());
             }
         }
 

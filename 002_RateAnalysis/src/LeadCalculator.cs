@@ -240,8 +240,8 @@ namespace RateAnalysis
 
         private void LeadCalculator_Load(object sender, EventArgs e)
         {
-            // Typed columns make the grid reject non-numeric text and raise DataError, so bad
-            // entries in Fixed Lead or Chainage never reach the calculation as strings.
+            // Typed columns make the grid reject non-numeric text and raise DataError; Go checks
+            // Fixed Lead and Chainage again, as under Mono a cell keeps typed text as a string.
             dgvLead.Columns[0].ValueType=typeof(int);
             dgvLead.Columns[1].ValueType = typeof(double); 
             dgvLead.Columns[2].ValueType = typeof(double); 
@@ -281,11 +281,18 @@ namespace RateAnalysis
         /// </summary>
         private void btnCalc_Click(object sender, EventArgs e)
         {
-            double length;
+            double length, fixedLead, chainage;
             List<double[]> quarries = new List<double[]>();
             foreach (DataGridViewRow row in dgvLead.Rows)
                 if (!row.IsNewRow && row.Cells[1].Value != null && row.Cells[2].Value != null)
-                    quarries.Add(new double[] { row.Index + 1, Convert.ToDouble(row.Cells[1].Value), Convert.ToDouble(row.Cells[2].Value) });
+                {
+                    if (!double.TryParse(row.Cells[1].Value.ToString(), out fixedLead) || !double.TryParse(row.Cells[2].Value.ToString(), out chainage))
+                    {
+                        RAMenu.iMsgBox("Invalid input");
+                        return;
+                    }
+                    quarries.Add(new double[] { row.Index + 1, fixedLead, chainage });
+                }
             if (!double.TryParse(txtRoadLength.Text, out length) || length <= 0 || quarries.Count == 0)
             {
                 RAMenu.iMsgBox("Enter the total length and at least one quarry's fixed lead and chainage.");
@@ -304,7 +311,7 @@ namespace RateAnalysis
             points.Sort();
             ws1 = (Excel.Worksheet)sheets.get_Item(1);
             int n = 1;
-            while (ws1.get_Range("A" + n, Type.Missing).Value2 != null)
+            while (ws1.get_Range("A" + n, Type.Missing).Value2 != null || ws1.get_Range("D" + n, Type.Missing).Value2 != null)
                 n++;
             ws1.get_Range("A" + n, Type.Missing).Value2 = "Lead statement: " + txtMaterial.Text + ", road length " + length + " Km";
             n++;
