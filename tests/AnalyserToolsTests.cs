@@ -141,7 +141,14 @@ namespace Tests
                 Ui.Find<ComboBox>(form, "cmbResCategory").Text = "Labour";
                 Ui.Find<TextBox>(form, "txtResUnit").Text = "Day";
                 Ui.Find<TextBox>(form, "txtResRate").Text = "25";
-                Ui.Answer(Ui.ChooseFile(Path.GetFullPath("App_Data/NoImage.jpg")));
+                // The picture is picked by its name in the dialog, which opens in the project's
+                // folder, once Mono's dialog has listed it (from a thread of its own).
+                File.Copy("App_Data/NoImage.jpg", "Projects/Foreman.jpg", true);
+                Ui.Answer(dialog =>
+                {
+                    Ui.Wait(1000);
+                    Ui.ChooseFile("Foreman.jpg")(dialog);
+                });
                 Ui.Raise(Ui.Find<PictureBox>(form, "pbResource"), "OnDoubleClick", EventArgs.Empty);
                 Ui.Find<Button>(form, "btnAdd").PerformClick();
             });

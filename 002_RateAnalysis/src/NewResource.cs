@@ -684,7 +684,7 @@ namespace RateAnalysis
                     OpenFileDialog fd = new OpenFileDialog();
                     // The dialog opens in the folder of the last save path; if that path holds no
                     // backslash, Substring throws and the catch below shows its message.
-                    fd.InitialDirectory = RAMenu.SavePath.Substring(0, RAMenu.SavePath.LastIndexOf("\\"));
+                    fd.InitialDirectory = RAMenu.SavePath.Substring(0, RAMenu.SavePath.LastIndexOf("\\")).Replace('\\', System.IO.Path.DirectorySeparatorChar);
                     fd.Filter = "JPEG Interchange Format|*.jpg";
                     if (fd.ShowDialog() == DialogResult.OK)
                     {
